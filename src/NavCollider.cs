@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Marks a collider with the exhibition it belongs to.
+/// </summary>
+public class NavCollider : MonoBehaviour
+{
+    public int exhibitionId;
+}
