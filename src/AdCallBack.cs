@@ -16,6 +16,7 @@ public enum JTAdType : short
     LongGameContinue,
     //哇装刷视频
     Wazhuangshipin,
+    Gold, Diamond,
 }
 
 public interface IAdCallBack

@@ -3,7 +3,6 @@ using Google.Protobuf;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Networking;
-using CALLEVIK.Proto.Game.AdvertisingPromotion.Protobuf;
 
 /// <summary>
 /// Plays rewarded ads through the AdSdkManagerBase on the same GameObject and receives its

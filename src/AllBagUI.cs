@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using DefaultNamespace;
 using DG.Tweening;
 using Google.Protobuf.Collections;
 using Protobuf;

@@ -591,8 +591,8 @@ public class AquariumMainGame
             offlineTime = value;
         }
     }
-    RepeatedField<SkillData> skills;
-    public RepeatedField<SkillData> Skills
+    RepeatedField<Protobuf.SkillData> skills;
+    public RepeatedField<Protobuf.SkillData> Skills
     {
         get
         {
@@ -768,13 +768,13 @@ public class AquariumMainGame
         return false;
     }
 
-    public List<BagItemData> GetBagItemDatas(int sort = 0)
+    public List<D3BagItemData> GetBagItemDatas(int sort = 0)
     {
-        List<BagItemData> bagItems = new List<BagItemData>();
+        List<D3BagItemData> bagItems = new List<D3BagItemData>();
         for (int i = 0; i < BagInfo.Items.Count; i++)
         {
             ItemData data = DataManagerBase<ItemDataManager, ItemVO>.Instance.GetItemData(BagInfo.Items[i].ItemId);
-            bagItems.Add(new BagItemData
+            bagItems.Add(new D3BagItemData
             {
                 uuid = BagInfo.Items[i].Uuid,
                 exhibitionId = BagInfo.Items[i].Exhibition,
@@ -782,7 +782,7 @@ public class AquariumMainGame
                 itemData = data
             });
         }
-        bagItems.Sort((BagItemData a, BagItemData b) =>
+        bagItems.Sort((D3BagItemData a, D3BagItemData b) =>
         {
             if (sort == 1)
             {

@@ -1,7 +1,4 @@
-using EgyptCore.utils;
-using EgyptCore.utils.Scripts;
 using UnityEngine;
-using UnityEngine.Rendering;
 
 /// <summary>
 /// A short blast whose collider stays on for about two frames.

@@ -1,9 +1,6 @@
 using System;
 using DG.Tweening;
-using EgyptCore.utils;
-using EgyptCore.utils.Scripts;
 using UnityEngine;
-using UnityEngine.Rendering;
 
 /// <summary>
 /// A shot that flies a fixed 25 units towards the aim point over 25 seconds and is destroyed at the

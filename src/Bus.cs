@@ -1,8 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using DG.Tweening;
-using EgyptCore.utils;
-using EgyptCore.utils.Scripts;
 using UnityEngine;
 
 /// <summary>

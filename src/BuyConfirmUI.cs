@@ -4,7 +4,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using DG.Tweening;
-using TalkingDataGA;
 
 /// <summary>
 /// Purchase dialog: shows an item's charm, income and price options, sends the buy, then plays a

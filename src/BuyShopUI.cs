@@ -131,9 +131,9 @@ public class BuyShopUI : UIBaseView
 
     private void ShowRedInfo()
     {
-        int gold = AquariumMainGame.Instance.FishGold;
-        int gold2 = AquariumMainGame.Instance.Gold;
-        int zuan = AquariumMainGame.Instance.Zuan;
+        long gold = AquariumMainGame.Instance.FishGold;
+        long gold2 = AquariumMainGame.Instance.Gold;
+        long zuan = AquariumMainGame.Instance.Zuan;
         bool isRed = false;
         List<FishShopData> andingsFishList
             = DataManagerBase<FishShopDataManager, FishShopVO>.Instance

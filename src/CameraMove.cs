@@ -2,8 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using DG.Tweening;
-using EgyptCore.utils;
-using EgyptCore.utils.Scripts;
 using UnityEngine;
 using UnityEngine.EventSystems;
 

@@ -171,7 +171,7 @@ public class CatchFishUI : UIBaseView
         {
             for (int i = 0; i < exhibitinInfo.Items.Count; i++)
             {
-                ExhibitionItem exhibitionItem = exhibitinInfo.Items[i];
+                Protobuf.ExhibitionItem exhibitionItem = exhibitinInfo.Items[i];
                 allnum += exhibitionItem.Num;
                 if (composes.ContainsKey(exhibitionItem.Id))
                 {

@@ -10,14 +10,14 @@ public class D3BagItemUI : MonoBehaviour
     public Button btn;
     private int page;
     private Action<D3BagItemUI> callBack;
-    public BagItemData bagItemData { get; private set; }
+    public D3BagItemData bagItemData { get; private set; }
 
     private void Start()
     {
         btn.AddListener(OnClick, 0);
     }
 
-    public void Init(BagItemData data, int page, Action<D3BagItemUI> action = null)
+    public void Init(D3BagItemData data, int page, Action<D3BagItemUI> action = null)
     {
         bagItemData = data;
         callBack = action;
@@ -51,7 +51,7 @@ public class UIItemData
     public int index;
 }
 
-public class BagItemData
+public class D3BagItemData
 {
     public string uuid;
     public int exhibitionId;

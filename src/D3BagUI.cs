@@ -34,9 +34,9 @@ public class D3BagUI : ObjectBase
 
 	private Dictionary<int, UIItemData> uiItemDatas = new Dictionary<int, UIItemData>();
 
-	private List<BagItemData> bagItems = new List<BagItemData>();
+	private List<D3BagItemData> bagItems = new List<D3BagItemData>();
 
-	private List<BagItemData> showItems = new List<BagItemData>();
+	private List<D3BagItemData> showItems = new List<D3BagItemData>();
 
 	private void Awake()
 	{
@@ -97,11 +97,11 @@ public class D3BagUI : ObjectBase
 		// (exhibitionId 0).
 		if (page != 0 && showItems[dataIndex].exhibitionId == 0)
 		{
-			component2.SetCanDrag(can: true);
+			component2.SetCanDrag(true);
 		}
 		else
 		{
-			component2.SetCanDrag(can: false);
+			component2.SetCanDrag(false);
 		}
 		// Entries are keyed by data index and reused when the scroll view recycles a row, so the
 		// stored pos is kept.
@@ -169,7 +169,7 @@ public class D3BagUI : ObjectBase
 			}
 			AquariumMainGame.Instance.BagItemUpdate(list);
 			d3Exhibition.ShowDecorateItem();
-			SingleTonBase<AudioController>.Instance.SoundPlay(DataManagerBase<SoundDataManager, SoundVO>.Instance.GetSoundData(10).sound, 1f, loop: false);
+			SingleTonBase<AudioController>.Instance.SoundPlay(DataManagerBase<SoundDataManager, SoundVO>.Instance.GetSoundData(10).sound, 1f, false);
 		});
 	}
 
@@ -189,7 +189,7 @@ public class D3BagUI : ObjectBase
 			ShowExhibitionInfo();
 		}
 		// The tab sound plays even when the current tab is tapped again.
-		SingleTonBase<AudioController>.Instance.SoundPlay(DataManagerBase<SoundDataManager, SoundVO>.Instance.GetSoundData(7).sound, 1f, loop: false);
+		SingleTonBase<AudioController>.Instance.SoundPlay(DataManagerBase<SoundDataManager, SoundVO>.Instance.GetSoundData(7).sound, 1f, false);
 	}
 
 	private void ShowExhibitionInfo()
@@ -210,7 +210,7 @@ public class D3BagUI : ObjectBase
 				for (int k = 0; k < d3Exhibition.ExhibitionInfo.ExtraItems.Count; k++)
 				{
 					ItemData itemData4 = DataManagerBase<ItemDataManager, ItemVO>.Instance.GetItemData(d3Exhibition.ExhibitionInfo.ExtraItems[k].Id);
-					showItems.Add(new BagItemData
+					showItems.Add(new D3BagItemData
 					{
 						uuid = d3Exhibition.ExhibitionInfo.ExtraItems[k].Uuid,
 						exhibitionId = d3Exhibition.ExhibitionId,
@@ -220,7 +220,7 @@ public class D3BagUI : ObjectBase
 				}
 			}
 			// Sorts by ascending item id.
-			showItems.Sort((BagItemData a, BagItemData b) => a.itemData.id - b.itemData.id);
+			showItems.Sort((D3BagItemData a, D3BagItemData b) => a.itemData.id - b.itemData.id);
 			break;
 		}
 		default:
@@ -331,13 +331,13 @@ public class D3BagUI : ObjectBase
 			d3Exhibition.ShowDecorateItem();
 		});
 		// Both sounds play right away, without waiting for the server reply.
-		SingleTonBase<AudioController>.Instance.SoundPlay(DataManagerBase<SoundDataManager, SoundVO>.Instance.GetSoundData(211).sound, 1f, loop: false);
+		SingleTonBase<AudioController>.Instance.SoundPlay(DataManagerBase<SoundDataManager, SoundVO>.Instance.GetSoundData(211).sound, 1f, false);
 		// OnDrop accepts only drags still in DragBegin, so setting DragIn stops another drop
 		// target from handling the same drag.
 		drag.DragState = UIDragState.DragIn;
 		dragIcon.gameObject.SetActive(value: false);
 		trimPointGrid.gameObject.SetActive(value: false);
-		SingleTonBase<AudioController>.Instance.SoundPlay(DataManagerBase<SoundDataManager, SoundVO>.Instance.GetSoundData(34).sound, 1f, loop: false);
+		SingleTonBase<AudioController>.Instance.SoundPlay(DataManagerBase<SoundDataManager, SoundVO>.Instance.GetSoundData(34).sound, 1f, false);
 	}
 
 	private void ItemBeginDrag(UIDrag drag)
@@ -362,7 +362,7 @@ public class D3BagUI : ObjectBase
 	private void ItemDragEnd(UIDrag drag)
 	{
 		dragIcon.gameObject.SetActive(value: false);
-		SingleTonBase<AudioController>.Instance.SoundPlay(DataManagerBase<SoundDataManager, SoundVO>.Instance.GetSoundData(34).sound, 1f, loop: false);
+		SingleTonBase<AudioController>.Instance.SoundPlay(DataManagerBase<SoundDataManager, SoundVO>.Instance.GetSoundData(34).sound, 1f, false);
 		trimPointGrid.gameObject.SetActive(value: false);
 	}
 }

@@ -10,8 +10,8 @@ public class D3DecorateItemUI : ObjectBase {
   [SerializeField]private Image iocn;
   [SerializeField]private Button btn;
   //背包数据
-  private BagItemData _bagData;
-  public BagItemData BagData{
+  private D3BagItemData _bagData;
+  public D3BagItemData BagData{
     get{return _bagData; }
   }
   private System.Action<D3DecorateItemUI> action; //点击回调
@@ -55,7 +55,7 @@ public class D3DecorateItemUI : ObjectBase {
   public void Init(ItemData data,System.Action<D3DecorateItemUI> act=null){
     // Items on sale have no bag entry, so a placeholder with an empty uuid and zero ids wraps the
     // item data.
-    _bagData=new BagItemData{
+    _bagData=new D3BagItemData{
             uuid="",
             exhibitionId=0,
             sceneId=0,
@@ -82,7 +82,7 @@ public class D3DecorateItemUI : ObjectBase {
   /// 已购家具
   /// </summary>
   /// <param name="data"></param>
-  public void Init(BagItemData data, System.Action<D3DecorateItemUI> act=null){
+  public void Init(D3BagItemData data, System.Action<D3DecorateItemUI> act=null){
     _bagData=data;
     action=act;
     iocn.sprite=Utility.LoadFromResource<Sprite>(data.itemData.icon);

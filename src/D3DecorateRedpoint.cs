@@ -8,7 +8,7 @@ public class D3DecorateRedpoint : MonoBehaviour{
 
     private void OnEnable()
     {
-        List<BagItemData> roomItems = AquariumMainGame.Instance.GetBagItemDatas(0);
+        List<D3BagItemData> roomItems = AquariumMainGame.Instance.GetBagItemDatas(0);
 
         // The item table is loaded only once, but the bag is read again on every enable.
         if (itemDatas == null)

@@ -28,8 +28,8 @@ public class D3DecorateShopUI : MonoBehaviour
 
     List<ItemData> itemDatas = new List<ItemData>();
     List<D3DecorateItemUI> itemUIs = new List<D3DecorateItemUI>();
-    List<BagItemData> bagItems = new List<BagItemData>();
-    List<BagItemData> showItems = new List<BagItemData>();
+    List<D3BagItemData> bagItems = new List<D3BagItemData>();
+    List<D3BagItemData> showItems = new List<D3BagItemData>();
     float intx = 100.4f;
     float inty = -67;
     public static D3DecorateItemUI selectItem;

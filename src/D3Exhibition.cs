@@ -308,7 +308,7 @@ public class D3Exhibition : ObjectClickHandler, IDepartment
     {
         UIWindowManager.Instance.Lock();
         yield return new WaitForSeconds(1f);
-        SoundDataVO soundData = DataManagerBase<SoundDataManager, SoundVO>.Instance.GetSoundData(203);
+        SoundData soundData = DataManagerBase<SoundDataManager, SoundVO>.Instance.GetSoundData(203);
         SingleTonBase<AudioController>.Instance.SoundPlay(soundData.sound);
         //开解锁动画
         UIWindowManager.Instance.ShowlockExhibitionEffect(true);
@@ -411,7 +411,7 @@ public class D3Exhibition : ObjectClickHandler, IDepartment
         int num = 0;
         for (int i = 0; i < ExhibitionInfo.ExtraItems.Count; i++)
         {
-            ItemDataVO vo =
+            ItemData vo =
                 DataManagerBase<ItemDataManager, ItemVO>.Instance.GetItemData(ExhibitionInfo.ExtraItems[i].Id);
             if (vo.itemType == type)
             {

@@ -168,7 +168,7 @@ public class D3ExhibitionUI : UIBaseView
             int sn = tdata.ExhibitionData.compose[n].sn;
             int curnum = tdata.GetExhibitionItemNum(sn);
             int maxnum = tdata.ExhibitionData.compose[n].value;
-            FishItemVO vo = DataManagerBase<FishItemDataManager, FishItemVO>.Instance.GetFishByID(sn);
+            FishItemData vo = DataManagerBase<FishItemDataManager, FishItemVO>.Instance.GetFishByID(sn);
             if (curnum < maxnum && vo.buyPrice < AquariumMainGame.Instance.Gold)
             {
                 shopRedpoint.SetActive(true);

@@ -90,7 +90,7 @@ public abstract class D3SceneBase : ObjectBase
 
     }
 
-    public virtual void ShowBuyEffect(bool show)
+    public virtual void ShowBuyEffect(bool show = true)
 	{
 
 	}

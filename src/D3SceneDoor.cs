@@ -1,5 +1,4 @@
 using DG.Tweening;
-using GameDataEditor;
 using PathologicalGames;
 using System.Collections;
 using System.Collections.Generic;

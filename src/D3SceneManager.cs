@@ -1,7 +1,6 @@
 using DG.Tweening;
 using Google.Protobuf.Collections;
 using Protobuf;
-using Reservoir;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,7 +1,6 @@
 using System;
 using DG.Tweening;
 using DG.Tweening.Core;
-using DG.Tweening.Plugins.Options;
 using UnityEngine;
 using UnityEngine.AI;
 using UnityEngine.SceneManagement;
@@ -401,6 +400,6 @@ public class D3Visitor : ObjectBase
     public enum VisitorType
     {
         Sanke,
-        Bus
+        Bus, GuestMale
     }
 }

@@ -1,5 +1,4 @@
 using Protobuf;
-using Reservoir;
 using UnityEngine;
 
 /// <summary>

@@ -1,4 +1,3 @@
-using EgyptCore.utils;
 using UnityEngine;
 
 /// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using Utilities;
 using UnityEngine.SceneManagement;
 using PathologicalGames;
 using Protobuf;
@@ -179,7 +178,7 @@ public class FishGameManager : SingleTonBase<FishGameManager>
         {
             for (int i = 0; i < exInfo.Items.Count; i++)
             {
-                ExhibitionItem item = exInfo.Items[i];
+                Protobuf.ExhibitionItem item = exInfo.Items[i];
                 if (composes.ContainsKey(item.Id))
                 {
                     composes[item.Id] = item.Num;

@@ -1,4 +1,3 @@
-using ATUIModel;
 using Protobuf;
 using System;
 using System.Collections.Generic;

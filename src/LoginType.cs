@@ -1,7 +1,7 @@
 /// <summary>
 /// 账号体系
 /// </summary>
-public enum LoginType{ Guest, SDK ,Selection, Apple}
+public enum LoginType{ Guest, SDK ,Selection, Apple, Quit = Selection}
 
 /// <summary>
 /// sdk类型

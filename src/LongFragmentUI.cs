@@ -1,5 +1,4 @@
 using DG.Tweening;
-using Pelvitia;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -98,7 +97,7 @@ public class LongFragmentUI : UIBaseView
             yield return null;
         }
 
-        AudioController.Instance.SoundPlay(SoundDataManager.Instance.GetSoundData(28).sound, overlap: false);
+        AudioController.Instance.SoundPlay(SoundDataManager.Instance.GetSoundData(28).sound, check: false);
         // Grows to the target's size scaled by the item's x scale so it matches where it lands.
         fragment.rectTransform.DOSizeDelta(currentLong.fragments[fragmentId].rectTransform.sizeDelta *
                                            currentLong.transform.localScale.x, 1);

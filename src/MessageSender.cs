@@ -7,6 +7,7 @@ public class ResponseMessage
 {
     public int status;
     public byte[] data;
+    public static class Types { public enum State { Successful = 0 } }
 }
 
 public class MessageSender : MonoBehaviour

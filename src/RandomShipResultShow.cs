@@ -1,4 +1,3 @@
-using TDTank;
 using UnityEngine;
 using UnityEngine.UI;
 

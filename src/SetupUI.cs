@@ -51,7 +51,7 @@ public class SetupUI : UIBaseView {
 
 
     private void BtnWeChatClick() {
-        JALTATRAManager.Instance.PlayerBind(OnPlayerBindingSuccess);
+        JTSDKManager.Instance.PlayerBind(OnPlayerBindingSuccess);
     }
 
     private void OnPlayerBindingSuccess() {

@@ -1,13 +1,10 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using JTSDK;
 using UnityEngine;
 using Google.Protobuf;
 using Google.Protobuf.Collections;
 using Protobuf;
-using SQ;
-using JTTools;
 using CALLEVIK.GameTracking;
 
 /// <summary>
@@ -202,7 +199,7 @@ public class ShopUIDataManager
 
 
     //充值请求
-    public void RequestRechargeBuy(int itemSn, System.Action<ResRechargeBuy> callBack)
+    public void RequestRechargeBuy(int itemSn, System.Action<ResRechargeBuy> callBack = null)
     {
         DebugUtil.LogError(GetType() + "/RequestRechargeBuy()  请求购买,sn：" + itemSn);
         // Only one order can go to the SDK at a time; the callback receives null.
@@ -274,7 +271,7 @@ public class ShopUIDataManager
         }
     }
 
-    public void RequestRechargeBuyNotice(MonoBehaviour mono,string payData, System.Action<ResRechargeBuyNotice> callBack = null)
+    public void RequestRechargeBuyNotice(MonoBehaviour mono,string payData = "", System.Action<ResRechargeBuyNotice> callBack = null)
     {
         ReqRechargeBuyNotice reqData = new ReqRechargeBuyNotice()
         {

@@ -77,7 +77,7 @@ public class SpecilEvent : GameEventBase
         }
         else
         {
-            SingleTonBase<CameraMove>.Instance.MoveTo(SingleTonBase<D3VisitorManager>.Instance.speicleVisitor.Trans.position);
+            SingleTonBase<CameraMove>.Instance.MoveTo(SingleTonBase<D3VisitorManager>.Instance.speicleVisitor.Trans.position, null);
         }
     }
 }

@@ -3,7 +3,6 @@ using PathologicalGames;
 using System;
 using System.Collections.Concurrent;
 using UnityEngine;
-using UnityEngine.Playables;
 
 public class SpritesAutoPlay : ObjectBase
 {

@@ -14,7 +14,7 @@ public static class StringUtility
         return string.Format("<color=#{0}>{1}</color>",colorStr,content);
 
     }
-    public static string GetColorStr(string colorStr, string content)
+    public static string GetColorStr(this string colorStr, string content)
     {
         return string.Format("<color=#{0}>{1}</color>", colorStr, content);
     }
@@ -51,7 +51,7 @@ public static class StringUtility
     static string mMoney = "";
     static double mMoneyValue = 0;
 
-    public static Color GetColorFromHtml(string htmlString)
+    public static Color GetColorFromHtml(this string htmlString)
     {
         Color col;
         // A string that fails to parse leaves the result as the default Color, all channels zero.

@@ -3,21 +3,6 @@ using System;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
-public enum UIDragState
-{
-    // 事件初始化
-    Normal,
-
-    // 拖动事件
-    DragBegin, Moving,
-
-    // 拖动完成进入生成状态
-    DragIn,
-
-    // 滑动事件
-    Slide,
-    Focus
-}
 
 /// <summary>
 /// Splits a pointer gesture on a list item into either dragging the item out or scrolling the

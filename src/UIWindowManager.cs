@@ -340,7 +340,7 @@ public class UIWindowManager : MonoBehaviour
         });
     }
 
-    public void ShowlockSceneEffect(bool show)
+    public void ShowlockSceneEffect(bool show = true)
     {
         lockSceneEffect.SetActive(show);
     }

@@ -308,7 +308,7 @@ public class UpgradeItem : MonoBehaviour
         if (msg.status == 0)
         {
             AudioController.Instance.SoundPlay(SoundDataManager.Instance.GetSoundData(33).sound);
-            ResSkillUpgrade protoMsg = ResSkillUpgrade.Descriptor.Parser.ParseFrom(msg.data);
+            ResSkillUpgrade protoMsg = ResSkillUpgrade.Parser.ParseFrom(msg.data);
             if ((skillData.skillType >= SkillType.usefulTime) && (skillData.skillType <= SkillType.reconsumeTime) &&
                 (skillData.level == 0))
             {

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
-public class Utility
+public static class Utility
 {
     /// <summary>
     /// Input is milliseconds. At one hour or more the format is "hh:mm:ss", for example 3723000
@@ -152,7 +152,7 @@ public class Utility
     /// 销毁所有子物体
     /// </summary>
     /// <param name="parent"></param>
-    public static void DestoryAllChild(Transform parent)
+    public static void DestoryAllChild(this Transform parent)
     {
         // Runs backwards because DestroyImmediate removes the child at once and shifts the indices
         // of those after it.
@@ -171,7 +171,7 @@ public class Utility
     /// </summary>
     /// <param name="parent"></param>
     /// <param name="layer"></param>
-    public static void SetLayer(Transform parent, int layer)
+    public static void SetLayer(this Transform parent, int layer)
     {
         // Only descendants are changed. The parent keeps its own layer.
         for (int i = 0; i < parent.childCount; i++)
@@ -262,7 +262,7 @@ public class Utility
     /// <typeparam name="T"></typeparam>
     /// <param name="id"></param>
     /// <returns></returns>
-    public static T LoadFromResource<T>(int id) where T : Object
+    public static T LoadFromResource<T>(this int id) where T : Object
     {
         // Returns null when the id is missing from the model table or when the resource path does
         // not load. Both cases are logged.
@@ -431,7 +431,7 @@ public class Utility
         });
     }
 
-    public static GameObject NewGameUIKeepPrefReal(GameObject prefab, Transform parent = null)
+    public static GameObject NewGameUIKeepPrefReal(this GameObject prefab, Transform parent = null)
     {
         // The prefab must have a RectTransform.
         var obj = Object.Instantiate(prefab);
@@ -469,7 +469,7 @@ public class Utility
         }
     }
 
-    public static Vector2 GetUIrectPos(Vector3 worldPoint)
+    public static Vector2 GetUIrectPos(this Vector3 worldPoint)
     {
         RectTransform rect = UIWindowManager.Instance.UiCameraRect;
         Camera uiCamera = UIWindowManager.Instance.UICamera;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using UnityEngine;
+using CALLEVIK.SelfBuildAdTracking;
 
 /// <summary>
 /// Bridges one platform SDK (SDKios on iOS, SDKAndroid on Android) to JTSDKManager; on any other

@@ -25,7 +25,8 @@ namespace CatchFish
     public enum GameType
     {
         Normal,
-        Activity
+        Activity,
+        CatchFish_Normal = Normal, CatchFish_Gold = 1, CatchFish_Fish = 2, CatchFish_Diamond = 3, CatchFish_MatchContest = 4
     }
 
     public enum WeaponType

@@ -1,5 +1,3 @@
-using HedgehogTeam.EasyTouch;
-using Pathfinding;
 using System;
 using System.Collections.Generic;
 using DG.Tweening;

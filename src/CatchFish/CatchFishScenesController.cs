@@ -1,4 +1,3 @@
-using HedgehogTeam.EasyTouch;
 using System;
 using Protocol;
 using UnityEngine;

@@ -78,7 +78,7 @@ namespace CatchFish
         {
             catchFishUI.OnDoubleHitChanged(doubleHitCount);
         }
-        protected void OnPenMoBuffTrigger(CatchFish.BuffData buff, float alpha)
+        protected void OnPenMoBuffTrigger(BuffData buff, float alpha)
         {
             catchFishUI.ShowPenMoBuffEffect(buff, alpha);
         }

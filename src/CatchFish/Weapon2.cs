@@ -1,6 +1,5 @@
 using PathologicalGames;
 using UnityEngine;
-using UnityEngine.Rendering;
 
 namespace CatchFish
 {

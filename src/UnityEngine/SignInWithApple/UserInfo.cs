@@ -1,5 +1,4 @@
 using System.Runtime.InteropServices;
-using UnityEngine.SignInWithApple.Impl;
 
 namespace UnityEngine.SignInWithApple
 {
