@@ -45,17 +45,15 @@ public class RoomDataManager : DataManagerBase<RoomDataManager, RoomVO>
     }
 
     /// <summary>
-    /// Id of the last room, the highest id in the table.
+    /// Id of the last room. Rooms are numbered 1, 2, ... without gaps (callers step by one), so
+    /// the row of the front-door hall 1002, which is not a room, is not counted.
     /// </summary>
     public int GetLastSceneID()
     {
         int id = 0;
-        for (int i = 0; i < data.room.Length; i++)
+        while (GetRoomData(id + 1) != null)
         {
-            if (data.room[i].id > id)
-            {
-                id = data.room[i].id;
-            }
+            id++;
         }
         return id;
     }

@@ -191,8 +191,8 @@ namespace GameServerStub
 
         /// <summary>
         /// The login API (LoginInfo). A known account logs in with its id and token; any other username logs in
-        /// to the account made for it on that platform, a new one (a guest) the first time. The reply names this
-        /// server's 127.0.0.1 and port as the game server.
+        /// to the account made for it on that platform, a new one the first time; no username (a guest) gets a new
+        /// account each time. The reply names this server's 127.0.0.1 and port as the game server.
         /// </summary>
         object WebLogin(Dictionary<string, string> form)
         {
@@ -207,10 +207,10 @@ namespace GameServerStub
                     return new { code = 1, message = "wrong token" };
                 if (p == null)
                 {
-                    if (string.IsNullOrEmpty(username))
-                        return new { code = 1, message = "no username" };
                     string key = platform + ":" + username;
-                    if (!logins.TryGetValue(key, out p))
+                    if (string.IsNullOrEmpty(username))
+                        p = NewAccount();
+                    else if (!logins.TryGetValue(key, out p))
                     {
                         p = NewAccount();
                         logins[key] = p;

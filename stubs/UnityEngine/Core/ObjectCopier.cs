@@ -21,6 +21,7 @@ namespace UnityEngine
                 Object copy = (Object)CreateInstance(original.GetType());
                 map[original] = copy;
                 CopyFields(original, copy, map, 0);
+                SceneFill.FillFields(copy, 1);
                 copy.name = original.name + "(Clone)";
                 if (copy is ScriptableObject so) so.Loaded();
                 return copy;
@@ -39,7 +40,7 @@ namespace UnityEngine
             else rt.SetParent(parent, false);
 
             foreach (KeyValuePair<Object, Object> pair in new List<KeyValuePair<Object, Object>>(map))
-                if (pair.Key is Component from && !(from is Transform)) CopyFields(from, pair.Value, map, 0);
+                if (pair.Key is Component from && !(from is Transform)) { CopyFields(from, pair.Value, map, 0); SceneFill.FillFields(pair.Value, 1); }
 
             root.SetActive(source.m_ActiveSelf);
             return map[original];

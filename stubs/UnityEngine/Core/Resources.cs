@@ -62,6 +62,7 @@ namespace UnityEngine
                 if (!File.Exists(file) || type.IsAbstract) return null;
                 ScriptableObject so = ScriptableObject.CreateBlank(type);
                 JsonUtility.FromJsonOverwrite(File.ReadAllText(file), so);
+                SceneFill.FillFields(so, 1);
                 so.name = name;
                 so.Loaded();
                 return so;

@@ -1,0 +1,66 @@
+extern alias server;
+using System;
+using System.IO;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using Xunit;
+
+/// <summary>
+/// One game, started as the player starts it: the server stand-in in-process on a free port, scene "Start",
+/// the terms accepted and a guest login tapped, until Scene3d reports SceneLoadComplete. The engine's loop is
+/// static, so every test that runs frames is in this collection and runs one at a time.
+/// </summary>
+public sealed class GameSession : IDisposable
+{
+    public readonly server::GameServerStub.GameServer Server = new server::GameServerStub.GameServer();
+
+    public GameSession()
+    {
+        Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH",
+            Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N")));
+        Server.Start(0);
+        Environment.SetEnvironmentVariable("UNITY_WEB_SERVER", "http://127.0.0.1:" + Server.Port);
+        SceneManager.SceneBuilder = Scenes.Build;
+        SceneManager.LoadScene("Start");
+        // As a player does: wait for the version check and server list, accept the terms, then log in.
+        PlayerLoopRunner.RunFrames(60);
+        Tap("btn_confirm");
+        PlayerLoopRunner.RunFrames(10);
+        Tap("btnVisitor");
+        Assert.True(RunUntil(() => AquariumMainGame.Instance.SceneLoadComplete), "Scene3d never loaded");
+    }
+
+    public static bool RunUntil(Func<bool> done, int maxFrames = 30000)
+    {
+        return PlayerLoopRunner.RunUntil(done, maxFrames);
+    }
+
+    /// <summary>Runs frames until the button named so is active, then taps it.</summary>
+    public static void Tap(string name)
+    {
+        Button button = null;
+        Assert.True(RunUntil(() => (button = Find(name)) != null), "no active button " + name);
+        button.onClick.Invoke();
+    }
+
+    static Button Find(string name)
+    {
+        foreach (Button button in UnityEngine.Object.FindObjectsOfType<Button>())
+        {
+            if (button.gameObject.name == name && button.gameObject.activeInHierarchy && button.interactable)
+                return button;
+        }
+        return null;
+    }
+
+    public void Dispose()
+    {
+        Server.Stop();
+    }
+}
+
+[CollectionDefinition("game")]
+public class GameCollection : ICollectionFixture<GameSession>
+{
+}
