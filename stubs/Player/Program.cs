@@ -1,13 +1,10 @@
 // Stand-in for the Unity player: builds the root objects of the game's scenes, runs frames in real time, turns input lines into taps.
 using System;
 using System.Collections.Concurrent;
-using System.Collections.Generic;
 using System.Diagnostics;
-using System.Reflection;
 using System.Threading;
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using UnityEngine.UI;
 
 static class Program
 {
