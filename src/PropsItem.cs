@@ -58,8 +58,7 @@ public class ShearPropsItem : PropsItem
         base.Awake();
         id = 103;
         confId = 29;
-        // This is the ShuiXiang change event, while the count shown is JianDao.
-        AquariumMainGame.Instance.OnShuiXiangChange += SetNum;
+        AquariumMainGame.Instance.OnJianDaoChange += SetNum;
     }
 
     protected override int GetMoneyNum()
@@ -68,7 +67,7 @@ public class ShearPropsItem : PropsItem
     }
     private void OnDestroy()
     {
-        AquariumMainGame.Instance.OnShuiXiangChange -= SetNum;
+        AquariumMainGame.Instance.OnJianDaoChange -= SetNum;
     }
 }
 

@@ -60,7 +60,7 @@ public class UIWindowManager : MonoBehaviour
     [SerializeField] GameObject lockExhibitionEffect;
     [SerializeField] ZhuangshipinShopUI decorateMarketUI;
     [Header("捕鱼")]
-    [SerializeField] CatchFishUI catchFishUI;
+    [SerializeField] CatchFish.CatchFishUI catchFishUI;
     [SerializeField] CatchFishGameEndUI catchFishGameEndUI;
     [SerializeField] SceneManagerUI SceneManagerUI;
     [SerializeField] CacthFishPlayAdUI cacthFishPlayAdUI;
@@ -69,6 +69,7 @@ public class UIWindowManager : MonoBehaviour
     [Space(10)]
     [SerializeField] LoadSceneUI loadSceneUI;
     [SerializeField] LongFragmentUI longFragmentUI;
+    [SerializeField] DailyMissionUINew dailyMissionUINew;
     [SerializeField] GuideTipsUI guideTips;
 
     [SerializeField] GameObject gob_bg;
@@ -121,6 +122,7 @@ public class UIWindowManager : MonoBehaviour
         // Idle limit in seconds comes from configure row 128; a non-numeric value makes int.Parse
         // throw during Start.
         unOperTime = int.Parse(ConfigueDataManager.Instance.GetConfigueData(128).configure);
+        dailyMissionUINew.InitMissionData();
 
     }
 
@@ -158,6 +160,7 @@ public class UIWindowManager : MonoBehaviour
         UIDic.Add(nameof(RandomShipUI), randomShipUI);
         UIDic.Add(nameof(CatchFishActivityUI), catchFishActivityUI);
         UIDic.Add(nameof(LongFragmentUI), longFragmentUI);
+        UIDic.Add(nameof(DailyMissionUINew), dailyMissionUINew);
         // This panel is keyed by a literal rather than its type name, so GetUI must be called with
         // "DecorateMarketUI".
         UIDic.Add("DecorateMarketUI", decorateMarketUI);

@@ -220,7 +220,7 @@ namespace CatchFish
             if (isGameRun)
                 return;
 
-            fishingData = new FishingData(stageId);
+            fishingData = new FishingData(stageId, false);
 
             // Analytics and the stage-count condition are only sent outside test mode.
             if (isTest == false)
@@ -273,7 +273,7 @@ namespace CatchFish
             StageData stageData = DataManagerBase<StageDataManager,StageVO>.Instance.GetStageData(
                 AquariumMainGame.Instance.RoomID,activityData.activityType);
             this.stageID = stageData.id;
-            fishingData = new FishingData(stageID);
+            fishingData = new FishingData(stageID, false);
 
             var gameConditionManager = AquariumMainGame.Instance.GameConditionManager;
             gameConditionManager.RequestGameConditionUpdate(GameConditionType.StageCount, activityData.activityType, 1);

@@ -47,13 +47,26 @@ namespace GameServerStub
         /// 619 ReqExhibitionUpdate -> ResExhibitionInfo. ItemNum puts fish into (or takes them out of, when
         /// negative) slot ItemIndex; ExhibitionId 0 (the catch game) means the newest exhibition and counts the
         /// catch (GameConditionType.CatchFishCount), otherwise the fish come from the fish bag. Extras place
-        /// (+1) or take back (-1) decorations of the decoration bag by uuid.
+        /// (+1) or take back (-1) decorations of the decoration bag by uuid. Status 2 when what is put in is not
+        /// free in the bag.
         /// </summary>
         Reply ExhibitionUpdate(PlayerState p, ReqExhibitionUpdate req)
         {
             int id = req.ExhibitionId != 0 ? req.ExhibitionId : p.NewestExhibitionId;
-            if (id == 0)
+            if (tables.Exhibition(id) == null)
                 return Fail(Status.Invalid);
+            if (req.ExhibitionId != 0 && req.ItemId != 0 && req.ItemNum > 0)
+            {
+                BagItemData owned = p.Bags[PlayerState.FishBag].FirstOrDefault(b => b.ItemId == req.ItemId);
+                if (owned == null || owned.AvailableNum < req.ItemNum)
+                    return Fail(Status.NotEnough);
+            }
+            foreach (ExhibitionExtraUpdate extra in req.Extras.Where(x => x.ItemNum > 0))
+            {
+                BagItemData owned = p.BagItem(PlayerState.DecorationBag, extra.Uuid);
+                if (owned == null || owned.ItemId != extra.ItemId || owned.AvailableNum <= 0)
+                    return Fail(Status.NotEnough);
+            }
             ResExhibitionInfo info = p.Exhibitions.FirstOrDefault(e => e.ExhibitionId == id);
             if (info == null)
             {

@@ -21,8 +21,16 @@ namespace GameServerStub
     /// </summary>
     public partial class GameServer
     {
-        /// <summary>The client version this server accepts and announces.</summary>
-        public const string ClientVersion = "1.0";
+        /// <summary>The client version this server accepts and announces (an update raises it).</summary>
+        public string ClientVersion { get; set; } = "1.0";
+
+        /// <summary>While set, the game server is down for maintenance: the login API says so and serves this text
+        /// as the notice (maintain-notice.json).</summary>
+        public string MaintainNotice { get; set; }
+
+        /// <summary>How far the server's clock runs ahead of this machine's, in milliseconds (one clock for the
+        /// process).</summary>
+        public static long ClockOffsetMs { get; set; }
 
         /// <summary>Values of the `status` header.</summary>
         public static class Status
@@ -143,6 +151,8 @@ namespace GameServerStub
                     WriteJson(context, ServerList());
                 else if (request.HttpMethod == "POST" && path.EndsWith("/auth/login"))
                     WriteJson(context, WebLogin(ReadForm(request)));
+                else if (path.EndsWith("/maintain-notice.json") && MaintainNotice != null)
+                    WriteJson(context, Notice());
                 else if (request.HttpMethod == "POST" && path.EndsWith("/report/active"))
                     WriteText(context, 200, "ok");
                 else
@@ -196,6 +206,8 @@ namespace GameServerStub
         /// </summary>
         object WebLogin(Dictionary<string, string> form)
         {
+            if (MaintainNotice != null)
+                return new { code = 0, message = "maintaining", serverId = ServerId, servers = new[] { GameServerInfo("MAINTAINING", "maintain-notice.json") } };
             form.TryGetValue("username", out string username);
             form.TryGetValue("password", out string password);
             form.TryGetValue("platform", out string platform);
@@ -218,26 +230,13 @@ namespace GameServerStub
                 }
             }
             Console.WriteLine("login " + platform + " -> account " + p.AccountId);
-            var server = new
-            {
-                serverId = ServerId,
-                serverSn = ServerId,
-                ip = "127.0.0.1",
-                port = Port,
-                apiPort = Port,
-                name = "local",
-                description = "",
-                status = "SMOOTH",
-                recommended = true,
-                maintainNoticeUrl = ""
-            };
             return new
             {
                 code = 0,
                 message = "ok",
                 avatar = "",
                 serverId = ServerId,
-                servers = new[] { server },
+                servers = new[] { GameServerInfo("SMOOTH", "") },
                 platform = platform,
                 token = p.Token,
                 tokenExpired = (NowMs() + 30 * DayMs).ToString(),
@@ -247,6 +246,31 @@ namespace GameServerStub
                 status = "SMOOTH",
                 extra = ""
             };
+        }
+
+        /// <summary>This server as the game server of a login reply (WebServerInfo).</summary>
+        object GameServerInfo(string status, string maintainNoticeUrl)
+        {
+            return new
+            {
+                serverId = ServerId,
+                serverSn = ServerId,
+                ip = "127.0.0.1",
+                port = Port,
+                apiPort = Port,
+                name = "local",
+                description = "",
+                status = status,
+                recommended = true,
+                maintainNoticeUrl = maintainNoticeUrl
+            };
+        }
+
+        /// <summary>The maintenance notice that MaintainNoticeUI shows (MaintainNotice).</summary>
+        object Notice()
+        {
+            var text = new { title = "Maintenance", content = MaintainNotice };
+            return new { languages = new { EN = text, CN = text } };
         }
 
         PlayerState NewAccount()
@@ -389,7 +413,7 @@ namespace GameServerStub
 
         #region Time
 
-        static long NowMs() => DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+        static long NowMs() => DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() + ClockOffsetMs;
 
         /// <summary>Days since 1970 in UTC+8.</summary>
         static int Today() => (int)((NowMs() + ZoneMs) / DayMs);

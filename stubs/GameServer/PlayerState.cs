@@ -30,7 +30,8 @@ namespace GameServerStub
         /// <summary>What a new player starts with.</summary>
         public readonly Currency Currency = new Currency { Gold = 1000, Diamond = 50 };
         public int Vitality = 20;
-        public int GuideId;
+        /// <summary>The tutorial step reached (ReqFinishGuide): a new player starts at step 1, 0 would skip it.</summary>
+        public int GuideId = 1;
         /// <summary>Rooms unlocked; 0 until the first ReqExhibitionRoomUnlock.</summary>
         public int Room;
         public readonly Dictionary<int, int> SkillLevels = new Dictionary<int, int>();

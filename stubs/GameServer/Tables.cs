@@ -188,15 +188,16 @@ namespace GameServerStub
             new LotteryKind(8, 50, 0, LotterySlots.Capsules)
         };
 
-        /// <summary>Recharge goods: diamonds (tab 1), and the ad removals 100 and 101 that ShopUIDataManager
-        /// looks for (category 1, tab 2).</summary>
+        /// <summary>Recharge goods, all on DiamondShop's first tab (its second tab holds only gifts, category 2,
+        /// which it never lists): diamonds (category 3), and the ad removals 100 and 101 that ShopUIDataManager
+        /// looks for (category 1).</summary>
         public static readonly GoodRow[] Goods =
         {
-            new GoodRow(1, 2, 1, 1, "60 diamonds", 6, 60, -1),
-            new GoodRow(2, 2, 1, 2, "300 diamonds", 30, 300, -1),
-            new GoodRow(3, 2, 1, 3, "680 diamonds", 68, 680, -1),
-            new GoodRow(100, 1, 2, 1, "No ads for a month", 18, 0, 1),
-            new GoodRow(101, 1, 2, 2, "No ads", 68, 0, 1)
+            new GoodRow(1, 3, 1, 1, "60 diamonds", 6, 60, -1),
+            new GoodRow(2, 3, 1, 2, "300 diamonds", 30, 300, -1),
+            new GoodRow(3, 3, 1, 3, "680 diamonds", 68, 680, -1),
+            new GoodRow(100, 1, 1, 4, "No ads for a month", 18, 0, 1),
+            new GoodRow(101, 1, 1, 5, "No ads", 68, 0, 1)
         };
 
         /// <summary>Server settings asked for by ReqConfigQuery that the game's config table lacks

@@ -29,7 +29,13 @@ public sealed class GameSession : IDisposable
         PlayerLoopRunner.RunFrames(10);
         Tap("btnVisitor");
         Assert.True(RunUntil(() => AquariumMainGame.Instance.SceneLoadComplete), "Scene3d never loaded");
+        LoginGold = AquariumMainGame.Instance.Gold;
+        // A new player watches the tutorial to its end (the step recorded as 1000 on the server and the device).
+        Assert.True(RunUntil(() => PlayerPrefs.GetInt("GUIDE_STEP" + AquariumMainGame.Instance.UUId, 0) == 1000), "the tutorial never ended");
     }
+
+    /// <summary>The gold the game held right after the login, before any test changed it.</summary>
+    public readonly long LoginGold;
 
     public static bool RunUntil(Func<bool> done, int maxFrames = 30000)
     {

@@ -15,6 +15,6 @@ public class LoginTests
     {
         Assert.True(AquariumMainGame.Instance.SceneLoadComplete);
         Assert.False(string.IsNullOrEmpty(MessageSender.Token));
-        Assert.Equal(1000, AquariumMainGame.Instance.Gold);
+        Assert.Equal(1000, session.LoginGold);
     }
 }

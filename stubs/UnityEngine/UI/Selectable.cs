@@ -10,7 +10,19 @@ namespace UnityEngine.UI
 
         public bool interactable { get { return m_Interactable; } set { m_Interactable = value; } }
         public Graphic targetGraphic { get { return m_TargetGraphic; } set { m_TargetGraphic = value; } }
-        public Image image { get { return m_TargetGraphic as Image; } set { m_TargetGraphic = value; } }
+        /// <summary>A control with no target graphic is Unity's default one (as the UI menu makes it): an Image on its own object.</summary>
+        public Image image
+        {
+            get
+            {
+                if (m_TargetGraphic == null)
+                    m_TargetGraphic = GetComponent<Graphic>();
+                if (m_TargetGraphic == null)
+                    m_TargetGraphic = gameObject.AddComponent<Image>();
+                return m_TargetGraphic as Image;
+            }
+            set { m_TargetGraphic = value; }
+        }
 
         /// <summary>As in Unity, a control without a target graphic takes the Graphic on its own object.</summary>
         private void Awake()

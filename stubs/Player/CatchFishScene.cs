@@ -1,0 +1,192 @@
+// Stand-in for the Unity player's catch-fish data: the scene objects of the catch scene in Scene3d and the prefabs the round loads from Resources.
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+
+public static partial class Scenes
+{
+    /// <summary>
+    /// What the fill-in cannot guess in the catch scene: the fish manager's swim areas, the scene camera as the main
+    /// camera, the ship chooser (RandomShipUI) with its item template, ship icons and stat bars, the tips before the
+    /// first round (GuideTipsUI); then the prefabs of a round.
+    /// </summary>
+    static void CatchFishScene(CatchFish.CatchFishScenesController controller)
+    {
+        controller.SceneCamera.tag = "MainCamera";
+        CatchFish.FishManager fishManager = controller.FishManager;
+        fishManager.areas = new[] { Area(fishManager, "bornArea") };
+        fishManager.fishMoveAreas = new[] { Area(fishManager, "moveArea") };
+
+        int shipTypes = WeaponDataManager.Instance.GetAllLv1Weapon().Count;
+        RandomShipUI ships = Root<RandomShipUI>();
+        GameObject item = Child(ships.gameObject, "ShipSelectItem").gameObject;
+        ShipSelectItem shipItem = item.AddComponent<ShipSelectItem>();
+        SetField(shipItem, "imgIcons", new[] { Child(item, "icon").gameObject.AddComponent<Image>() });
+        SetField(shipItem, "sprs", Blanks<Sprite>(shipTypes));
+        SetField(ships, "goItemPref", item);
+        object result = GetField(ships, "resultPanel");
+        SetField(result, "shipIcons", Blanks<Sprite>(shipTypes));
+        foreach (string bar in new[] { "imgAttack", "imgATKSpeed", "imgSpeed", "imgRange", "imgEnergyConsumption" })
+        {
+            ImageFillAmount fill = (ImageFillAmount)GetField(result, bar);
+            SetField(fill, "upEffect", Child(fill.gameObject, "upEffect").gameObject.AddComponent<ImageFillAmount>());
+        }
+
+        // The end of a round lists clones of the target fish card.
+        GameObject endUI = roots.Find(root => root.GetComponent<CatchFish.CatchFishGameEndUI>() != null);
+        ((GameObject)GetField(endUI.GetComponent<CatchFish.CatchFishGameEndUI>(), "goTargetFishItemPref")).AddComponent<CatchFishGameEndTargetFishItem>();
+
+        // The tips before the first round: five pages, one toggle each.
+        GuideTipsUI tips = Root<GuideTipsUI>();
+        Toggle[] toggles = new Toggle[5];
+        Type infoType = typeof(GuideTipsUI).GetNestedType("GuideInfo", System.Reflection.BindingFlags.NonPublic);
+        Array infos = Array.CreateInstance(infoType, toggles.Length);
+        for (int i = 0; i < toggles.Length; i++)
+        {
+            toggles[i] = Child(tips.gameObject, "toggle" + i).gameObject.AddComponent<Toggle>();
+            object info = Activator.CreateInstance(infoType, true);
+            SetField(info, "tittle", 18501 + i);
+            SetField(info, "des", 18511 + i);
+            SetField(info, "imageUrl", "tips_" + (i + 1));
+            infos.SetValue(info, i);
+        }
+        SetField(tips, "toggles", toggles);
+        SetField(tips, "guideInfos", infos);
+
+        CatchFishPrefabs();
+    }
+
+    /// <summary>
+    /// The stage search (radar) and the fish book: closed views in the main canvas (the window manager's object),
+    /// opened by its buttons; the book lists clones of the card under its scroll content.
+    /// </summary>
+    static void CatchFishViews(GameObject windows)
+    {
+        // The search buttons lie on the radar panel, the catch buttons on the result's info panel.
+        CatchFishStageUI stageUI = Child(windows, "CatchFishStageUI").gameObject.AddComponent<CatchFishStageUI>();
+        Transform radar = (Transform)GetField(stageUI, "radarTrans");
+        Transform info = (Transform)GetField(stageUI, "infoTrans");
+        info.SetParent((Transform)GetField(stageUI, "resultTrans"), false);
+        ((Component)GetField(stageUI, "btn_search")).transform.SetParent(radar, false);
+        ((GameObject)GetField(stageUI, "searchingGob")).transform.SetParent(radar, false);
+        foreach (string name in new[] { "btn_research", "btn_catch", "btn_recatch" })
+            ((Component)GetField(stageUI, name)).transform.SetParent(info, false);
+        FishBookUI book = Child(windows, "FishBookUI").gameObject.AddComponent<FishBookUI>();
+        ScrollViewportExtendNew scroll = (ScrollViewportExtendNew)GetField(book, "scroll");
+        Child(scroll.content.gameObject, "FishBookItem").gameObject.AddComponent<FishBookItem>();
+    }
+
+    /// <summary>
+    /// The prefabs of a round, as Resources.Load gives them (the engine's blank placeholder, the same object at every
+    /// load) with the game's components and the children and lists the game's code reaches for.
+    /// </summary>
+    static void CatchFishPrefabs()
+    {
+        foreach (WeaponData weapon in Resources.Load<WeaponVO>("Data/WeaponData").weapon)
+        {
+            Prefab(weapon.shipModel, typeof(CatchFish.ShipController));
+            GameObject gun = Prefab(weapon.model, Type.GetType("CatchFish.Weapon" + weapon.type + ", Game"));
+            object turret = GetField(gun.GetComponent<CatchFish.WeaponBase>(), "transPaoTai");
+            if (((Transform)turret).childCount == 0)
+                SetField(gun.GetComponent<CatchFish.WeaponBase>(), "transFirePosArr", new[] { Child(((Transform)turret).gameObject, "firePos") });
+            Bullet(Prefab(weapon.bullet));
+        }
+        foreach (FishItemData fish in Resources.Load<FishItemVO>("Data/FishItemData").fishItem)
+        {
+            GameObject prefab = Prefab(fish.model, typeof(FishMove), typeof(BoxCollider), typeof(CatchFish.FishBase));
+            prefab.tag = "fish";
+            if (prefab.transform.Find("hud") == null)
+            {
+                Child(prefab, "hud");
+                Child(prefab, "emoji");
+            }
+        }
+        GameObject gunSight = Prefab("Catch_Fish/Weapon/GunSight", typeof(GunSight));
+        if (gunSight.transform.childCount > 0)
+            return;
+        // One aim and one range per PropType (none, bait, net, shock).
+        GameObject[] aims = new GameObject[4];
+        SpriteRenderer[] ranges = new SpriteRenderer[4];
+        for (int i = 0; i < aims.Length; i++)
+        {
+            aims[i] = Child(gunSight, "aim" + i).gameObject;
+            ranges[i] = aims[i].AddComponent<SpriteRenderer>();
+        }
+        SetField(gunSight.GetComponent<GunSight>(), "goAims", aims);
+        SetField(gunSight.GetComponent<GunSight>(), "renderRanges", ranges);
+        Prefab("Catch_Fish/FishPref/FishBlood", typeof(FishBlood));
+        SetField(Prefab("Catch_Fish/FishPref/FishHud", typeof(CatchFish.FishHud)).GetComponent<CatchFish.FishHud>(), "sprHuds", Blanks<Sprite>(6));
+        Prefab("Catch_Fish/FishPref/FishEmoji", typeof(CatchFish.FishEmoji));
+        Prefab("Catch_Fish/Effect/mingzhong", typeof(ParticleSystem));
+        Prefab("Catch_Fish/FishCoinItem", typeof(CatchFish.FishCoinItem));
+    }
+
+    /// <summary>
+    /// A bullet: the arrow on a rope of joints. JointManager takes its first child as the rope's tail and its last as
+    /// the arrow head (with the trigger collider BulletArrow, and a sprite); new joints are copies of its joint prefab.
+    /// </summary>
+    static void Bullet(GameObject bullet)
+    {
+        if (bullet.GetComponent<CatchFish.BulletBase>() != null) return;
+        bullet.AddComponent<CatchFish.BulletBase>();
+        GameObject rope = Child(bullet, "rope").gameObject;
+        rope.AddComponent<LineRenderer>();
+        Joint(Child(rope, "tail").gameObject);
+        GameObject head = Joint(Child(rope, "head").gameObject);
+        head.AddComponent<BoxCollider>();
+        head.AddComponent<BulletArrow>();
+        Child(head, "sprite").gameObject.AddComponent<SpriteRenderer>();
+        CatchFish.JointManager joints = rope.AddComponent<CatchFish.JointManager>();
+        Transform joint = Joint(Child(bullet, "joint").gameObject).transform;
+        Transform filled = ((GameObject)GetField(joints, "pref")).transform;
+        UnityEngine.Object.DestroyImmediate(filled.gameObject);
+        SetField(joints, "pref", joint.gameObject);
+    }
+
+    static GameObject Joint(GameObject go)
+    {
+        go.AddComponent<Rigidbody2D>();
+        go.AddComponent<DistanceJoint2D>();
+        return go;
+    }
+
+    static BoxCollider Area(Component owner, string name)
+    {
+        BoxCollider area = Child(owner.gameObject, name).gameObject.AddComponent<BoxCollider>();
+        area.size = new Vector3(20, 1, 10);
+        return area;
+    }
+
+    static GameObject Prefab(int modelId, params Type[] components)
+    {
+        return Prefab(ModelDataManager.Instance.GetModelData(modelId).model, components);
+    }
+
+    static GameObject Prefab(string path, params Type[] components)
+    {
+        GameObject prefab = Resources.Load<GameObject>(path);
+        foreach (Type type in components)
+            if (prefab.GetComponent(type) == null)
+                prefab.AddComponent(type);
+        return prefab;
+    }
+
+    static object GetField(object target, string name)
+    {
+        for (Type type = target.GetType(); type != null; type = type.BaseType)
+        {
+            System.Reflection.FieldInfo field = type.GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly);
+            if (field != null)
+                return field.GetValue(target);
+        }
+        throw new MissingFieldException(target.GetType().Name, name);
+    }
+
+    static T[] Blanks<T>(int count) where T : new()
+    {
+        T[] blanks = new T[count];
+        for (int i = 0; i < count; i++)
+            blanks[i] = new T();
+        return blanks;
+    }
+}
