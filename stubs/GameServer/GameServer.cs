@@ -143,6 +143,8 @@ namespace GameServerStub
             try
             {
                 string cmd = request.Headers["cmd"];
+                if (cmd == null)
+                    Console.WriteLine(request.HttpMethod + " " + path);
                 if (request.HttpMethod == "POST" && cmd != null)
                     Command(context, short.Parse(cmd));
                 else if (path.EndsWith("/client-versions.json"))
