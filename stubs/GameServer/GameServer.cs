@@ -72,7 +72,8 @@ namespace GameServerStub
 
         readonly object gate = new object();
         readonly Tables tables;
-        readonly Random random = new Random();
+        /// <summary>The draws' dice; a test may seed it so that a run repeats.</summary>
+        public Random Random { get; set; } = new Random();
         readonly List<PlayerState> players = new List<PlayerState>();
         /// <summary>Accounts by "platform:username" of the login API (and by "agent:account" once bound).</summary>
         readonly Dictionary<string, PlayerState> logins = new Dictionary<string, PlayerState>();

@@ -95,7 +95,7 @@ namespace GameServerStub
             long now = NowMs();
             if (lottery.CurrentTimes >= lottery.MaxTimes || lottery.CoolDownTime > now)
                 return Fail(Status.NotEnough);
-            LotteryTurntableItem won = slots[random.Next(slots.Count)];
+            LotteryTurntableItem won = slots[Random.Next(slots.Count)];
             lottery.CurrentTimes++;
             lottery.CoolDownTime = now + kind.CooldownSeconds * 1000L;
             ResLotteryDraw res = new ResLotteryDraw

@@ -19,6 +19,9 @@ public sealed class GameSession : IDisposable
     {
         Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH",
             Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N")));
+        // Seeded dice, so that every run plays the same game.
+        UnityEngine.Random.InitState(1);
+        Server.Random = new System.Random(1);
         Server.Start(0);
         Environment.SetEnvironmentVariable("UNITY_WEB_SERVER", "http://127.0.0.1:" + Server.Port);
         SceneManager.SceneBuilder = Scenes.Build;
