@@ -35,6 +35,8 @@ public static partial class Scenes
         // The end of a round lists clones of the target fish card.
         GameObject endUI = roots.Find(root => root.GetComponent<CatchFish.CatchFishGameEndUI>() != null);
         ((GameObject)GetField(endUI.GetComponent<CatchFish.CatchFishGameEndUI>(), "goTargetFishItemPref")).AddComponent<CatchFishGameEndTargetFishItem>();
+        // Its "show" clip ends in the event AnimEnd, which brings the close button.
+        endUI.AddComponent<ClipEndEvent>().function = "AnimEnd";
 
         // The tips before the first round: five pages, one toggle each.
         GuideTipsUI tips = Root<GuideTipsUI>();
@@ -84,7 +86,7 @@ public static partial class Scenes
     {
         foreach (WeaponData weapon in Resources.Load<WeaponVO>("Data/WeaponData").weapon)
         {
-            Prefab(weapon.shipModel, typeof(CatchFish.ShipController));
+            Ship(Prefab(weapon.shipModel, typeof(CatchFish.ShipController)));
             GameObject gun = Prefab(weapon.model, Type.GetType("CatchFish.Weapon" + weapon.type + ", Game"));
             object turret = GetField(gun.GetComponent<CatchFish.WeaponBase>(), "transPaoTai");
             if (((Transform)turret).childCount == 0)
@@ -141,6 +143,19 @@ public static partial class Scenes
         Transform filled = ((GameObject)GetField(joints, "pref")).transform;
         UnityEngine.Object.DestroyImmediate(filled.gameObject);
         SetField(joints, "pref", joint.gameObject);
+    }
+
+    /// <summary>
+    /// A ship: its Animator on the ship itself (where the event of its "start" clip reaches ShipController.AnimEnd),
+    /// in place of the fill-in's blank one.
+    /// </summary>
+    static void Ship(GameObject ship)
+    {
+        if (ship.GetComponent<ClipEndEvent>() != null) return;
+        CatchFish.ShipController controller = ship.GetComponent<CatchFish.ShipController>();
+        UnityEngine.Object.DestroyImmediate(((Animator)GetField(controller, "anim")).gameObject);
+        SetField(controller, "anim", ship.AddComponent<Animator>());
+        ship.AddComponent<ClipEndEvent>().function = "AnimEnd";
     }
 
     static GameObject Joint(GameObject go)

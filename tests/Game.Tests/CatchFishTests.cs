@@ -6,9 +6,9 @@ using Xunit;
 
 /// <summary>
 /// The catch-fish mini-game, as the player plays it: the stage search, a round (ship, fish, firing, catching),
-/// its end, and the fish book. The engine's physics and animation do nothing, so the test reports what they would:
-/// a bullet's contact with a fish (the trigger message) and the end of the ship's and the end screen's clips
-/// (their animation events).
+/// its end, and the fish book. The engine's physics does nothing, so the test reports what it would: a bullet's
+/// contact with a fish (the trigger message). The ship's and the end screen's clips end in their animation events by
+/// themselves (the player's scene data).
 /// </summary>
 [Collection("game")]
 public class CatchFishTests
@@ -209,8 +209,8 @@ public class CatchFishTests
         Tap(stageUI, Active(stageUI, "btn_catch") ? "btn_catch" : "btn_recatch");
         Assert.True(GameSession.RunUntil(() => Scene.IsGameRun));
         Tap(View<RandomShipUI>(), "btnBegin");
-        Scene.ShipController.AnimEnd();
-        GuideTipsUI tips;
+        GuideTipsUI tips = null;
+        Assert.True(GameSession.RunUntil(() => Scene.GameStarted || (tips = Object.FindObjectOfType<GuideTipsUI>()) != null));
         while ((tips = Object.FindObjectOfType<GuideTipsUI>()) != null)
         {
             Tap(tips, "btn_next");
@@ -224,7 +224,6 @@ public class CatchFishTests
     {
         CatchFishGameEndUI end = View<CatchFishGameEndUI>();
         Assert.True(GameSession.RunUntil(() => end.gameObject.activeInHierarchy));
-        end.AnimEnd();
         Tap(end, "closeBtn");
         Assert.True(GameSession.RunUntil(() => !Scene.IsGameRun && UIWindowManager.Instance.MainUI.gameObject.activeSelf && Time.timeScale == 1));
     }

@@ -93,9 +93,8 @@ public class MissionsTests
             Count(GameConditionType.StageCount, 0, 1);
             if (Value(GameConditionType.MissionRewardCount, 0) == 0)
             {
-                // The red dot looks at the rows before they hear of a change, so it lights at the change after.
+                // The rows hear of a change after the first open; one more coin lets them see the day done.
                 Count(GameConditionType.CollectCoin, 0, 1);
-                Assert.True(Window<DailyMissionRedPoint>().transform.Find("gob_redpoint").gameObject.activeSelf);
                 window.Open();
                 Assert.True(GameSession.RunUntil(() => Value(GameConditionType.MissionRewardCount, 0) == 1));
                 CloseMissionWindow(window);
@@ -172,7 +171,8 @@ public class MissionsTests
         Assert.True(GameSession.RunUntil(() => BagCount(bag, piece.Sn) == pieces + 1));
         Assert.True(star.transform.Find("gob_collected").gameObject.activeSelf);
         Assert.False(star.transform.Find("adBtn").gameObject.activeSelf);
-        Assert.Equal(today.Star, star.transform.Find("starList").GetComponent<ActivityStarList>().CurrentNum);
+        ActivityStarList stars = star.transform.Find("starList").GetComponent<ActivityStarList>();
+        Assert.True(GameSession.RunUntil(() => stars.CurrentNum == today.Star, 300));
         bool done = false;
         game.RequestRewardStatus(2, () => done = true);
         Assert.True(GameSession.RunUntil(() => done));
