@@ -186,17 +186,6 @@ public static partial class Scenes
         return prefab;
     }
 
-    static object GetField(object target, string name)
-    {
-        for (Type type = target.GetType(); type != null; type = type.BaseType)
-        {
-            System.Reflection.FieldInfo field = type.GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly);
-            if (field != null)
-                return field.GetValue(target);
-        }
-        throw new MissingFieldException(target.GetType().Name, name);
-    }
-
     static T[] Blanks<T>(int count) where T : new()
     {
         T[] blanks = new T[count];
