@@ -40,9 +40,7 @@ public class AquariumTests : IDisposable
     /// <summary>Sends a request through an AquariumMainGame method taking a callback and runs frames until it answers.</summary>
     static void Await(Action<Action> request)
     {
-        bool done = false;
-        request(() => done = true);
-        Assert.True(GameSession.RunUntil(() => done, 600), "no answer");
+        GameSession.Await(request, 600);
     }
 
     /// <summary>Sends a request that may be refused; true when its callback ran within a second.</summary>

@@ -45,6 +45,14 @@ public sealed class GameSession : IDisposable
         return PlayerLoopRunner.RunUntil(done, maxFrames);
     }
 
+    /// <summary>Sends a request through a game method taking a callback and runs frames until it answers.</summary>
+    public static void Await(Action<Action> request, int maxFrames = 30000, string message = "no answer")
+    {
+        bool done = false;
+        request(() => done = true);
+        Assert.True(RunUntil(() => done, maxFrames), message);
+    }
+
     /// <summary>Runs frames until the button named so is active, then taps it.</summary>
     public static void Tap(string name)
     {

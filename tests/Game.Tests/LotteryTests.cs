@@ -76,9 +76,7 @@ public class LotteryTests
 
     static void Change(int currency, long amount)
     {
-        bool done = false;
-        Game.RequestMoneyChange(currency, amount, () => done = true);
-        Assert.True(GameSession.RunUntil(() => done, 3000), "705 refused");
+        GameSession.Await(done => Game.RequestMoneyChange(currency, amount, done), 3000, "705 refused");
     }
 
     /// <summary>Gold (as the server holds it, without the unsynced production), diamonds, fish gold.</summary>
@@ -120,9 +118,7 @@ public class LotteryTests
 
     static LotteryData Lottery(int type)
     {
-        bool done = false;
-        Game.RequestLotteryList(() => done = true);
-        Assert.True(GameSession.RunUntil(() => done, 3000));
+        GameSession.Await(done => Game.RequestLotteryList(done), 3000);
         return Game.GetLotteryData(type);
     }
 

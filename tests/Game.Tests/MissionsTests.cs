@@ -36,9 +36,7 @@ public class MissionsTests
         Assert.Equal(before + 1, heard.Value);
 
         // A new query (as at a day's reset) brings the server's counters, the login it counted among them.
-        bool done = false;
-        conditions.RequestGameConditionQuery(() => done = true);
-        Assert.True(GameSession.RunUntil(() => done));
+        GameSession.Await(done => conditions.RequestGameConditionQuery(done));
         Assert.Equal(before + 1, Value(GameConditionType.StageCount, 0));
         Assert.True(Value(GameConditionType.LoginCount, 0) >= 1);
     }
@@ -173,9 +171,7 @@ public class MissionsTests
         Assert.False(star.transform.Find("adBtn").gameObject.activeSelf);
         ActivityStarList stars = star.transform.Find("starList").GetComponent<ActivityStarList>();
         Assert.True(GameSession.RunUntil(() => stars.CurrentNum == today.Star, 300));
-        bool done = false;
-        game.RequestRewardStatus(2, () => done = true);
-        Assert.True(GameSession.RunUntil(() => done));
+        GameSession.Await(done => game.RequestRewardStatus(2, done));
         Assert.True(game.IsActivityCollect(today.DailyId));
 
         Count(GameConditionType.DailyStarCount, 1, 1);
@@ -192,9 +188,7 @@ public class MissionsTests
         MeiliData first = MeiLiDataManager.Instance.GetMeiLiDatas()[0];
         ItemData decoration = ItemDataManager.Instance.GetItemData(601);
         Assert.True(decoration.charmValue >= first.meilizhi);
-        bool done = false;
-        game.RequestBagItemUpdate(new ReqBagItemUpdate { BagType = 0, ItemId = decoration.id, ItemSum = 1, Uuid = "" }, () => done = true);
-        Assert.True(GameSession.RunUntil(() => done));
+        GameSession.Await(done => game.RequestBagItemUpdate(new ReqBagItemUpdate { BagType = 0, ItemId = decoration.id, ItemSum = 1, Uuid = "" }, done));
         RefreshRank();
         int charm = game.GameBaginfo.FishDatas.Sum(f => FishItemDataManager.Instance.GetFishByID(f.ItemId).charmValue * f.ItemSum)
             + game.GameBaginfo.ItemDatas.Sum(i => ItemDataManager.Instance.GetItemData(i.ItemId).charmValue * i.ItemSum);
@@ -385,22 +379,16 @@ public class MissionsTests
     /// <summary>The server's balances into the game (a change of nothing answers with them).</summary>
     void SyncBalances()
     {
-        bool done = false;
-        game.RequestMoneyChange(109, 0, () => done = true);
-        Assert.True(GameSession.RunUntil(() => done));
+        GameSession.Await(done => game.RequestMoneyChange(109, 0, done));
     }
 
     void SyncBag(int bag)
     {
-        bool done = false;
-        game.RequestBagInfo(bag, () => done = true);
-        Assert.True(GameSession.RunUntil(() => done));
+        GameSession.Await(done => game.RequestBagInfo(bag, done));
     }
 
     void RefreshRank()
     {
-        bool done = false;
-        game.RequestRankList(1, () => done = true);
-        Assert.True(GameSession.RunUntil(() => done));
+        GameSession.Await(done => game.RequestRankList(1, done));
     }
 }
