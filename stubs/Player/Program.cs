@@ -1,4 +1,5 @@
-// Stand-in for the Unity player: builds the root objects of the game's scenes, runs frames in real time, turns input lines into taps.
+// Stand-in for the Unity player: builds the root objects of the game's scenes, runs frames in real time, turns input
+// lines into taps (click, press, release) and prints the open screens (screen).
 using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
@@ -37,8 +38,17 @@ static class Program
                 line = line.Trim();
                 if (line == "quit")
                     return;
-                if (line.StartsWith("click "))
-                    Scenes.Click(line.Substring(6).Trim());
+                string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                if (words.Length == 2 && words[0] == "click")
+                    Scenes.Click(words[1]);
+                else if (words.Length == 2 && words[0] == "press")
+                    Scenes.Press(words[1]);
+                else if (words.Length == 4 && words[0] == "press")
+                    Scenes.Press(words[1], new Vector3(float.Parse(words[2]), float.Parse(words[3]), 0));
+                else if (words.Length == 2 && words[0] == "release")
+                    Scenes.Release(words[1]);
+                else if (line == "screen")
+                    Console.Write(Scenes.Describe());
                 else if (line.Length > 0)
                     Console.Error.WriteLine("player: unknown command: " + line);
             }

@@ -53,22 +53,11 @@ public sealed class GameSession : IDisposable
         Assert.True(RunUntil(() => done, maxFrames), message);
     }
 
-    /// <summary>Runs frames until the button named so is active, then taps it.</summary>
-    public static void Tap(string name)
+    /// <summary>Runs frames until the object that path names takes a tap (as `click PATH` in the player), then taps it.</summary>
+    public static void Tap(string path)
     {
-        Button button = null;
-        Assert.True(RunUntil(() => (button = Find(name)) != null), "no active button " + name);
-        button.onClick.Invoke();
-    }
-
-    static Button Find(string name)
-    {
-        foreach (Button button in UnityEngine.Object.FindObjectsOfType<Button>())
-        {
-            if (button.gameObject.name == name && button.gameObject.activeInHierarchy && button.interactable)
-                return button;
-        }
-        return null;
+        Assert.True(RunUntil(() => Scenes.Target(path, Scenes.Clickable) != null), "nothing active takes a tap at " + path);
+        Assert.True(Scenes.Click(path));
     }
 
     public void Dispose()
