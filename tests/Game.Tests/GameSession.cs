@@ -1,6 +1,7 @@
 extern alias server;
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -58,6 +59,37 @@ public sealed class GameSession : IDisposable
     {
         Assert.True(RunUntil(() => Scenes.Target(path, Scenes.Clickable) != null), "nothing active takes a tap at " + path);
         Assert.True(Scenes.Click(path));
+    }
+
+    /// <summary>Taps the active, interactable button named so inside a screen, a frame later at least (as a player's
+    /// tap comes, after the screen's Start has bound it).</summary>
+    public static void TapIn(Component within, string name)
+    {
+        PlayerLoopRunner.RunFrame();
+        Button button = null;
+        Assert.True(RunUntil(() => (button = within.GetComponentsInChildren<Button>()
+            .FirstOrDefault(b => b.name == name && b.interactable)) != null, 3000), "no button " + name);
+        button.onClick.Invoke();
+    }
+
+    /// <summary>Runs frames until no request is on its way.</summary>
+    public static void Settle()
+    {
+        PlayerLoopRunner.RunFrame();
+        Assert.True(RunUntil(() => MessageSenderController.Instance.transform.childCount == 0, 3000), "a request never came back");
+    }
+
+    /// <summary>The server's balances into the game (a change of nothing answers with them).</summary>
+    public static void SyncBalances()
+    {
+        Await(done => AquariumMainGame.Instance.RequestMoneyChange((int)CurrencyType.CoinNum, 0, done), 3000, "705 refused");
+    }
+
+    /// <summary>How many of an item the game's bag holds (bag 1: fish, else decorations; each entry counts its own).</summary>
+    public static int BagCount(int bag, int sn)
+    {
+        GameBagData bagInfo = AquariumMainGame.Instance.GameBaginfo;
+        return (bag == 1 ? bagInfo.FishDatas : bagInfo.ItemDatas).Where(b => b.ItemId == sn).Sum(b => b.ItemSum);
     }
 
     public void Dispose()
