@@ -1,4 +1,5 @@
-// Stand-in for the AnyThink (TopOn) SDK's AnyThinkAds.Api.ATRewardedVideo: no ad is ever filled; loads and shows report failure to the listener.
+// Stand-in for the AnyThink (TopOn) SDK's AnyThinkAds.Api.ATRewardedVideo: no ad is filled, and loads and shows report
+// failure to the listener; only a test's own call (Filled) makes ads fill, play to their end and close.
 using System.Collections.Generic;
 using AnyThinkAds.ThirdParty.MiniJSON;
 
@@ -9,6 +10,9 @@ namespace AnyThinkAds.Api
         public static readonly ATRewardedVideo Instance = new ATRewardedVideo();
 
         private ATRewardedVideoListener listener;
+
+        /// <summary>Whether ads fill: false in the game and the player; only a test's own call sets it.</summary>
+        public bool Filled { get; set; }
 
         public void setListener(ATRewardedVideoListener listener)
         {
@@ -21,22 +25,34 @@ namespace AnyThinkAds.Api
 
         public void loadVideoAd(string placementId, Dictionary<string, object> pairs)
         {
-            listener?.onRewardedVideoAdLoadFail(placementId, "4001", "no fill: no ad network in this build");
+            if (Filled)
+                listener?.onRewardedVideoAdLoaded(placementId);
+            else
+                listener?.onRewardedVideoAdLoadFail(placementId, "4001", "no fill: no ad network in this build");
         }
 
         public bool hasAdReady(string placementId)
         {
-            return false;
+            return Filled;
         }
 
         public string checkAdStatus(string placementId)
         {
-            return Json.Serialize(new Dictionary<string, object> { { "isLoading", false }, { "isReady", false } });
+            return Json.Serialize(new Dictionary<string, object> { { "isLoading", false }, { "isReady", Filled } });
         }
 
         public void showAd(string placementId)
         {
-            listener?.onRewardedVideoAdPlayFail(placementId, "4001", "no ad is ready");
+            if (!Filled)
+            {
+                listener?.onRewardedVideoAdPlayFail(placementId, "4001", "no ad is ready");
+                return;
+            }
+            ATCallbackInfo info = new ATCallbackInfo { network_placement_id = placementId };
+            listener?.onRewardedVideoAdPlayStart(placementId, info);
+            listener?.onReward(placementId, info);
+            listener?.onRewardedVideoAdPlayEnd(placementId, info);
+            listener?.onRewardedVideoAdPlayClosed(placementId, true, info);
         }
     }
 }
