@@ -1,7 +1,7 @@
 /// <summary>
-/// Fish group kinds, as in the fish group table's fishType: 0 a normal fish, 1 the energy fish
-/// that FishCreateManager spawns only once half the energy is spent, 2 the electric mother fish,
-/// 3 a target fish, 4 the fish that an ad can bring back.
+/// Fish group kinds, the fish group table's fishType, by the names the code gives them: Normal 0, Electric 2 (the
+/// electric mother fish), Evolute 3 (a target fish), King 4 (the kind an ad can bring back), Boss 5, Big 6, Folk 7,
+/// KingCrab 8. Kind 1, the energy fish that FishCreateManager spawns once half the energy is spent, is named nowhere.
 /// </summary>
 public enum FishType
 {

@@ -5,6 +5,5 @@ namespace UnityEngine.SignInWithApple
     {
         public UserCredentialState credentialState;
         public UserInfo userInfo;
-        public string error;
     }
 }

@@ -11,7 +11,7 @@ namespace UnityEngine.SignInWithApple
 
         public void Login(Callback callback)
         {
-            callback?.Invoke(new CallbackArgs { credentialState = UserCredentialState.NotFound, error = "Sign in with Apple is not available" });
+            callback?.Invoke(new CallbackArgs { credentialState = UserCredentialState.NotFound });
         }
     }
 }

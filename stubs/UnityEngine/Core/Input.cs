@@ -13,7 +13,6 @@ namespace UnityEngine
         public static int touchCount { get { return 0; } }
         public static bool GetKey(KeyCode key) { return false; }
         public static bool GetKeyDown(KeyCode key) { return false; }
-        public static bool GetKeyUp(KeyCode key) { return false; }
         public static bool GetMouseButton(int button) { return button == 0 && Time.frameCount >= s_DownFrame && Time.frameCount < s_UpFrame; }
         public static bool GetMouseButtonDown(int button) { return button == 0 && Time.frameCount == s_DownFrame; }
         public static bool GetMouseButtonUp(int button) { return button == 0 && Time.frameCount == s_UpFrame; }

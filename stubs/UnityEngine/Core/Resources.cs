@@ -25,19 +25,6 @@ namespace UnityEngine
             return asset;
         }
 
-        public static T[] LoadAll<T>(string path) where T : Object
-        {
-            List<T> list = new List<T>();
-            if (!typeof(ScriptableObject).IsAssignableFrom(typeof(T))) return list.ToArray();
-            string dir = Path.Combine(AppContext.BaseDirectory, "Resources", path);
-            if (!Directory.Exists(dir)) return list.ToArray();
-            string[] files = Directory.GetFiles(dir, "*.json");
-            Array.Sort(files, StringComparer.Ordinal);
-            foreach (string file in files)
-                list.Add(Load<T>(path.TrimEnd('/') + "/" + Path.GetFileNameWithoutExtension(file)));
-            return list.ToArray();
-        }
-
         /// <summary>Loads at once; the request is done on the next frame.</summary>
         public static ResourceRequest LoadAsync<T>(string path) where T : Object { return LoadAsync(path, typeof(T)); }
         public static ResourceRequest LoadAsync(string path) { return LoadAsync(path, typeof(Object)); }
@@ -49,7 +36,6 @@ namespace UnityEngine
         }
 
         public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(); }
-        public static void UnloadAsset(Object assetToUnload) { }
 
         internal static void ClearCache() { s_Cache.Clear(); }
 

@@ -24,14 +24,6 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>Every instance field of type below the engine's base classes (used to copy stand-in types).</summary>
-        public static IEnumerable<FieldInfo> AllFields(Type type)
-        {
-            for (Type t = type; t != null && !IsEngineBase(t); t = t.BaseType)
-                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    yield return f;
-        }
-
         public static bool IsEngineBase(Type t)
         {
             return t == typeof(object) || t == typeof(Object) || t == typeof(Component) || t == typeof(Behaviour)

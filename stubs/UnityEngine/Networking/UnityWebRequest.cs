@@ -63,8 +63,6 @@ namespace UnityEngine.Networking
             return m_ResponseHeaders != null && m_ResponseHeaders.TryGetValue(name, out string v) ? v : null;
         }
 
-        public Dictionary<string, string> GetResponseHeaders() { return m_ResponseHeaders; }
-
         /// <summary>Starts the request; the operation is done on the next frame (that frame waits for the reply).</summary>
         public UnityWebRequestAsyncOperation SendWebRequest()
         {

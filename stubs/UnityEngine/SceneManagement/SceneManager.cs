@@ -13,15 +13,6 @@ namespace UnityEngine.SceneManagement
         internal Scene(string name) { m_Name = name; }
 
         public string name { get { return m_Name ?? ""; } }
-        public bool isLoaded { get { return m_Name != null && SceneManager.s_Loaded.Contains(m_Name); } }
-        public bool IsValid() { return m_Name != null; }
-
-        public GameObject[] GetRootGameObjects()
-        {
-            List<GameObject> list = new List<GameObject>();
-            foreach (GameObject go in PlayerLoopRunner.RootGameObjects()) if (go.m_SceneName == m_Name && !go.m_DontDestroyOnLoad) list.Add(go);
-            return list.ToArray();
-        }
     }
 
     public static class SceneManager
