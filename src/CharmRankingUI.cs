@@ -210,6 +210,14 @@ public class CharmRankingUI : UIBaseView {
   }
   private void CharmAdvertOnClick(CharmAdvertUI ui){
     int a=int.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(142).configure);
+    SingleTonBase<AdManager>.Instance.PlayAd(JTAdType.Diamond, r=>{
+      if( r ){
+        AquariumMainGame.Instance.RequestRewardCollect(new ReqMissionRewardCollect{ TypeId=1, MissionId=ui.meiliData.id, DeliveryEnabled=true }, ()=>{
+          StartCoroutine(WaitDiamondEffect());
+          CharmReward();
+        });
+      }
+    });
   }
   IEnumerator WaitDiamondEffect(){
     UIWindowManager.Instance.Lock();

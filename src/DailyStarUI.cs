@@ -397,8 +397,8 @@ public class DailyStarUI : MonoBehaviour
     private bool adPlaying = false;
 
     /// <summary>
-    /// Blocks repeat clicks while the flag is set; only the ReleaseBtn coroutine clears it, apart
-    /// from OnEnable.
+    /// Blocks repeat clicks while the flag is set; only the ReleaseBtn coroutine (after a watched ad)
+    /// or a failed ad clears it, apart from OnEnable.
     /// </summary>
     private void AdBtnClick()
     {
@@ -410,6 +410,23 @@ public class DailyStarUI : MonoBehaviour
         adBtn.interactable = false;
         countDownText_1.gameObject.SetActive(false);
         countDownText_2.gameObject.SetActive(false);
+        SingleTonBase<AdManager>.Instance.PlayAd(JTAdType.Null, r =>
+        {
+            countDownText_1.gameObject.SetActive(true);
+            countDownText_2.gameObject.SetActive(true);
+            if (r)
+            {
+                timeCount = TimeManager.Instance.CurUnixTime + adCd;
+                PlayerPrefs.SetString(dailyTimeCount + AquariumMainGame.Instance.UUId, timeCount.ToString());
+                AquariumMainGame.Instance.GameConditionManager.RequestGameConditionUpdate(GameConditionType.DailyStarCount, 1, 1, null);
+                StartCoroutine(ReleaseBtn());
+            }
+            else
+            {
+                adPlaying = false;
+                adBtn.interactable = true;
+            }
+        });
     }
 
     private IEnumerator ReleaseBtn()

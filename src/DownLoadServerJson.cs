@@ -303,7 +303,6 @@ public class GameStart : MonoBehaviour
     private void CheckLoginStatus(LanmerixWebLogin loginRequest)
     {
 
-        // A null loginRequest skips this branch and then fails on MaintainNotice.
         if (loginRequest != null && !string.IsNullOrEmpty(loginRequest.error))
         {
             // A refused version opens the update UI with the cached version info instead of

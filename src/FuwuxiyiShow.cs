@@ -25,7 +25,7 @@ public class FuwuxiyiShow : MonoBehaviour
     void Start()
     {
         btn_confirm.AddListener(OnBtnConfirmClick);
-        btn_cancle.AddListener(OnBtnConfirmClick);
+        btn_cancle.AddListener(OnBtnCancleClick);
         btn_fuwuxieyi.onClick.AddListener(Onfuwuxieyi);
         btn_yinsizhengce.onClick.AddListener(Onyinsizhengce);
     }

@@ -122,7 +122,7 @@ public class LanmerixWebLogin
     {
         if (LoginInfo == null)
         {
-            loginCallback(null);
+            loginCallback(this);
             return;
         }
         DebugUtil.Log("账号-FirstLogin：" + LoginInfo.id);

@@ -136,7 +136,24 @@ public class TaskItemUI : MonoBehaviour {
         if (progress == 1 && !info.RewardCollected) {
             Protobuf.ReqExhibitionRewardCollect data = new Protobuf.ReqExhibitionRewardCollect();
             data.ExhibitionId = exhibitionID;
-            
+            SingleTonBase<MessageSenderController>.Instance.SendMessageToServer(757, data, (ResponseMessage msg) =>
+            {
+                if (msg.status == 0)
+                {
+                    foreach (Protobuf.RoleAsset asset in Protobuf.ResExhibitionRewardCollect.Parser.ParseFrom(msg.data).Rewards)
+                    {
+                        if (asset.Category == 1)
+                            AquariumMainGame.Instance.AddCurrency(new Protobuf.MoneyShow { Currency = asset.Sn, Amount = (int)asset.Quantity });
+                        else
+                            AquariumMainGame.Instance.GameBaginfo.AddBagItem(asset.Category == 3 ? 1 : 0, asset.UniqueId, new RandomDrop { sn = asset.Sn, value = (int)asset.Quantity });
+                    }
+                }
+                AquariumMainGame.Instance.RequestExhibitionInfoList(() =>
+                {
+                    UIWindowManager.Instance.Open();
+                    GetComponentInParent<TaskUI>().Open(DataManagerBase<ExhibitionDataManager, ExhibitionVO>.Instance.GetExhibitionData(exhibitionID).room - 1);
+                });
+            });
             UIWindowManager.Instance.Lock();
         }
         else {

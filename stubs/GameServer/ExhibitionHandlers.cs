@@ -168,9 +168,12 @@ namespace GameServerStub
 
         /// <summary>757 ReqExhibitionRewardCollect (RewardType 1): a room's reward, its rewardFish and
         /// rewardZhuangshi, once per room and at most for the room after the last one unlocked
-        /// -> ResExhibitionRewardCollect; status 1 if taken already.</summary>
+        /// -> ResExhibitionRewardCollect; status 1 if taken already. Any other RewardType: the exhibition's reward
+        /// (ExhibitionCollect).</summary>
         Reply ExhibitionRewardCollect(PlayerState p, ReqExhibitionRewardCollect req)
         {
+            if (req.RewardType != 1)
+                return ExhibitionCollect(p, req);
             RoomRow row = tables.Room(req.RoomId);
             if (req.RewardType != 1 || row == null || req.RoomId > p.Room + 1)
                 return Fail(Status.Invalid);
@@ -186,6 +189,30 @@ namespace GameServerStub
             if (row.rewardFish > 0)
                 res.Rewards.Add(Grant(p, PlayerState.FishReward, row.rewardFish, 1));
             if (row.rewardZhuangshi > 0)
+                res.Rewards.Add(Grant(p, PlayerState.DecorationReward, row.rewardZhuangshi, 1));
+            return Ok(res);
+        }
+
+        /// <summary>757 for an exhibition (the goal list's row): once every fish of its compose is placed, its reward
+        /// once, the one the row shows (rewardJinbi gold, else rewardZuanshi diamonds, else the decoration
+        /// rewardZhuangshi) -> ResExhibitionRewardCollect; status 2 while a fish is missing, 1 if taken already.</summary>
+        Reply ExhibitionCollect(PlayerState p, ReqExhibitionRewardCollect req)
+        {
+            ExhibitionRow row = tables.Exhibition(req.ExhibitionId);
+            ResExhibitionInfo info = FindExhibition(p, req.ExhibitionId);
+            if (row == null)
+                return Fail(Status.Invalid);
+            if (info == null || row.compose.Any(f => info.Items.Where(i => i.Id == f.sn).Sum(i => i.Num) < f.value))
+                return Fail(Status.NotEnough);
+            if (info.RewardCollected)
+                return Fail(Status.AlreadyDone);
+            info.RewardCollected = true;
+            ResExhibitionRewardCollect res = new ResExhibitionRewardCollect { RewardType = req.RewardType, ExhibitionId = req.ExhibitionId };
+            if (row.rewardJinbi > 0)
+                res.Rewards.Add(Grant(p, PlayerState.CurrencyReward, Tables.Gold, row.rewardJinbi));
+            else if (row.rewardZuanshi > 0)
+                res.Rewards.Add(Grant(p, PlayerState.CurrencyReward, Tables.Diamond, row.rewardZuanshi));
+            else if (row.rewardZhuangshi > 0)
                 res.Rewards.Add(Grant(p, PlayerState.DecorationReward, row.rewardZhuangshi, 1));
             return Ok(res);
         }

@@ -42,6 +42,10 @@ namespace GameServerStub
         public int room;
         public int[] ticketPrice;
         public int goldMax;
+        public Drop[] compose;
+        public int rewardJinbi;
+        public int rewardZuanshi;
+        public int rewardZhuangshi;
     }
 
     public class RoomRow

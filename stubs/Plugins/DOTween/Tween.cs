@@ -85,10 +85,11 @@ namespace DG.Tweening
             onUpdate?.Invoke();
         }
 
+        // Marked done before the callback runs, so a callback that throws is not run again next frame.
         private void Complete()
         {
-            onComplete?.Invoke();
             active = false;
+            onComplete?.Invoke();
         }
 
         // Kill(true) first jumps to the end and fires OnComplete.
