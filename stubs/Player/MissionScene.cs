@@ -34,7 +34,10 @@ public static partial class Scenes
         sign.signActivityItems = days.ToArray();
 
         DailyStarUI star = Child(windows, "DailyStarUI").gameObject.AddComponent<DailyStarUI>();
-        ((GameObject)GetField(star, "gob_panel")).SetActive(false);
+        GameObject starPanel = (GameObject)GetField(star, "gob_panel");
+        foreach (string button in new[] { "adBtn", "closeBtn", "bgCloseBtn" })
+            ((Component)GetField(star, button)).transform.SetParent(starPanel.transform);
+        starPanel.SetActive(false);
         DailyMissionRedPoint redPoint = Child(windows, "DailyMissionRedPoint").gameObject.AddComponent<DailyMissionRedPoint>();
         ((GameObject)GetField(redPoint, "gob_redpoint")).SetActive(false);
         CharmRankingUI charm = Child(windows, "CharmRankingUI").gameObject.AddComponent<CharmRankingUI>();
@@ -47,6 +50,7 @@ public static partial class Scenes
         GameObject rank = (GameObject)GetField(charm, "rankPre");
         SetField(rank.AddComponent<RankItemUI>(), "bgSprites", new[] { new Sprite(), new Sprite(), new Sprite(), new Sprite(), new Sprite() });
         rank.SetActive(false);
+        ((Component)GetField(charm, "advertUI")).gameObject.SetActive(false);
 
         TaskUI task = Child(windows, "TaskUI").gameObject.AddComponent<TaskUI>();
         int rooms = RoomDataManager.Instance.GetLastSceneID();
@@ -77,5 +81,11 @@ public static partial class Scenes
         tile.AddComponent<D3TgFish>();
         tile.SetActive(false);
         goal.SetActive(false);
+
+        DailyMissionUINew missions = windows.GetComponentInChildren<DailyMissionUINew>(true);
+        Opener(windows, missions, () => missions.Open());
+        Opener(windows, sign, () => sign.Open());
+        Opener(windows, charm, () => charm.Open());
+        Opener(windows, task, () => task.Open(0));
     }
 }

@@ -1,4 +1,5 @@
-// Stand-in for the Unity player's start and account parts of the scenes: the update and reconnect panels closed, the tutorial's objects in Scene3d.
+// Stand-in for the Unity player's start and account parts of the scenes: the update and reconnect panels closed, the
+// terms and settings text panels, the tutorial's objects in Scene3d.
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -10,6 +11,29 @@ public static partial class Scenes
     static void StartScene(GameStart start)
     {
         ((Component)GetField(start, "versionfoUI")).gameObject.SetActive(false);
+    }
+
+    /// <summary>
+    /// The terms panel of "Start" (FuwuxiyiShow, LoginManager's) has its two text panels, the terms and the privacy
+    /// policy, each its own.
+    /// </summary>
+    static void TermsScene(LoginManager login)
+    {
+        FuwuxiyiShow terms = (FuwuxiyiShow)GetField(login, "fuwuxiyiShow");
+        terms.gob_yinsizhengce = Child(terms.gameObject, "gob_yinsizhengce").gameObject.AddComponent<TextScrollUI>();
+    }
+
+    /// <summary>
+    /// The settings screen (SetupUI) has its own terms and privacy panels on the main canvas, beside it (it closes as
+    /// they open); the main screen's fish guide dialog (MainUI's dialog_fish_guide) lies closed until the tutorial's
+    /// end opens it.
+    /// </summary>
+    static void SetupScene(GameObject windows)
+    {
+        SetupUI setup = windows.GetComponentInChildren<SetupUI>(true);
+        SetField(setup, "gob_fuwuxieyi", Child(windows, "gob_fuwuxieyi").gameObject.AddComponent<TextScrollUI>());
+        SetField(setup, "gob_yinsizhengce", Child(windows, "gob_yinsizhengce").gameObject.AddComponent<TextScrollUI>());
+        ((GameObject)GetField(windows.GetComponentInChildren<MainUI>(true), "dialog_fish_guide")).SetActive(false);
     }
 
     /// <summary>
