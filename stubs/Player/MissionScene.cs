@@ -50,7 +50,16 @@ public static partial class Scenes
         GameObject rank = (GameObject)GetField(charm, "rankPre");
         SetField(rank.AddComponent<RankItemUI>(), "bgSprites", new[] { new Sprite(), new Sprite(), new Sprite(), new Sprite(), new Sprite() });
         rank.SetActive(false);
-        ((Component)GetField(charm, "advertUI")).gameObject.SetActive(false);
+        CharmAdvertUI advert = (CharmAdvertUI)GetField(charm, "advertUI");
+        GameObject item = Child(advert.gameObject, "type_item").gameObject, currency = Child(advert.gameObject, "type_currency").gameObject;
+        SetField(advert, "typeGos", new[] { item, currency });
+        foreach (string part in new[] { "name", "meili", "iocn" })
+            ((Component)GetField(advert, part)).transform.SetParent(item.transform);
+        foreach (string income in new[] { "jinbi", "zuan" })
+            ((Component)GetField(advert, income)).transform.SetParent(Child(item, income + "_row"));
+        foreach (string part in new[] { "iocn1", "num" })
+            ((Component)GetField(advert, part)).transform.SetParent(currency.transform);
+        advert.gameObject.SetActive(false);
 
         TaskUI task = Child(windows, "TaskUI").gameObject.AddComponent<TaskUI>();
         int rooms = RoomDataManager.Instance.GetLastSceneID();

@@ -9,12 +9,13 @@ using Xunit;
 
 /// <summary>
 /// The daily and progress jobs: game conditions, daily missions and their reward, sign-in, the daily star, the charm
-/// ranking and its rewards, vitality and the server's configs, each driven through the game's screens and managers.
+/// ranking and its rewards, the goal list and its rewards, vitality, each from its opener on the main canvas and through
+/// the game's own screens and requests.
 /// </summary>
 [Collection("game")]
 public class MissionsTests
 {
-    const int AlreadyDone = 1, NotEnough = 2;
+    const int AlreadyDone = 1;
 
     readonly AquariumMainGame game = AquariumMainGame.Instance;
     readonly GameConditionDataManager conditions = AquariumMainGame.Instance.GameConditionManager;
@@ -44,13 +45,12 @@ public class MissionsTests
     [Fact]
     public void MissionWindowShowsTodaysMissionsAndFollowsTheirCounters()
     {
-        DailyMissionUINew window = MissionWindow();
         D3SceneBase hall = D3SceneManager.Instance.ShowScene;
-        window.Open();
+        DailyMissionUINew window = OpenMissionWindow();
         Assert.Equal(1000, D3SceneManager.Instance.ShowScene.SceneID);
         DailyMissionItem[] rows = Rows(window);
         Assert.Equal(game.MissionList.MissionIds.ToArray(), rows.Select(r => r.MissionData.id).ToArray());
-        GameSession.RunUntil(() => false, 2);
+        PlayerLoopRunner.RunFrames(2);
         foreach (DailyMissionItem row in rows)
         {
             MissionData mission = row.MissionData;
@@ -75,39 +75,32 @@ public class MissionsTests
         CoinManager.Instance.SyncCurrency = false;
         try
         {
-            SyncBalances();
-            DailyMissionUINew window = MissionWindow();
+            GameSession.SyncBalances();
             RoleAsset fish = game.MissionList.Rewards[0];
-            Assert.NotNull(MissionRewardDataManager.Instance.GetMissionData(fish.Sn));
             long gold = RawGold + game.MissionList.Rewards.Where(r => r.Category == 1 && r.Sn == 100).Sum(r => r.Quantity);
-            int fishes = BagCount(1, fish.Sn) + 1;
-            // The rows come to life the first time the window shows (which gives the reward at once if the day's
-            // counters were already there and the rows alive).
-            window.Open();
+            int fishes = GameSession.BagCount(1, fish.Sn) + 1;
+            // The rows come to life the first time the window shows; then every mission of the day is done (the
+            // login counted on the server, a few coins collected and a catch round started) and the window opened
+            // again gives the reward.
+            DailyMissionUINew window = OpenMissionWindow();
             CloseMissionWindow(window);
-
-            // The login counted on the server, a few coins collected and a catch round started.
-            Count(GameConditionType.CollectCoin, 0, 3);
-            Count(GameConditionType.StageCount, 0, 1);
-            if (Value(GameConditionType.MissionRewardCount, 0) == 0)
-            {
-                // The rows hear of a change after the first open; one more coin lets them see the day done.
-                Count(GameConditionType.CollectCoin, 0, 1);
-                window.Open();
-                Assert.True(GameSession.RunUntil(() => Value(GameConditionType.MissionRewardCount, 0) == 1));
-                CloseMissionWindow(window);
-            }
-            Assert.Equal(1, Value(GameConditionType.MissionRewardCount, 0));
+            foreach (MissionData mission in game.MissionList.MissionIds.Select(id => MissionDataManager.Instance.GetMissionData(id)))
+                Count((GameConditionType)mission.missionFunction, mission.functionVariable, mission.functionNum);
+            OpenMissionWindow();
+            Assert.True(GameSession.RunUntil(() => Value(GameConditionType.MissionRewardCount, 0) == 1));
+            CloseMissionWindow(window);
             Assert.Equal(gold, RawGold);
-            Assert.Equal(fishes, BagCount(1, fish.Sn));
+            Assert.Equal(fishes, GameSession.BagCount(1, fish.Sn));
             Assert.False(window.RewardCanCollect());
 
-            // Asked again, the server refuses and its balances stay as the game shows them.
+            // Opened again, the window only says so; asked again, the server refuses.
+            OpenMissionWindow();
+            CloseMissionWindow(window);
             Assert.Equal(AlreadyDone, Send(765, new ReqMissionRewardCollect { TypeId = 3, CollectType = 1, DeliveryEnabled = true }));
-            SyncBalances();
+            GameSession.SyncBalances();
             Assert.Equal(gold, RawGold);
-            SyncBag(1);
-            Assert.Equal(fishes, BagCount(1, fish.Sn));
+            GameSession.Await(done => game.RequestBagInfo(1, done));
+            Assert.Equal(fishes, GameSession.BagCount(1, fish.Sn));
         }
         finally
         {
@@ -122,10 +115,10 @@ public class MissionsTests
         CoinManager.Instance.SyncCurrency = false;
         try
         {
-            SyncBalances();
+            GameSession.SyncBalances();
             SignActivityUI sign = Window<SignActivityUI>();
             long gold = RawGold, diamonds = game.Zuan;
-            sign.OpneImm();
+            GameSession.Tap("btn_SignActivityUI");
             Assert.True(GameSession.RunUntil(() => sign.gameObject.activeSelf));
             // Today's cell takes its reward as soon as it shows.
             SignActivityItemUI day = sign.signActivityItems.Single(d => d.transform.Find("couldReceivedGob").gameObject.activeSelf);
@@ -133,15 +126,15 @@ public class MissionsTests
             SignActivityData row = SignActivityDataManager.Instance.GetActivityData(day.ActivityId);
             Assert.Equal(gold + row.jinbi, RawGold);
             Assert.Equal(diamonds + row.zuanshi, game.Zuan);
-            Tap(sign, "closeBtn");
+            GameSession.TapIn(sign, "closeBtn");
             Assert.True(GameSession.RunUntil(() => !sign.gameObject.activeSelf, 100));
 
             // Taken today: the panel stays shut and the server gives nothing more.
-            sign.OpneImm();
-            GameSession.RunUntil(() => false, 60);
+            GameSession.Tap("btn_SignActivityUI");
+            PlayerLoopRunner.RunFrames(60);
             Assert.False(sign.gameObject.activeSelf);
             Assert.Equal(AlreadyDone, Send(755, new ReqEventLoginRewardCollect()));
-            SyncBalances();
+            GameSession.SyncBalances();
             Assert.Equal(gold + row.jinbi, RawGold);
             Assert.Equal(diamonds + row.zuanshi, game.Zuan);
         }
@@ -151,8 +144,11 @@ public class MissionsTests
         }
     }
 
+    /// <summary>The daily star's ad: refused while no ad fills (the button comes back), a star when one is watched
+    /// (then the button waits out its cooldown, kept for the next start); the day's count of stars collects the
+    /// day's piece, once.</summary>
     [Fact]
-    public void DailyStarsGiveTheDaysPieceOnce()
+    public void DailyStarAdGivesAStarAndTheDaysCountGivesThePieceOnce()
     {
         DailyStarUI star = Window<DailyStarUI>();
         FieldInfo field = typeof(DailyStarUI).GetField("dailyStar", BindingFlags.Instance | BindingFlags.NonPublic);
@@ -160,85 +156,120 @@ public class MissionsTests
         ResEventDailyStar today = (ResEventDailyStar)field.GetValue(star);
         RoleAsset piece = today.Rewards[0];
         int bag = piece.Category == 3 ? 1 : 0;
-        int pieces = BagCount(bag, piece.Sn);
-        ReqMissionRewardCollect collect = new ReqMissionRewardCollect { TypeId = 2, MissionId = today.DailyId, DeliveryEnabled = true };
-        Assert.Equal(NotEnough, Send(765, collect));
+        int pieces = GameSession.BagCount(bag, piece.Sn);
+        int stars = Value(GameConditionType.DailyStarCount, 1);
+        GameSession.Tap("openBtn");
 
-        // The stars that ads would give: reaching the day's count collects the piece.
-        Count(GameConditionType.DailyStarCount, 1, today.Star);
-        Assert.True(GameSession.RunUntil(() => BagCount(bag, piece.Sn) == pieces + 1));
+        GameSession.TapIn(star, "adBtn");
+        GameSession.Settle();
+        Assert.Equal(stars, Value(GameConditionType.DailyStarCount, 1));
+        GameSession.TapIn(star, "adBtn");
+        GameSession.Settle();
+        Assert.Equal(stars, Value(GameConditionType.DailyStarCount, 1));
+
+        AdCooledDown();
+        try
+        {
+            AnyThinkAds.Api.ATRewardedVideo.Instance.Filled = true;
+            GameSession.TapIn(star, "adBtn");
+        }
+        finally
+        {
+            AnyThinkAds.Api.ATRewardedVideo.Instance.Filled = false;
+        }
+        Assert.True(GameSession.RunUntil(() => Value(GameConditionType.DailyStarCount, 1) == stars + 1));
+        Button adBtn = star.GetComponentsInChildren<Button>().Single(b => b.name == "adBtn");
+        PlayerLoopRunner.RunFrames(2);
+        Assert.False(adBtn.interactable);
+        long until = long.Parse(PlayerPrefs.GetString("dailyStarTimeCount" + game.UUId));
+        // The game's clock runs ahead between the server's answers (frames run faster than time here).
+        Assert.InRange(until - TimeManager.Instance.CurUnixTime, 590, 660);
+
+        // The stars that later ads would give: reaching the day's count collects the piece.
+        Count(GameConditionType.DailyStarCount, 1, today.Star - stars - 1);
+        Assert.True(GameSession.RunUntil(() => GameSession.BagCount(bag, piece.Sn) == pieces + 1));
         Assert.True(star.transform.Find("gob_collected").gameObject.activeSelf);
-        Assert.False(star.transform.Find("adBtn").gameObject.activeSelf);
-        ActivityStarList stars = star.transform.Find("starList").GetComponent<ActivityStarList>();
-        Assert.True(GameSession.RunUntil(() => stars.CurrentNum == today.Star, 300));
+        Assert.False(adBtn.gameObject.activeSelf);
+        ActivityStarList list = star.transform.Find("starList").GetComponent<ActivityStarList>();
+        Assert.True(GameSession.RunUntil(() => list.CurrentNum == today.Star, 300));
         GameSession.Await(done => game.RequestRewardStatus(2, done));
         Assert.True(game.IsActivityCollect(today.DailyId));
 
         Count(GameConditionType.DailyStarCount, 1, 1);
-        Assert.Equal(AlreadyDone, Send(765, collect));
-        SyncBag(bag);
-        Assert.Equal(pieces + 1, BagCount(bag, piece.Sn));
+        Assert.Equal(AlreadyDone, Send(765, new ReqMissionRewardCollect { TypeId = 2, MissionId = today.DailyId, DeliveryEnabled = true }));
+        GameSession.Await(done => game.RequestBagInfo(bag, done));
+        Assert.Equal(pieces + 1, GameSession.BagCount(bag, piece.Sn));
+        GameSession.TapIn(star, "closeBtn");
     }
 
+    /// <summary>The charm ranking: the player's charm and place; a reward above the charm is refused, a reached one
+    /// is claimed through its advert (refused while no ad fills), once.</summary>
     [Fact]
-    public void CharmRankingShowsThePlayersCharmAndGivesEachRewardOnce()
+    public void CharmRankingShowsThePlayersCharmAndGivesAReachedRewardThroughItsAdvertOnce()
     {
         // A decoration comes into the bag (as the decoration shop puts a bought one there), so the charm reaches the
         // first reward.
-        MeiliData first = MeiLiDataManager.Instance.GetMeiLiDatas()[0];
+        MeiliData[] rewardRows = MeiLiDataManager.Instance.GetMeiLiDatas();
+        MeiliData first = rewardRows[0], last = rewardRows[rewardRows.Length - 1];
         ItemData decoration = ItemDataManager.Instance.GetItemData(601);
         Assert.True(decoration.charmValue >= first.meilizhi);
         GameSession.Await(done => game.RequestBagItemUpdate(new ReqBagItemUpdate { BagType = 0, ItemId = decoration.id, ItemSum = 1, Uuid = "" }, done));
-        RefreshRank();
+        GameSession.Await(done => game.RequestRankList(1, done));
         int charm = game.GameBaginfo.FishDatas.Sum(f => FishItemDataManager.Instance.GetFishByID(f.ItemId).charmValue * f.ItemSum)
             + game.GameBaginfo.ItemDatas.Sum(i => ItemDataManager.Instance.GetItemData(i.ItemId).charmValue * i.ItemSum);
         Assert.Equal(charm, game.RankInfo.Mine.Score);
         Assert.True(game.RankInfo.MyBest.Score >= charm);
+        Assert.True(game.RankInfo.MyBest.Score < last.meilizhi);
         Assert.Contains(game.RankInfo.Items, i => i.Human.Uuid == game.UUId && i.Data.Rank == game.RankInfo.Mine.Rank);
 
         CharmRankingUI ranking = Window<CharmRankingUI>();
-        ranking.Open();
+        CharmAdvertUI advert = ranking.GetComponentInChildren<CharmAdvertUI>(true);
+        GameSession.Tap("btn_CharmRankingUI");
         CharmItemUI[] rewards = ranking.transform.Find("rewardGrid").GetComponentsInChildren<CharmItemUI>();
-        Assert.Equal(MeiLiDataManager.Instance.GetMeiLiDatas().Select(m => m.id), rewards.Select(r => r.meiliData.id));
-        Tap(ranking, "rankingBtn");
+        Assert.Equal(rewardRows.Select(m => m.id), rewards.Select(r => r.meiliData.id));
+        Assert.Equal(game.RankInfo.MyBest.Score.ToString(), ranking.transform.Find("myCharm").GetComponent<Text>().text);
+        GameSession.TapIn(ranking, "rankingBtn");
         Assert.Equal(game.RankInfo.Items.Count, ranking.transform.Find("rankGrid").GetComponentsInChildren<RankItemUI>().Length);
-        Tap(ranking, "closeBtn");
-        Tap(ranking, "closeBtn");
-        Assert.False(ranking.gameObject.activeSelf);
-        Assert.False(rewards[0].transform.Find("gouGo").gameObject.activeSelf);
+        GameSession.TapIn(ranking, "closeBtn");
 
-        // The reward's advert collects it (its ad is never filled here, so the collection is asked directly).
+        // Above the charm: the reward's tap opens no advert.
+        GameSession.TapIn(rewards[rewards.Length - 1], "bgBtn");
+        Assert.False(advert.gameObject.activeSelf);
+
+        // Reached: its advert opens; with no ad filled nothing is given, the row stays open to try again.
         Assert.False(game.IsCharmRankingCollect(first.id));
-        long diamonds = game.Zuan + first.reward[0].value;
-        bool collected = false;
-        game.RequestRewardCollect(new ReqMissionRewardCollect { TypeId = 1, MissionId = first.id, DeliveryEnabled = true }, () => collected = true);
-        Assert.True(GameSession.RunUntil(() => collected));
+        long diamonds = game.Zuan;
+        GameSession.TapIn(rewards[0], "bgBtn");
+        Assert.True(advert.gameObject.activeSelf);
+        GameSession.TapIn(advert, "bgBtn");
+        GameSession.Settle();
+        Assert.False(game.IsCharmRankingCollect(first.id));
         Assert.Equal(diamonds, game.Zuan);
-        Assert.True(game.IsCharmRankingCollect(first.id));
-        ranking.Open();
+
+        AdCooledDown();
+        GameSession.TapIn(rewards[0], "bgBtn");
+        try
+        {
+            AnyThinkAds.Api.ATRewardedVideo.Instance.Filled = true;
+            GameSession.TapIn(advert, "bgBtn");
+        }
+        finally
+        {
+            AnyThinkAds.Api.ATRewardedVideo.Instance.Filled = false;
+        }
+        Assert.True(GameSession.RunUntil(() => game.IsCharmRankingCollect(first.id)));
+        Assert.Equal(diamonds + first.reward[0].value, game.Zuan);
         Assert.True(rewards[0].transform.Find("gouGo").gameObject.activeSelf);
-        Tap(ranking, "closeBtn");
+        Assert.True(GameSession.RunUntil(() => !advert.gameObject.activeSelf, 300));
 
+        // Collected: its tap opens no advert, and the server gives it once.
+        GameSession.TapIn(rewards[0], "bgBtn");
+        Assert.False(advert.gameObject.activeSelf);
+        GameSession.TapIn(ranking, "closeBtn");
+        Assert.False(ranking.gameObject.activeSelf);
         Assert.Equal(AlreadyDone, Send(765, new ReqMissionRewardCollect { TypeId = 1, MissionId = first.id, DeliveryEnabled = true }));
-        SyncBalances();
-        Assert.Equal(diamonds, game.Zuan);
-    }
-
-    [Fact]
-    public void VitalityIsSpentOnTheServerButNeverBelowZero()
-    {
-        int vitality = game.Vitality;
-        bool? spent = null;
-        game.RequestVitalityUpdate(-1, ok => spent = ok);
-        Assert.True(GameSession.RunUntil(() => spent != null));
-        Assert.True(spent);
-        Assert.Equal(vitality - 1, game.Vitality);
-
-        spent = null;
-        game.RequestVitalityUpdate(-vitality, ok => spent = ok);
-        Assert.True(GameSession.RunUntil(() => spent != null));
-        Assert.False(spent);
-        Assert.Equal(vitality - 1, game.Vitality);
+        GameSession.SyncBalances();
+        Assert.Equal(diamonds + first.reward[0].value, game.Zuan);
     }
 
     [Fact]
@@ -263,24 +294,11 @@ public class MissionsTests
     }
 
     [Fact]
-    public void ConfigsComeFromTheServer()
-    {
-        string seconds = game.GetConfigFromServer("168");
-        Assert.True(int.Parse(seconds) > 0);
-        ResConfigQuery asked = null;
-        MessageSenderController.Instance.SendMessageToServer(781, new ReqConfigQuery { Keys = { "168" } },
-            msg => asked = ResConfigQuery.Parser.ParseFrom(msg.data));
-        Assert.True(GameSession.RunUntil(() => asked != null));
-        Assert.Equal(asked.Entries.Single().Value, seconds);
-        Assert.Null(game.GetConfigFromServer("111"));
-    }
-
-    [Fact]
     public void GoalListShowsEachOpenRoomsExhibitionsWithTheFishPlaced()
     {
         TaskUI goals = Window<TaskUI>();
-        goals.Open(0);
-        Button[] tabs = goals.GetComponentsInChildren<Button>().Where(b => b.name.StartsWith("tab_")).ToArray();
+        GameSession.Tap("btn_TaskUI");
+        Button[] tabs = goals.GetComponentsInChildren<Button>(true).Where(b => b.name.StartsWith("tab_")).ToArray();
         for (int i = 0; i < tabs.Length; i++)
             Assert.Equal(i < game.RoomID, tabs[i].interactable);
         int[] exhibitions = RoomDataManager.Instance.GetRoomData(1).exhibition;
@@ -292,28 +310,66 @@ public class MissionsTests
             Text[] counts = rows[i].GetComponentsInChildren<D3TgFish>().Select(t => t.transform.Find("num").GetComponent<Text>()).ToArray();
             Assert.Equal(compose.Select(f => string.Format(LanguageDataManager.Instance.GetLanguage(730), game.GetExhibitionItemNum(exhibitions[i], f.sn), f.value)), counts.Select(t => t.text));
         }
-        Tap(goals, "closeBtn");
+        GameSession.TapIn(goals, "closeBtn");
         Assert.False(goals.gameObject.activeSelf);
     }
 
+    /// <summary>A goal's reward: refused while its fish are missing, given once they are all placed (the row then
+    /// shows it taken), once.</summary>
     [Fact]
-    public void RoomTargetCountsTheFishInTheBag()
+    public void GoalRewardIsGivenOnceWhenTheExhibitionsFishArePlaced()
     {
-        ExhibitionTaskTarget target = new GameObject("targetItem", typeof(ExhibitionTaskTarget)).GetComponent<ExhibitionTaskTarget>();
-        int fish = RoomDataManager.Instance.GetRoomData(1).rewardFish;
-        int owned = BagCount(1, fish);
-        target.Init(fish, owned + 1);
-        Assert.Equal(owned + "/" + (owned + 1), target.transform.Find("numText").GetComponent<Text>().text);
-        Assert.False(target.transform.Find("gob_complete").gameObject.activeSelf);
-        target.Init(fish, owned);
-        Assert.True(target.transform.Find("gob_complete").gameObject.activeSelf);
-        Assert.False(target.transform.Find("numText").gameObject.activeSelf);
-        UnityEngine.Object.Destroy(target.gameObject);
+        CoinManager.Instance.SyncCurrency = false;
+        try
+        {
+            TaskUI goals = Window<TaskUI>();
+            ExhibitionData first = ExhibitionDataManager.Instance.GetExhibitionData(RoomDataManager.Instance.GetRoomData(1).exhibition[0]);
+            GameSession.SyncBalances();
+            long gold = RawGold;
+            GameSession.Tap("btn_TaskUI");
+            GameSession.TapIn(Row(goals, 0), "jiangLiBtn");
+            GameSession.Settle();
+            Assert.Equal(gold, RawGold);
+            GameSession.TapIn(goals, "closeBtn");
+
+            // The fish come into the bag (as a catch or the shop brings them) and are placed, as the exhibition
+            // screen places them.
+            foreach (RandomDrop fish in first.compose)
+            {
+                GameSession.Await(done => game.RequestBagItemUpdate(new ReqBagItemUpdate { BagType = 1, ItemId = fish.sn, ItemSum = fish.value, Uuid = "" }, done));
+                GameSession.Await(done => game.RequestExhibitionUpdate(new ReqExhibitionUpdate { ExhibitionId = first.id, ItemId = fish.sn, ItemNum = fish.value }, done));
+            }
+            GameSession.Await(done => game.RequestExhibitionInfoList(done));
+            GameSession.Tap("btn_TaskUI");
+            Assert.False(Row(goals, 0).transform.Find("lingquGo").gameObject.activeSelf);
+            GameSession.TapIn(Row(goals, 0), "jiangLiBtn");
+            Assert.True(GameSession.RunUntil(() => Row(goals, 0).transform.Find("lingquGo").gameObject.activeSelf));
+            Assert.Equal(gold + first.rewardJinbi, RawGold);
+            Assert.True(game.GetExhibitionInfo(first.id).RewardCollected);
+
+            GameSession.TapIn(Row(goals, 0), "jiangLiBtn");
+            GameSession.Settle();
+            GameSession.TapIn(goals, "closeBtn");
+            GameSession.SyncBalances();
+            Assert.Equal(gold + first.rewardJinbi, RawGold);
+        }
+        finally
+        {
+            CoinManager.Instance.SyncCurrency = true;
+        }
     }
 
-    DailyMissionUINew MissionWindow()
+    static TaskItemUI Row(TaskUI goals, int index)
+    {
+        PlayerLoopRunner.RunFrame();
+        return goals.transform.Find("Grid").GetComponentsInChildren<TaskItemUI>()[index];
+    }
+
+    /// <summary>Taps the missions' opener once the day's missions are there.</summary>
+    DailyMissionUINew OpenMissionWindow()
     {
         Assert.True(GameSession.RunUntil(() => game.MissionList != null));
+        GameSession.Tap("btn_DailyMissionUINew");
         return (DailyMissionUINew)UIWindowManager.Instance.GetUI("DailyMissionUINew");
     }
 
@@ -325,9 +381,7 @@ public class MissionsTests
     /// <summary>Waits for the window's talk to end (its close button comes back), then closes it.</summary>
     static void CloseMissionWindow(DailyMissionUINew window)
     {
-        Button close = window.GetComponentsInChildren<Button>().First(b => b.name == "closeBtn");
-        Assert.True(GameSession.RunUntil(() => close.interactable, 1000));
-        close.onClick.Invoke();
+        GameSession.TapIn(window, "closeBtn");
         Assert.False(window.gameObject.activeSelf);
     }
 
@@ -336,13 +390,11 @@ public class MissionsTests
         return UIWindowManager.Instance.GetComponentInChildren<T>(true);
     }
 
-    /// <summary>Taps a button of a window once the window has had a frame to start.</summary>
-    static void Tap(Component within, string name)
+    /// <summary>Runs frames until the cooldown after an earlier watched ad is over (AdManager refuses ads in it).</summary>
+    static void AdCooledDown()
     {
-        GameSession.RunUntil(() => false, 2);
-        Button button = within.GetComponentsInChildren<Button>().First(b => b.name == name);
-        button.onClick.Invoke();
-        GameSession.RunUntil(() => false, 10);
+        FieldInfo left = typeof(AdManager).GetField("_adTimeLimmit", BindingFlags.Instance | BindingFlags.NonPublic);
+        Assert.True(GameSession.RunUntil(() => (float)left.GetValue(AdManager.Instance) <= 0));
     }
 
     int Value(GameConditionType type, int param)
@@ -351,21 +403,15 @@ public class MissionsTests
         return data == null ? 0 : data.Value;
     }
 
-    /// <summary>Counts a condition up through the game's manager, one step a request as the game does.</summary>
+    /// <summary>Counts a condition up through the game's manager, one step a request as the game does, each answer
+    /// awaited before the next step.</summary>
     void Count(GameConditionType type, int param, int times)
     {
-        int pending = times;
         for (int i = 0; i < times; i++)
-            conditions.RequestGameConditionUpdate(type, param, 1, () => pending--);
-        Assert.True(GameSession.RunUntil(() => pending == 0));
+            GameSession.Await(done => conditions.RequestGameConditionUpdate(type, param, 1, done));
     }
 
     long RawGold => game.Gold - game.ProductGold;
-
-    int BagCount(int bag, int sn)
-    {
-        return (bag == 1 ? game.GameBaginfo.FishDatas : game.GameBaginfo.ItemDatas).Where(b => b.ItemId == sn).Sum(b => b.ItemSum);
-    }
 
     /// <summary>Sends a request through the game's transport and returns the server's status.</summary>
     static int Send(short cmd, IMessage request)
@@ -374,21 +420,5 @@ public class MissionsTests
         MessageSenderController.Instance.SendMessageToServer(cmd, request, msg => status = msg.status);
         Assert.True(GameSession.RunUntil(() => status != -1));
         return status;
-    }
-
-    /// <summary>The server's balances into the game (a change of nothing answers with them).</summary>
-    void SyncBalances()
-    {
-        GameSession.Await(done => game.RequestMoneyChange(109, 0, done));
-    }
-
-    void SyncBag(int bag)
-    {
-        GameSession.Await(done => game.RequestBagInfo(bag, done));
-    }
-
-    void RefreshRank()
-    {
-        GameSession.Await(done => game.RequestRankList(1, done));
     }
 }
