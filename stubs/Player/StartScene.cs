@@ -14,13 +14,17 @@ public static partial class Scenes
     }
 
     /// <summary>
-    /// The terms panel of "Start" (FuwuxiyiShow, LoginManager's) has its two text panels, the terms and the privacy
-    /// policy, each its own.
+    /// The terms of "Start" (FuwuxiyiShow, LoginManager's): the terms text (gob_fuwuwenben) lies closed until Open
+    /// shows it to a player who never accepted them, with its confirm, cancel and two text buttons on it; the two
+    /// text panels, the terms and the privacy policy, are each its own.
     /// </summary>
     static void TermsScene(LoginManager login)
     {
         FuwuxiyiShow terms = (FuwuxiyiShow)GetField(login, "fuwuxiyiShow");
         terms.gob_yinsizhengce = Child(terms.gameObject, "gob_yinsizhengce").gameObject.AddComponent<TextScrollUI>();
+        foreach (Button button in new[] { terms.btn_confirm, terms.btn_cancle, terms.btn_fuwuxieyi, terms.btn_yinsizhengce })
+            button.transform.SetParent(terms.gob_fuwuwenben.transform);
+        terms.gob_fuwuwenben.SetActive(false);
     }
 
     /// <summary>

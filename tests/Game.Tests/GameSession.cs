@@ -34,8 +34,8 @@ public sealed class GameSession : IDisposable
         Tap("btnVisitor");
         Assert.True(RunUntil(() => AquariumMainGame.Instance.SceneLoadComplete), "Scene3d never loaded");
         LoginGold = AquariumMainGame.Instance.Gold;
-        // A new player watches the tutorial to its end (the step recorded as 1000 on the server and the device).
-        Assert.True(RunUntil(() => PlayerPrefs.GetInt("GUIDE_STEP" + AquariumMainGame.Instance.UUId, 0) == 1000), "the tutorial never ended");
+        // A new player walks the tutorial to its end (the step recorded as 1000 on the server and the device).
+        TutorialByTaps();
     }
 
     /// <summary>The gold the game held right after the login, before any test changed it.</summary>
@@ -95,6 +95,19 @@ public sealed class GameSession : IDisposable
     public void Dispose()
     {
         Server.Stop();
+    }
+
+    /// <summary>Runs frames until a new player's tutorial has ended (step 1000 recorded), tapping the guide's button
+    /// (virtualBtn, over the step's target) whenever a click step shows it, as the player does.</summary>
+    public static void TutorialByTaps(int maxFrames = 30000)
+    {
+        string key = "GUIDE_STEP" + AquariumMainGame.Instance.UUId;
+        Assert.True(RunUntil(() =>
+        {
+            if (Scenes.Target("virtualBtn", Scenes.Clickable) != null)
+                Scenes.Click("virtualBtn");
+            return PlayerPrefs.GetInt(key, 0) == 1000;
+        }, maxFrames), "the tutorial never ended");
     }
 }
 

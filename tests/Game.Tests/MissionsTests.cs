@@ -352,6 +352,10 @@ public class MissionsTests
             GameSession.TapIn(goals, "closeBtn");
             GameSession.SyncBalances();
             Assert.Equal(gold + first.rewardJinbi, RawGold);
+
+            // The fish go back out of the exhibition into the bag, so the aquarium earns as it did.
+            foreach (RandomDrop fish in first.compose)
+                GameSession.Await(done => game.RequestExhibitionUpdate(new ReqExhibitionUpdate { ExhibitionId = first.id, ItemId = fish.sn, ItemNum = -fish.value }, done));
         }
         finally
         {

@@ -33,7 +33,7 @@ public class StartTests
 
     static void TutorialEnded()
     {
-        Assert.True(GameSession.RunUntil(() => PlayerPrefs.GetInt(GuideKey, 0) == 1000, 3000), "the tutorial never ended");
+        GameSession.TutorialByTaps(3000);
     }
 
     /// <summary>The way back to "Start" that the game offers: the reconnect notice's relogin button.</summary>
@@ -96,6 +96,83 @@ public class StartTests
         LoggedIn(before);
         TutorialEnded();
         Assert.Equal(LoginType.Guest, LoginManager.CurrentloginType);
+    }
+
+    /// <summary>A new player's tutorial, by taps: a dialog; a click on the goal list's opener through the guide's
+    /// button; the camera to an exhibition; a dialog; a skipped step; then the end banner and the fish guide
+    /// dialog, each step recorded.</summary>
+    [Fact]
+    public void NewPlayersTutorialRunsToItsEndByTaps()
+    {
+        AquariumMainGame before = AquariumMainGame.Instance;
+        GameSession.Tap("btn_setup");
+        GameSession.Tap("btn_exit");
+        // The login screen's first frame hides its buttons until the start decides.
+        PlayerLoopRunner.RunFrame();
+        GameSession.Tap("btnVisitor");
+        LoggedIn(before);
+        GuideController guide = Field<GuideController>(GuideManager.Instance, "guideController");
+        Text dialog = Field<Text>(guide, "dialogText");
+        Assert.True(GameSession.RunUntil(() => dialog.gameObject.activeInHierarchy && dialog.text == LanguageDataManager.Instance.GetLanguage(19501), 600));
+
+        GameSession.Tap("virtualBtn");
+        Assert.Equal(LanguageDataManager.Instance.GetLanguage(19502), dialog.text);
+        TaskUI goals = UIWindowManager.Instance.GetComponentInChildren<TaskUI>(true);
+        Assert.True(goals.gameObject.activeSelf);
+        Assert.True(GameSession.RunUntil(() => PlayerPrefs.GetInt(GuideKey, 0) == 3, 300));
+
+        // The camera step ends when the camera has reached the exhibition.
+        Assert.True(GameSession.RunUntil(() => PlayerPrefs.GetInt(GuideKey, 0) == 4, 600), "the camera step never ended");
+        Assert.True(GameSession.RunUntil(() => dialog.gameObject.activeInHierarchy && dialog.text == LanguageDataManager.Instance.GetLanguage(19504), 600));
+        Transform banner = Field<Transform>(GuideManager.Instance, "begain");
+        Assert.True(GameSession.RunUntil(() => banner.gameObject.activeSelf, 600), "no end banner");
+        Assert.True(GuideManager.Instance.IsComplete);
+        TutorialEnded();
+        Assert.True(Field<GameObject>(UIWindowManager.Instance.MainUI, "dialog_fish_guide").activeSelf);
+        GameSession.TapIn(goals, "closeBtn");
+    }
+
+    /// <summary>Cancel on the terms leaves them unaccepted and quits; the login buttons wait for a confirm.</summary>
+    [Fact]
+    public void CancelOnTheTermsQuitsWithoutAcceptingThem()
+    {
+        AquariumMainGame before = AquariumMainGame.Instance;
+        PlayerPrefs.DeleteKey("wenben");
+        GameSession.Tap("btn_setup");
+        GameSession.Tap("btn_exit");
+        GameSession.Tap("btn_cancle");
+        Assert.True(Application.quitRequested);
+        Assert.Equal(0, PlayerPrefs.GetInt("wenben", 0));
+        Assert.Null(Scenes.Target("btnVisitor", Scenes.Clickable));
+
+        GameSession.Tap("btn_confirm");
+        Assert.Equal(1, PlayerPrefs.GetInt("wenben", 0));
+        GameSession.Tap("btnVisitor");
+        LoggedIn(before);
+        TutorialEnded();
+    }
+
+    /// <summary>A start that remembers an SDK login on a device with no stored account fails that login and shows
+    /// the login buttons, logging in nobody.</summary>
+    [Fact]
+    public void SdkLoginWithNoStoredAccountShowsTheLoginButtons()
+    {
+        AquariumMainGame before = AquariumMainGame.Instance;
+        System.Reflection.FieldInfo stored = typeof(LanmerixWebLogin).GetField("_loginInfo", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+        // A device where the SDK login is remembered and no account is stored.
+        PlayerPrefs.DeleteKey(LanmerixWebLogin.localWebInfoName);
+        stored.SetValue(null, null);
+        LoginManager.CurrentloginType = LoginType.SDK;
+        SceneManager.LoadScene("Start");
+        // The login screen's first frame hides its buttons until the start decides.
+        PlayerLoopRunner.RunFrame();
+        Assert.True(GameSession.RunUntil(() => Scenes.Target("btnVisitor", Scenes.Clickable) != null, 600), "no login buttons");
+        Assert.Equal(LoginType.Selection, LoginManager.CurrentloginType);
+        Assert.Same(before, AquariumMainGame.Instance);
+
+        GameSession.Tap("btnVisitor");
+        LoggedIn(before);
+        TutorialEnded();
     }
 
     [Fact]
@@ -233,10 +310,13 @@ public class StartTests
         Relogin();
         Assert.Equal(2, AquariumMainGame.Instance.GuideStep);
         Assert.False(GuideManager.Instance.IsComplete);
-        Assert.True(GameSession.RunUntil(() => PlayerPrefs.GetInt(GuideKey, 0) == 3, 600), "step 2 never ended");
+        // Step 2 is tapped, step 3 (the camera) plays by itself.
+        GameSession.Tap("virtualBtn");
+        Assert.True(GameSession.RunUntil(() => PlayerPrefs.GetInt(GuideKey, 0) == 4, 600), "steps 2 and 3 never ended");
+        GameSession.TapIn(UIWindowManager.Instance.GetComponentInChildren<TaskUI>(), "closeBtn");
 
         Relogin();
-        Assert.Equal(3, AquariumMainGame.Instance.GuideStep);
+        Assert.Equal(4, AquariumMainGame.Instance.GuideStep);
         Assert.False(GuideManager.Instance.IsComplete);
         TutorialEnded();
 
