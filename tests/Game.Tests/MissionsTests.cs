@@ -353,9 +353,13 @@ public class MissionsTests
             GameSession.SyncBalances();
             Assert.Equal(gold + first.rewardJinbi, RawGold);
 
-            // The fish go back out of the exhibition into the bag, so the aquarium earns as it did.
+            // The fish go back out of the exhibition and the bag, so the aquarium is as it was.
             foreach (RandomDrop fish in first.compose)
+            {
                 GameSession.Await(done => game.RequestExhibitionUpdate(new ReqExhibitionUpdate { ExhibitionId = first.id, ItemId = fish.sn, ItemNum = -fish.value }, done));
+                GameSession.Await(done => game.RequestBagItemUpdate(new ReqBagItemUpdate { BagType = 1, ItemId = fish.sn, ItemSum = -fish.value, Uuid = "" }, done));
+            }
+            GameSession.Await(done => game.RequestBagInfo(1, done));
         }
         finally
         {
