@@ -175,6 +175,25 @@ public class StartTests
         TutorialEnded();
     }
 
+    /// <summary>The settings' terms and privacy buttons open the settings' own text panels (the start's are gone
+    /// with it); closing one brings the settings back.</summary>
+    [Fact]
+    public void SettingsOpenTheirOwnTermsAndPrivacyPanels()
+    {
+        SetupUI setup = UIWindowManager.Instance.GetComponentInChildren<SetupUI>(true);
+        foreach (string text in new[] { "fuwuxieyi", "yinsizhengce" })
+        {
+            TextScrollUI panel = Field<TextScrollUI>(setup, "gob_" + text);
+            GameSession.Tap("btn_setup");
+            GameSession.TapIn(setup, "btn_" + text);
+            Assert.True(GameSession.RunUntil(() => panel != null && panel.gameObject.activeInHierarchy && !setup.gameObject.activeSelf, 300), "no " + text + " panel");
+            GameSession.TapIn(panel, "btn_close_2");
+            Assert.True(GameSession.RunUntil(() => setup.gameObject.activeSelf && !panel.gameObject.activeSelf, 300));
+            GameSession.TapIn(setup, "btn_close_2");
+            Assert.True(GameSession.RunUntil(() => !setup.gameObject.activeSelf, 300));
+        }
+    }
+
     [Fact]
     public void BindingWithoutAnSdkAccountChangesNothing()
     {
