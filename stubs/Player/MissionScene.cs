@@ -1,4 +1,5 @@
-// Stand-in for the Unity player's daily-job parts of Scene3d: the sign-in panel, the daily star, the mission red dot, the charm ranking and the goal list on the main canvas.
+// Stand-in for the Unity player's daily-job parts of Scene3d: the sign-in panel, the daily star, the mission red dot, the charm
+// ranking and the goal list on the main canvas, and the openers of the four daily screens.
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
@@ -8,12 +9,15 @@ public static partial class Scenes
     /// <summary>
     /// What the fill-in cannot guess on the main canvas for the daily jobs: the mission row template lies inactive
     /// (DailyMissionUINew shows clones of it); the sign-in panel has a day cell per SignActivityData row (its
-    /// activityId, its marks of taken and of ready off); the daily star (its panel closed) and the mission red dot
-    /// (off) sit on the canvas; the charm ranking has its two tabs, its two progress bars and its row templates (a
-    /// reward of MeiliData with its background per color and its animation, a player row with the backgrounds
-    /// RankItemUI picks: crowns 1 to 3, others, the local player); the goal list (TaskUI) has a tab per room (its
-    /// name, number and icon, open and locked icons; a tap shows that room's page) and its row template (a TaskItemUI
-    /// with its two reward texts, three backgrounds and four background sprites, its fish tile template a D3TgFish).
+    /// activityId, its marks of taken and of ready off); the daily star (its panel closed, with its ad and two close
+    /// buttons on it) and the mission red dot (off) sit on the canvas; the charm ranking has its two tabs, its two
+    /// progress bars and its row templates (a reward of MeiliData with its background per color and its animation, a
+    /// player row with the backgrounds RankItemUI picks: crowns 1 to 3, others, the local player), and its reward
+    /// advert (CharmAdvertUI) lies closed, with its item page (name, charm, icon, gold and diamond income rows) and its
+    /// currency page (icon, amount); the goal list (TaskUI) has a tab per room (its name, number and icon, open and
+    /// locked icons; a tap shows that room's page) and its row template (a TaskItemUI with its two reward texts, three
+    /// backgrounds and four background sprites, its fish tile template a D3TgFish). Nothing in the code opens the
+    /// missions, the sign-in, the charm ranking or the goal list: each has its opener on the main canvas.
     /// </summary>
     static void MissionScene(GameObject windows)
     {
