@@ -160,6 +160,8 @@ public class MissionsTests
         int stars = Value(GameConditionType.DailyStarCount, 1);
         GameSession.Tap("openBtn");
 
+        // No ad fills: no star, and the button takes a tap again.
+        AdCooledDown();
         GameSession.TapIn(star, "adBtn");
         GameSession.Settle();
         Assert.Equal(stars, Value(GameConditionType.DailyStarCount, 1));
@@ -167,7 +169,6 @@ public class MissionsTests
         GameSession.Settle();
         Assert.Equal(stars, Value(GameConditionType.DailyStarCount, 1));
 
-        AdCooledDown();
         try
         {
             AnyThinkAds.Api.ATRewardedVideo.Instance.Filled = true;
@@ -239,6 +240,7 @@ public class MissionsTests
         // Reached: its advert opens; with no ad filled nothing is given, the row stays open to try again.
         Assert.False(game.IsCharmRankingCollect(first.id));
         long diamonds = game.Zuan;
+        AdCooledDown();
         GameSession.TapIn(rewards[0], "bgBtn");
         Assert.True(advert.gameObject.activeSelf);
         GameSession.TapIn(advert, "bgBtn");
@@ -246,7 +248,6 @@ public class MissionsTests
         Assert.False(game.IsCharmRankingCollect(first.id));
         Assert.Equal(diamonds, game.Zuan);
 
-        AdCooledDown();
         GameSession.TapIn(rewards[0], "bgBtn");
         try
         {
