@@ -1,4 +1,5 @@
-// Stand-in for the Unity player's start and account parts of the scenes: the update and reconnect panels closed, the tutorial's objects in Scene3d.
+// Stand-in for the Unity player's start and account parts of the scenes: the update and reconnect panels closed, the
+// terms and settings text panels, the tutorial's objects in Scene3d.
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -10,6 +11,33 @@ public static partial class Scenes
     static void StartScene(GameStart start)
     {
         ((Component)GetField(start, "versionfoUI")).gameObject.SetActive(false);
+    }
+
+    /// <summary>
+    /// The terms of "Start" (FuwuxiyiShow, LoginManager's): the terms text (gob_fuwuwenben) lies closed until Open
+    /// shows it to a player who never accepted them, with its confirm, cancel and two text buttons on it; the two
+    /// text panels, the terms and the privacy policy, are each its own.
+    /// </summary>
+    static void TermsScene(LoginManager login)
+    {
+        FuwuxiyiShow terms = (FuwuxiyiShow)GetField(login, "fuwuxiyiShow");
+        terms.gob_yinsizhengce = Child(terms.gameObject, "gob_yinsizhengce").gameObject.AddComponent<TextScrollUI>();
+        foreach (Button button in new[] { terms.btn_confirm, terms.btn_cancle, terms.btn_fuwuxieyi, terms.btn_yinsizhengce })
+            button.transform.SetParent(terms.gob_fuwuwenben.transform);
+        terms.gob_fuwuwenben.SetActive(false);
+    }
+
+    /// <summary>
+    /// The settings screen (SetupUI) has its own terms and privacy panels on the main canvas, beside it (it closes as
+    /// they open); the main screen's fish guide dialog (MainUI's dialog_fish_guide) lies closed until the tutorial's
+    /// end opens it.
+    /// </summary>
+    static void SetupScene(GameObject windows)
+    {
+        SetupUI setup = windows.GetComponentInChildren<SetupUI>(true);
+        SetField(setup, "gob_fuwuxieyi", Child(windows, "gob_fuwuxieyi").gameObject.AddComponent<TextScrollUI>());
+        SetField(setup, "gob_yinsizhengce", Child(windows, "gob_yinsizhengce").gameObject.AddComponent<TextScrollUI>());
+        ((GameObject)GetField(windows.GetComponentInChildren<MainUI>(true), "dialog_fish_guide")).SetActive(false);
     }
 
     /// <summary>
