@@ -33,6 +33,13 @@ public class AdCurrency : MonoBehaviour
     private void OnAdBtnClick()
     {
         btn_ad.gameObject.SetActive(false);
+        SingleTonBase<AdManager>.Instance.PlayAd(JTAdType.Gold, r =>
+        {
+            if (r)
+                RequestLotteryDraw();
+            else
+                btn_ad.gameObject.SetActive(true);
+        });
     }
     /// <summary>
     /// Visible only when the cooldown has passed and uses remain; the button appears only after the

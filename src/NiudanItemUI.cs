@@ -66,7 +66,17 @@ public class NiudanItemUI : MonoBehaviour
     private void ConfirmBtnClick()
     {
         UIWindowManager.Instance.Lock();
-
+        SingleTonBase<AdManager>.Instance.PlayAd(JTAdType.Diamond, r =>
+        {
+            UIWindowManager.Instance.Open();
+            if (r)
+            {
+                AquariumMainGame.Instance.RequestMoneyChange(109, rewardNum, () => StartCoroutine(CreateEffect()));
+                currentNum++;
+                timeCount = TimeManager.Instance.CurUnixTime + cd;
+                PlayerPrefs.SetString(timeCountKey + AquariumMainGame.Instance.UUId, Convert.ToString(timeCount));
+            }
+        });
     }
 
     /// <summary>

@@ -88,6 +88,16 @@ public class NiudanLotteryUI : MonoBehaviour
         if (typeId == 6)
         {
             btn_confirm2.interactable = false;
+            SingleTonBase<AdManager>.Instance.PlayAd(JTAdType.Diamond, r =>
+            {
+                if (r)
+                {
+                    AquariumMainGame.Instance.NextNiudanTime = TimeManager.Instance.CurUnixTime + niudanCd;
+                    RequestLotteryDraw();
+                }
+                else
+                    btn_confirm2.interactable = true;
+            });
             return;
         }
         if (typeId == 7)

@@ -6,6 +6,8 @@ using UnityEngine.UI;
 public class ShareUI : UIBaseView {
     [SerializeField]
     private Button btn_share;
+    [SerializeField]
+    private LuckyWheelUI luckyWheelUI;
 
     protected override void Start() {
         base.Start();
@@ -41,9 +43,11 @@ public class ShareUI : UIBaseView {
     }
 
     private void ShowLuckyWheel() {
-        // The popup closes once the draw request answers; the result is not used here.
+        // The popup closes once the draw request answers; a prize drawn spins on the share wheel.
         AquariumMainGame.Instance.RequestLotteryDraw((int) ActivityType.Share, delegate(ResLotteryDraw drawResult) {
             Close();
+            if (drawResult != null)
+                luckyWheelUI.Open(0, drawResult);
         });
     }
 }

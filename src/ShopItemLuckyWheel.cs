@@ -11,6 +11,7 @@ public class ShopItemLuckyWheel : ShopItemBase
     [SerializeField] Image imgIcon;
     [SerializeField] Text txtDes;
     [SerializeField] GameObject goCanPlayAd;
+    [SerializeField] LuckyWheelUI luckyWheelUI;
     private Image[] adImg;
     private LotteryData lotteryData;
     private RemainTimeManager timeManager;
@@ -113,6 +114,11 @@ public class ShopItemLuckyWheel : ShopItemBase
             SingleTonBase<AudioController>.Instance.SoundPlay(DataManagerBase<SoundDataManager, SoundVO>.Instance.GetSoundData(34).sound, 1f, false);
             return;
         }
+        SingleTonBase<AdManager>.Instance.PlayAd(JTAdType.Gold, r =>
+        {
+            if (r)
+                AquariumMainGame.Instance.RequestLotteryDraw(1, draw => { if (draw != null) luckyWheelUI.Open(1, draw); });
+        });
     }
     void SetBg()
     {

@@ -6,6 +6,10 @@ namespace GameServerStub
 {
     public partial class GameServer
     {
+        /// <summary>The turntables handed out and not drawn yet, by token (a token names its player); a player may
+        /// hold several of one type, as each screen asks for its own.</summary>
+        readonly Dictionary<string, (PlayerState Player, ResLotteryTurntable Table)> turntables = new Dictionary<string, (PlayerState Player, ResLotteryTurntable Table)>();
+
         /// <summary>The player's count for a lottery type, made when first asked for.</summary>
         static LotteryData LotteryOf(PlayerState p, LotteryKind kind)
         {
@@ -56,7 +60,7 @@ namespace GameServerStub
             return Ok(res);
         }
 
-        /// <summary>759 ReqLotteryTurntable -> ResLotteryTurntable: the slots and a new token for the draw.</summary>
+        /// <summary>759 ReqLotteryTurntable -> ResLotteryTurntable: the slots and a new token for one draw.</summary>
         Reply LotteryTurntable(PlayerState p, ReqLotteryTurntable req)
         {
             LotteryKind kind = tables.Lottery(req.TypeId);
@@ -64,14 +68,14 @@ namespace GameServerStub
                 return Fail(Status.Invalid);
             ResLotteryTurntable table = new ResLotteryTurntable { TypeId = kind.TypeId, Token = p.NewUid() };
             table.TurntableItems.AddRange(Slots(kind));
-            p.Turntables[kind.TypeId] = table;
+            turntables[table.Token] = (p, table);
             return Ok(table.Clone());
         }
 
         /// <summary>
-        /// 721 ReqLotteryDraw: picks one slot of the turntable last handed out (its token must match) or, with no
-        /// token, of the type's slots; gives its prize and counts the draw -> ResLotteryDraw. Status 2 when no draw
-        /// is left today or the wait between draws is not over.
+        /// 721 ReqLotteryDraw: picks one slot of the turntable that the token names (one handed out to this player
+        /// for this type and not drawn yet) or, with no token, of the type's slots; gives its prize and counts the
+        /// draw -> ResLotteryDraw. Status 2 when no draw is left today or the wait between draws is not over.
         /// </summary>
         Reply LotteryDraw(PlayerState p, ReqLotteryDraw req)
         {
@@ -85,9 +89,9 @@ namespace GameServerStub
             }
             else
             {
-                if (!p.Turntables.TryGetValue(kind.TypeId, out ResLotteryTurntable table) || table.Token != req.TurntableToken)
+                if (!turntables.TryGetValue(req.TurntableToken, out var issued) || issued.Player != p || issued.Table.TypeId != kind.TypeId)
                     return Fail(Status.Invalid);
-                slots = new List<LotteryTurntableItem>(table.TurntableItems);
+                slots = new List<LotteryTurntableItem>(issued.Table.TurntableItems);
             }
             if (slots.Count == 0)
                 return Fail(Status.Invalid);
@@ -96,6 +100,8 @@ namespace GameServerStub
             if (lottery.CurrentTimes >= lottery.MaxTimes || lottery.CoolDownTime > now)
                 return Fail(Status.NotEnough);
             LotteryTurntableItem won = slots[Random.Next(slots.Count)];
+            if (!string.IsNullOrEmpty(req.TurntableToken))
+                turntables.Remove(req.TurntableToken);
             lottery.CurrentTimes++;
             lottery.CoolDownTime = now + kind.CooldownSeconds * 1000L;
             ResLotteryDraw res = new ResLotteryDraw

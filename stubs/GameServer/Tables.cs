@@ -17,6 +17,7 @@ namespace GameServerStub
     {
         public int id;
         public int groupId;
+        public int whetherShow;
         public int buyPrice2;
         public int charmValue;
     }
@@ -335,12 +336,12 @@ namespace GameServerStub
             return MissionRewards.Length == 0 ? null : MissionRewards[day % MissionRewards.Length];
         }
 
-        /// <summary>Things that can be won as one piece: decorations (category 2) other than dinosaur bones,
-        /// then fish (category 3).</summary>
+        /// <summary>Things that can be won as one piece: the decorations (category 2) that the item table shows
+        /// (whetherShow), other than dinosaur bones, then fish (category 3).</summary>
         public List<(int Category, int Sn)> Pieces()
         {
             List<(int Category, int Sn)> pieces = new List<(int Category, int Sn)>();
-            foreach (ItemRow item in Items.Where(i => i.groupId != DinosaurGroup))
+            foreach (ItemRow item in Items.Where(i => i.whetherShow != 0 && i.groupId != DinosaurGroup))
                 pieces.Add((2, item.id));
             foreach (FishRow fish in Fish)
                 pieces.Add((3, fish.id));

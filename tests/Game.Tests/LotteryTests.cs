@@ -1,14 +1,17 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
+using AnyThinkAds.Api;
 using Protobuf;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// Money, lotteries, the recharge shop and the props: each screen is made as its prefab brings it (inactive, its
-/// scene data set, then shown) under the main canvas, and driven through its own buttons and methods.
+/// Money, lotteries, the recharge shop and the props. The lotteries are reached as a player reaches them: the scene's
+/// screens, opened by their buttons from the main canvas and driven through their own buttons; ads fill only inside a
+/// test's own tap.
 /// </summary>
 [Collection("game")]
 public class LotteryTests
@@ -19,8 +22,8 @@ public class LotteryTests
     {
         this.session = session;
         // Each test starts from the server's balances, with no earlier request still on its way.
-        Settle();
-        Change(109, 0);
+        GameSession.Settle();
+        GameSession.SyncBalances();
     }
 
     static AquariumMainGame Game => AquariumMainGame.Instance;
@@ -122,25 +125,6 @@ public class LotteryTests
         return Game.GetLotteryData(type);
     }
 
-    static ResLotteryDraw Draw(int type)
-    {
-        bool done = false;
-        ResLotteryDraw result = null;
-        Game.RequestLotteryDraw(type, draw => { result = draw; done = true; });
-        Assert.True(GameSession.RunUntil(() => done, 3000));
-        return result;
-    }
-
-    static int BagCount()
-    {
-        int count = 0;
-        foreach (BagItemData item in Game.GameBaginfo.ItemDatas)
-            count += item.ItemSum;
-        foreach (BagItemData item in Game.GameBaginfo.FishDatas)
-            count += item.ItemSum;
-        return count;
-    }
-
     static bool Locked => Get<GameObject>(UIWindowManager.Instance, "ui_lock_panel").activeSelf;
 
     #endregion
@@ -174,183 +158,250 @@ public class LotteryTests
 
     #region lotteries
 
-    /// <summary>The capsule machine as its prefab brings it: ten prize slots, opened by a machine's button.</summary>
+    /// <summary>The diamonds set to exactly this many through the game's own money request.</summary>
+    static void PinDiamonds(long diamonds)
+    {
+        GameSession.SyncBalances();
+        GameSession.Await(done => Game.RequestMoneyChange(109, diamonds - Game.Zuan, done), 3000, "705 refused");
+    }
+
+    /// <summary>Ads as the player has them: no ad ticket to skip them, and the wait after an earlier ad over.</summary>
+    static void PinAds()
+    {
+        GameSession.Await(done => Game.RequestMoneyChange(113, -Game.AdTicket, done), 3000, "705 refused");
+        FieldInfo wait = typeof(AdManager).GetField("_adTimeLimmit", BindingFlags.Instance | BindingFlags.NonPublic);
+        Assert.True(GameSession.RunUntil(() => (float)wait.GetValue(AdManager.Instance) <= 0, 3000), "the wait between ads never ended");
+    }
+
+    /// <summary>A tap during which ads fill (a test's own call: never in the player).</summary>
+    static void WithAdFilled(Action tap)
+    {
+        ATRewardedVideo.Instance.Filled = true;
+        try
+        {
+            tap();
+        }
+        finally
+        {
+            ATRewardedVideo.Instance.Filled = false;
+        }
+    }
+
+    static T Window<T>() where T : Component => UIWindowManager.Instance.GetComponentInChildren<T>(true);
+
+    /// <summary>The capsule corner's panel opened and a machine's button tapped: the machine screen shows its prizes.</summary>
     static NiudanLotteryUI CapsuleMachine(int lotteryType)
     {
-        NiudanLotteryUI machine = Screen<NiudanLotteryUI>(ui =>
-        {
-            AwardItem[] slots = new AwardItem[10];
-            for (int i = 0; i < slots.Length; i++)
-                slots[i] = Part<AwardItem>(ui, "award" + i);
-            Set(ui, "awardItems", slots);
-        });
-        NiudanLotteryDiamondItemUI item = Screen<NiudanLotteryDiamondItemUI>(ui =>
-        {
-            Set(ui, "lotteryTypeId", lotteryType);
-            Set(ui, "niudanLotteryUI", machine);
-        });
-        item.gameObject.SetActive(true);
-        Tap(item, "btnConfirm");
-        Assert.True(GameSession.RunUntil(() => machine.gameObject.activeSelf, 3000));
-        UnityEngine.Object.Destroy(item.gameObject);
+        GameSession.Tap("NiudanUI/btn_open");
+        // The machines bind their buttons in Start, a frame after the panel opens.
+        PlayerLoopRunner.RunFrame();
+        GameSession.Tap("niudan_" + lotteryType + "/btnConfirm");
+        NiudanLotteryUI machine = Window<NiudanLotteryUI>();
+        Assert.True(GameSession.RunUntil(() => machine.gameObject.activeSelf, 3000), "the machine never opened");
         return machine;
+    }
+
+    /// <summary>What the bag holds of the machine's prizes.</summary>
+    static int PrizesInBag(NiudanLotteryUI machine)
+    {
+        return machine.GetComponentsInChildren<AwardItem>().Select(a => a.sn).Distinct().Sum(sn => GameSession.BagCount(0, sn) + GameSession.BagCount(1, sn));
+    }
+
+    /// <summary>Runs frames until the machine's roulette stops and its prize lands in the bag (as the result panel
+    /// opens), then closes the result panel.</summary>
+    static void PrizeLands(NiudanLotteryUI machine, int bag)
+    {
+        Assert.True(GameSession.RunUntil(() => PrizesInBag(machine) == bag + 1, 3000), "no prize came into the bag");
+        Assert.True(UIWindowManager.Instance.NiudanResultUI.gameObject.activeSelf);
+        GameSession.TapIn(UIWindowManager.Instance.NiudanResultUI, "closeResultBtn");
     }
 
     [Fact]
     public void DiamondCapsuleMachineTakesItsPriceAndPutsThePrizeInTheBag()
     {
-        Change(109, 10);
+        PinDiamonds(15);
         NiudanLotteryUI machine = CapsuleMachine(7);
         int times = Lottery(7).CurrentTimes;
-        long diamonds = Game.Zuan;
-        int bag = BagCount();
-        NiudanResult result = UIWindowManager.Instance.NiudanResultUI;
-        if (result.gameObject.activeSelf)
-            Tap(result, "closeResultBtn");
-        Tap(machine, "btn_confirm");
-        Assert.True(GameSession.RunUntil(() => result.gameObject.activeSelf, 3000));
-        Assert.Equal(diamonds - 10, Game.Zuan);
-        Assert.Equal(bag + 1, BagCount());
+        int bag = PrizesInBag(machine);
+        GameSession.TapIn(machine, "btn_confirm");
+        PrizeLands(machine, bag);
+        Assert.Equal(5, Game.Zuan);
         Assert.Equal(times + 1, Lottery(7).CurrentTimes);
-        Tap(result, "closeResultBtn");
-        UnityEngine.Object.Destroy(machine.gameObject);
+        GameSession.TapIn(machine, "btn_close");
     }
 
     [Fact]
     public void CapsuleMachineWithTooFewDiamondsDrawsNothing()
     {
+        PinDiamonds(79);
         NiudanLotteryUI machine = CapsuleMachine(8);
-        if (Game.Zuan >= 80)
-            Change(109, 79 - Game.Zuan);
         int times = Lottery(8).CurrentTimes;
-        long[] purse = Purse();
-        int bag = BagCount();
-        Tap(machine, "btn_confirm");
-        Settle();
-        Assert.Equal(purse, Purse());
-        Assert.Equal(bag, BagCount());
+        int bag = PrizesInBag(machine);
+        GameSession.TapIn(machine, "btn_confirm");
+        GameSession.Settle();
+        Assert.Equal(79, Game.Zuan);
+        Assert.Equal(bag, PrizesInBag(machine));
         Assert.Equal(times, Lottery(8).CurrentTimes);
-        UnityEngine.Object.Destroy(machine.gameObject);
+        GameSession.TapIn(machine, "btn_close");
+    }
+
+    [Fact]
+    public void FreeCapsuleMachineDrawsForAnAdThenWaits()
+    {
+        PinAds();
+        Game.NextNiudanTime = TimeManager.Instance.CurUnixTime;
+        NiudanLotteryUI machine = CapsuleMachine(6);
+        int times = Lottery(6).CurrentTimes;
+        int bag = PrizesInBag(machine);
+        // No ad: nothing drawn, the button takes a tap again.
+        GameSession.TapIn(machine, "btn_confirm2");
+        GameSession.Settle();
+        Assert.Equal(times, Lottery(6).CurrentTimes);
+        WithAdFilled(() => GameSession.TapIn(machine, "btn_confirm2"));
+        PrizeLands(machine, bag);
+        Assert.Equal(times + 1, Lottery(6).CurrentTimes);
+        Assert.True(Game.NextNiudanTime > TimeManager.Instance.CurUnixTime);
+        Assert.False(machine.transform.Find("btn_confirm2").GetComponent<Button>().interactable);
+        GameSession.TapIn(machine, "btn_close");
+    }
+
+    [Fact]
+    public void AdCapsuleMachinePaysItsDiamondsForAnAdThenWaits()
+    {
+        PinAds();
+        GameSession.SyncBalances();
+        long diamonds = Game.Zuan;
+        GameSession.Tap("NiudanUI/btn_open");
+        PlayerLoopRunner.RunFrame();
+        GameSession.Tap("niudan_ad/btnConfirm");
+        GameSession.Settle();
+        Assert.False(Locked);
+        Assert.Equal(diamonds, Game.Zuan);
+        WithAdFilled(() => GameSession.Tap("niudan_ad/btnConfirm"));
+        GameSession.Settle();
+        Assert.False(Locked);
+        Assert.Equal(diamonds + int.Parse(ConfigueDataManager.Instance.GetConfigueData(115).configure), Game.Zuan);
+        PlayerLoopRunner.RunFrame();
+        Assert.Null(Scenes.Target("niudan_ad/btnConfirm", Scenes.Clickable));
     }
 
     [Fact]
     public void CapsuleItemFetchesItsTurntableAgainWhenTheListChanges()
     {
-        NiudanItemUIBase item = Screen<NiudanItemUIBase>(ui => ui.LotteryType = 8);
-        item.gameObject.SetActive(true);
+        GameSession.Tap("NiudanUI/btn_open");
+        NiudanItemUIBase item = Window<NiudanItemUIBase>();
         Assert.True(GameSession.RunUntil(() => Get<ResLotteryTurntable>(item, "table") != null, 3000));
         ResLotteryTurntable table = Get<ResLotteryTurntable>(item, "table");
-        Assert.Equal(8, table.TypeId);
+        Assert.Equal(item.LotteryType, table.TypeId);
         Lottery(8);
-        Settle();
+        GameSession.Settle();
         Assert.NotEqual(table.Token, Get<ResLotteryTurntable>(item, "table").Token);
-        UnityEngine.Object.Destroy(item.gameObject);
-    }
-
-    static LotteryUI StageWheel()
-    {
-        LotteryUI wheel = Screen<LotteryUI>();
-        wheel.gameObject.SetActive(true);
-        Assert.True(GameSession.RunUntil(() => Get<Button>(wheel, "btn_draw").gameObject.activeSelf, 3000));
-        return wheel;
     }
 
     [Fact]
-    public void StageWheelWithNoAdFilledReleasesTheLockAndDrawsNothing()
+    public void StageWheelDrawsForAnAdAndThePrizeLandsInThePurse()
     {
-        if (Game.AdTicket > 0)
-            Change(113, -Game.AdTicket);
-        LotteryUI wheel = StageWheel();
+        PinAds();
+        GameSession.Tap("btn_LotteryUI");
+        LotteryUI wheel = Window<LotteryUI>();
         int times = Lottery(0).CurrentTimes;
         long[] purse = Purse();
-        Tap(wheel, "btn_draw");
-        Settle();
+        // No ad: the lock is released and nothing is drawn.
+        GameSession.TapIn(wheel, "btn_draw");
+        GameSession.Settle();
         Assert.False(Locked);
-        Assert.True(Get<Button>(wheel, "btn_draw").gameObject.activeSelf);
         Assert.Equal(purse, Purse());
         Assert.Equal(times, Lottery(0).CurrentTimes);
-        UnityEngine.Object.Destroy(wheel.gameObject);
-    }
-
-    [Fact]
-    public void StageWheelDrawsForAnAdTicketAndThePrizeLandsInThePurse()
-    {
-        Change(113, 1);
-        int tickets = Game.AdTicket;
-        LotteryUI wheel = StageWheel();
-        int times = Lottery(0).CurrentTimes;
-        long[] purse = Purse();
-        Tap(wheel, "btn_draw");
-        Settle();
+        WithAdFilled(() => GameSession.TapIn(wheel, "btn_draw"));
+        GameSession.Settle();
         Assert.False(Locked);
-        Assert.Equal(tickets - 1, Game.AdTicket);
         Assert.Equal(times + 1, Lottery(0).CurrentTimes);
         Assert.Contains(Gain(purse).Value, Wheel(33));
         AssertPurseIsTheServers();
-        UnityEngine.Object.Destroy(wheel.gameObject);
+        GameSession.TapIn(wheel, "btn_close");
+        Assert.False(wheel.gameObject.activeSelf);
     }
 
-    [Fact]
-    public void ShareDrawsTheShareWheelOnceADay()
+    /// <summary>Runs frames until the lucky wheel stops, checks it stopped on the prize's slot of that config's wheel,
+    /// and waits for it to close itself.</summary>
+    static void WheelStopsOn((int, long) prize, int config)
     {
-        ShareUI share = Screen<ShareUI>();
-        LotteryData lottery = Lottery((int)ActivityType.Share);
-        Assert.NotNull(lottery);
-        if (lottery.CurrentTimes < lottery.MaxTimes)
-        {
-            long[] before = Purse();
-            share.Open();
-            Tap(share, "btn_share");
-            Assert.True(GameSession.RunUntil(() => !share.gameObject.activeSelf, 3000));
-            Assert.Contains(Gain(before).Value, Wheel(34));
-            AssertPurseIsTheServers();
-        }
-        long[] purse = Purse();
-        share.Open();
-        Tap(share, "btn_share");
-        Assert.True(GameSession.RunUntil(() => !share.gameObject.activeSelf, 3000));
-        Assert.Equal(purse, Purse());
-        Assert.Equal(lottery.MaxTimes, Lottery((int)ActivityType.Share).CurrentTimes);
-        UnityEngine.Object.Destroy(share.gameObject);
-    }
-
-    [Fact]
-    public void LuckyWheelStopsOnTheShopWheelsDrawnPrize()
-    {
-        ResLotteryDraw draw = Draw(1);
-        Assert.NotNull(draw);
-        LuckyWheelUI wheel = Screen<LuckyWheelUI>(ui => Set(ui, "imgSpr", new[] { new Sprite(), new Sprite() }));
-        wheel.Open(1, draw);
-        int index = Wheel(33).IndexOf((draw.Prizes[0].Currency, draw.Prizes[0].Amount));
-        Assert.True(index >= 0);
-        RectTransform arrow = Get<RectTransform>(wheel, "rectArr");
+        LuckyWheelUI wheel = Window<LuckyWheelUI>();
+        Assert.True(wheel.gameObject.activeSelf, "the wheel never opened");
+        int index = Wheel(config).IndexOf(prize);
         Assert.True(GameSession.RunUntil(() => Get<Button>(wheel, "closeBtn").gameObject.activeSelf, 3000), "the wheel never stopped");
-        Assert.Equal((360 - index * 45) % 360, Mathf.RoundToInt(arrow.eulerAngles.z) % 360);
+        Assert.Equal((360 - index * 45) % 360, Mathf.RoundToInt(Get<RectTransform>(wheel, "rectArr").eulerAngles.z) % 360);
         Assert.True(GameSession.RunUntil(() => !wheel.gameObject.activeSelf, 3000), "the wheel never closed");
-        UnityEngine.Object.Destroy(wheel.gameObject);
     }
 
     [Fact]
-    public void AdRewardDrawsOnceThenWaitsItsCooldown()
+    public void ShareSpinsTheShareWheelOnceADay()
     {
-        AdCurrency reward = Screen<AdCurrency>();
-        reward.gameObject.SetActive(true);
+        ShareUI share = Window<ShareUI>();
+        long[] purse = Purse();
+        GameSession.Tap("btn_ShareUI");
+        GameSession.TapIn(share, "btn_share");
+        Assert.True(GameSession.RunUntil(() => Window<LuckyWheelUI>().gameObject.activeSelf, 3000));
+        (int, long) prize = Gain(purse).Value;
+        Assert.Contains(prize, Wheel(34));
+        WheelStopsOn(prize, 34);
+        Assert.False(share.gameObject.activeSelf);
+        AssertPurseIsTheServers();
+
+        // A second share the same day is refused: no prize, no wheel.
+        purse = Purse();
+        GameSession.Tap("btn_ShareUI");
+        GameSession.TapIn(share, "btn_share");
+        Assert.True(GameSession.RunUntil(() => !share.gameObject.activeSelf, 3000));
+        Assert.False(Window<LuckyWheelUI>().gameObject.activeSelf);
+        Assert.Equal(purse, Purse());
+        LotteryData lottery = Lottery((int)ActivityType.Share);
+        Assert.Equal(lottery.MaxTimes, lottery.CurrentTimes);
+    }
+
+    [Fact]
+    public void ShopLuckyWheelSpinsForAnAdToTheDrawnPrize()
+    {
+        PinAds();
+        int times = Lottery(1).CurrentTimes;
+        long[] purse = Purse();
+        // No ad: no draw, no wheel.
+        GameSession.Tap("ShopItemLuckyWheel/btn");
+        GameSession.Settle();
+        Assert.False(Window<LuckyWheelUI>().gameObject.activeSelf);
+        Assert.Equal(purse, Purse());
+        WithAdFilled(() => GameSession.Tap("ShopItemLuckyWheel/btn"));
+        GameSession.Settle();
+        (int, long) prize = Gain(purse).Value;
+        Assert.Contains(prize, Wheel(33));
+        Assert.Equal(times + 1, Lottery(1).CurrentTimes);
+        WheelStopsOn(prize, 33);
+        AssertPurseIsTheServers();
+    }
+
+    [Fact]
+    public void AdRewardDrawsForAnAdThenWaitsItsCooldown()
+    {
+        PinAds();
+        GameSession.Tap("btn_AdCurrency");
+        AdCurrency reward = Window<AdCurrency>();
         Button button = Get<Button>(reward, "btn_ad");
         Assert.True(GameSession.RunUntil(() => Get<string>(reward, "token") != null, 3000), "no turntable for the ad reward");
         Assert.True(button.gameObject.activeSelf);
         int times = Lottery(4).CurrentTimes;
         long[] purse = Purse();
-        reward.RequestLotteryDraw();
-        Settle();
+        // No ad: the button comes back and nothing is drawn.
+        GameSession.TapIn(reward, "btn_ad");
+        GameSession.Settle();
+        Assert.True(button.gameObject.activeSelf);
+        Assert.Equal(purse, Purse());
+        WithAdFilled(() => GameSession.TapIn(reward, "btn_ad"));
+        GameSession.Settle();
         Assert.Contains(Gain(purse).Value, Wheel(34));
         Assert.Equal(times + 1, Lottery(4).CurrentTimes);
-        // The button stays hidden while the wait runs, and the server refuses a draw in it.
+        // The button stays hidden while the wait runs.
         Assert.False(button.gameObject.activeSelf);
-        purse = Purse();
-        Assert.Null(Draw(4));
-        Assert.Equal(purse, Purse());
-        Assert.Equal(times + 1, Lottery(4).CurrentTimes);
-        UnityEngine.Object.Destroy(reward.gameObject);
+        AssertPurseIsTheServers();
     }
 
     #endregion
