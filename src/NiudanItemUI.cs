@@ -72,7 +72,6 @@ public class NiudanItemUI : MonoBehaviour
             if (r)
             {
                 AquariumMainGame.Instance.RequestMoneyChange(109, rewardNum, () => StartCoroutine(CreateEffect()));
-                currentNum++;
                 timeCount = TimeManager.Instance.CurUnixTime + cd;
                 PlayerPrefs.SetString(timeCountKey + AquariumMainGame.Instance.UUId, Convert.ToString(timeCount));
             }
