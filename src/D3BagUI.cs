@@ -97,11 +97,11 @@ public class D3BagUI : ObjectBase
 		// (exhibitionId 0).
 		if (page != 0 && showItems[dataIndex].exhibitionId == 0)
 		{
-			component2.SetCanDrag(true);
+			component2.SetCanDrag(can: true);
 		}
 		else
 		{
-			component2.SetCanDrag(false);
+			component2.SetCanDrag(can: false);
 		}
 		// Entries are keyed by data index and reused when the scroll view recycles a row, so the
 		// stored pos is kept.

@@ -312,14 +312,13 @@ public class D3DecorateShopUI : MonoBehaviour
                     ItemData itemData = selectItem.BagData.itemData;
                     var reqItem = new ReqBagItemUpdate {ItemId = selectItem.BagData.itemData.id, ItemSum = 1};
                     buyBtn.interactable = false;
-                    AquariumMainGame.Instance.RequestBagItemUpdate(reqItem, (() =>
+                    AquariumMainGame.Instance.RequestMoneyChange(100, -selectItem.BagData.itemData.buyPrice, (() =>
                     {
                         buyPrice.color = AquariumMainGame.Instance.Gold >= selectItem.BagData.itemData.buyPrice
                             ? Color.white
                             : Constant.redText;
                         AudioController.Instance.SoundPlay(SoundDataManager.Instance.GetSoundData(8).sound);
-                        AquariumMainGame.Instance.RequestMoneyChange(100,
-                            -selectItem.BagData.itemData.buyPrice, () =>
+                        AquariumMainGame.Instance.RequestBagItemUpdate(reqItem, () =>
                             {
                                 buyBtn.interactable = true;
                                 buyPrice.color = AquariumMainGame.Instance.Gold >= selectItem.BagData.itemData.buyPrice

@@ -52,6 +52,7 @@ public class FishItmeUI : ObjectBase
     public void Init(FishShopData data, UIType type, int fishNum = 0)
     {
         fishShopData = data;
+        sell = data.sell[0];
         Init(fishShopData.itemId, type, fishNum, fishShopData.type == 1);
     }
 
@@ -186,7 +187,19 @@ public class FishItmeUI : ObjectBase
         }
     }
 
+    [SerializeField]
+    private Button btn;
     private System.Action<FishItmeUI> callBack;
+    void Start()
+    {
+        btn.AddListener(() =>
+        {
+            if (callBack != null)
+            {
+                callBack(this);
+            }
+        });
+    }
     public void SetOnClick(System.Action<FishItmeUI> action)
     {
         callBack = action;
@@ -194,11 +207,11 @@ public class FishItmeUI : ObjectBase
 
     public string GetName()
     {
-        return null;
+        return DataManagerBase<LanguageDataManager, LanguageVO>.Instance.GetLanguage(fishItemData == null ? itemData.name : fishItemData.name);
     }
     public string GetMeili()
     {
-        return null;
+        return (fishItemData == null ? itemData.charmValue : fishItemData.charmValue).ToString();
     }
 
     /// <summary>
@@ -224,7 +237,7 @@ public class FishItmeUI : ObjectBase
 
     public RandomDrop[] GetSellData()
     {
-        return null;
+        return fishShopData.sell;
     }
 
     public Sprite GetIocnSprite()

@@ -44,7 +44,7 @@ public class LongFragmentLottery : MonoBehaviour
         set
         {
             clickLimit = value;
-            clickLimitText.text = string.Format(LanguageDataManager.Instance.GetLanguage(2062), clickLimit);
+            clickLimitText.text = string.Format(LanguageDataManager.Instance.GetLanguage(2062), clickLimit, clickLimitNum);
         }
     }
     private int fragNum;  //灵光碎片数量

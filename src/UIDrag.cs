@@ -253,9 +253,9 @@ public class UIDrag : ObjectBase, IBeginDragHandler, IDragHandler, IEndDragHandl
         isCanSlide = isCan;
     }
 
-    public void SetCanDrag(bool isCan)
+    public void SetCanDrag(bool can)
     {
-        isCanDrag = isCan;
+        isCanDrag = can;
     }
 
 

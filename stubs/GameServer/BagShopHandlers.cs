@@ -119,7 +119,7 @@ namespace GameServerStub
             return Ok(res);
         }
 
-        /// <summary>713 ReqRechargeBuy: opens an order for the payment SDK -> ResRechargeBuy.</summary>
+        /// <summary>713 ReqRechargeBuy: opens an order for the payment SDK (its amount in cents, as JTSDKManager reads it) -> ResRechargeBuy.</summary>
         Reply RechargeBuy(PlayerState p, ReqRechargeBuy req)
         {
             GoodRow row = Tables.Goods.FirstOrDefault(g => g.Sn == req.ItemSn);
@@ -130,7 +130,7 @@ namespace GameServerStub
             p.Orders[orderId] = row.Sn;
             OrderParam order = new OrderParam
             {
-                Amount = row.Price,
+                Amount = row.Price * 100,
                 GameOrderId = orderId,
                 PlatAccountId = p.AccountId,
                 ProductId = "good" + row.Sn,
