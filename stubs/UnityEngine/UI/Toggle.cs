@@ -1,9 +1,10 @@
-// Stand-in for Unity's UnityEngine.UI.Toggle: isOn raises onValueChanged when it changes.
+// Stand-in for Unity's UnityEngine.UI.Toggle: isOn raises onValueChanged when it changes; a tap flips it.
 using UnityEngine.Events;
+using UnityEngine.EventSystems;
 
 namespace UnityEngine.UI
 {
-    public class Toggle : Selectable
+    public class Toggle : Selectable, IPointerClickHandler
     {
         [System.Serializable]
         public class ToggleEvent : UnityEvent<bool> { }
@@ -23,6 +24,13 @@ namespace UnityEngine.UI
                 m_IsOn = value;
                 m_OnValueChanged.Invoke(value);
             }
+        }
+
+        /// <summary>A tap flips it, as Unity's toggle outside a group does.</summary>
+        public void OnPointerClick(PointerEventData eventData)
+        {
+            if (interactable)
+                isOn = !isOn;
         }
     }
 }
