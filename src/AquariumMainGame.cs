@@ -1277,6 +1277,7 @@ public class AquariumMainGame
                       {
                           DebugUtil.Log("背包装饰数据OK");
                       });
+                      RequestDecorateData(null);
                   });
 
                   RequestFishBook();//调用图鉴数据

@@ -125,6 +125,8 @@ public static partial class Scenes
         GameObject price = (GameObject)GetField(shop, "buyPre");
         price.AddComponent<BuyPriceUI>();
         price.SetActive(false);
+        // The room's price row waits for a price: it lies hidden.
+        ((BuyPriceUI)GetField(shop, "sceneBuyUI")).gameObject.SetActive(false);
         // The bought item shows on the result popup, which its close button covers.
         Replace(shop, "resultItemUI", Card(((Button)GetField(shop, "resultClose")).gameObject, "resultItem"));
         Opener(windows, shop, () => shop.Open(0));
@@ -160,15 +162,29 @@ public static partial class Scenes
     /// <summary>
     /// The bag (BagFishItmeUI): four tabs (fish and decorations in AllBagUI, the two pages of BagShopUI); AllBagUI's
     /// scroll of rows of two draggable cards, its tank tab template (a button with its name, image and red point,
-    /// inactive), its tank slot template (a BagGangItemUI, inactive) and the card it shows in a slot.
+    /// inactive), its tank slot template (a BagGangItemUI, inactive) and the card it shows in a slot; BagShopUI's scroll
+    /// of rows of three cards and its buy dialog (BuyConfirmUI, closed, its price template a BuyPriceUI, inactive).
     /// </summary>
     static void Bag(GameObject windows)
     {
         BagFishItmeUI bag = Child(windows, "BagFishItmeUI").gameObject.AddComponent<BagFishItmeUI>();
         AllBagUI all = Child(bag.gameObject, "allBag").gameObject.AddComponent<AllBagUI>();
         BagShopUI shop = Child(bag.gameObject, "bagShop").gameObject.AddComponent<BagShopUI>();
-        SetField(bag, "allBagUI", all);
-        SetField(bag, "bagShopUI", shop);
+        Replace(bag, "allBagUI", all);
+        Replace(bag, "bagShopUI", shop);
+        Replace(shop, "scroll", Scroll(shop.gameObject, "scroll", row =>
+        {
+            RowFishItmeUI cards = row.AddComponent<RowFishItmeUI>();
+            for (int i = 0; i < 3; i++)
+                cards.fishItmeUIs.Add(Card(row, "card_" + i));
+        }));
+        BuyConfirmUI confirm = Child(shop.gameObject, "buyConfirm").gameObject.AddComponent<BuyConfirmUI>();
+        Replace(confirm, "resultItemUI", Card(confirm.gameObject, "resultItem"));
+        GameObject price = (GameObject)GetField(confirm, "buyPre");
+        price.AddComponent<BuyPriceUI>();
+        price.SetActive(false);
+        confirm.gameObject.SetActive(false);
+        Replace(shop, "buyConfirmUI", confirm);
         Button[] tabs = Tabs(bag.gameObject, 4, bag.OnTabBtn);
         SetField(bag, "tabBtn", tabs);
         SetField(bag, "tabText", Parts<Text>(tabs, "text"));

@@ -145,33 +145,6 @@ public class LotteryTests
 
     #endregion
 
-    #region money
-
-    [Fact]
-    public void MoneyChangeGainAndSpendFollowTheServersReply()
-    {
-        long before = Game.Zuan;
-        Change(109, 7);
-        Assert.Equal(before + 7, Game.Zuan);
-        Change(109, -5);
-        Assert.Equal(before + 2, Game.Zuan);
-    }
-
-    [Fact]
-    public void SpendingMoreThanTheBalanceIsRefusedAndChangesNothing()
-    {
-        long before = Game.Zuan;
-        bool called = false;
-        Game.RequestMoneyChange(109, -(before + 1), () => called = true);
-        Settle();
-        Assert.False(called);
-        Assert.Equal(before, Game.Zuan);
-        Change(109, 1);
-        Assert.Equal(before + 1, Game.Zuan);
-    }
-
-    #endregion
-
     #region lotteries
 
     /// <summary>The capsule machine as its prefab brings it: ten prize slots, opened by a machine's button.</summary>
@@ -351,97 +324,6 @@ public class LotteryTests
         Assert.Equal(purse, Purse());
         Assert.Equal(times + 1, Lottery(4).CurrentTimes);
         UnityEngine.Object.Destroy(reward.gameObject);
-    }
-
-    #endregion
-
-    #region recharge shop
-
-    static ResRechargeBuy Order(int sn)
-    {
-        bool done = false;
-        ResRechargeBuy order = null;
-        Game.ShopUIDataManager.RequestRechargeBuy(sn, res => { order = res; done = true; });
-        Assert.True(GameSession.RunUntil(() => done, 3000));
-        return order;
-    }
-
-    static bool Pending(string orderId) => Game.ShopUIDataManager.OnRechargeOrderIdList.Exists(o => o.orderId == orderId);
-
-    [Fact]
-    public void RechargeShopListsEveryGoodAndABuyStaysUnpaid()
-    {
-        ShopUI shop = Screen<ShopUI>(ui =>
-        {
-            GameObject row = Get<GameObject>(Get<DiamondShop>(ui, "diamondShop"), "commodityItem");
-            row.SetActive(false);
-            row.AddComponent<ShopItemCloseAd>();
-        });
-        DiamondShop diamondShop = Get<DiamondShop>(shop, "diamondShop");
-        Transform grid = Get<Transform>(diamondShop, "itemGrid");
-        int goods = Game.ShopUIDataManager.GetRechargeList().Count;
-        shop.Open();
-        Assert.True(GameSession.RunUntil(() => grid.childCount == goods && !Locked, 3000), "the shop never listed its goods");
-        ShopItemCloseAd pack = null;
-        foreach (ShopItemCloseAd row in grid.GetComponentsInChildren<ShopItemCloseAd>())
-            if (Get<RechargeGood>(row, "_rechargeData").Content.Count > 0)
-                pack = row;
-        Assert.NotNull(pack);
-        long[] purse = Purse();
-        int orders = Game.ShopUIDataManager.OnRechargeOrderIdList.Count;
-        Tap(pack, "btn");
-        Settle();
-        Assert.Equal(orders + 1, Game.ShopUIDataManager.OnRechargeOrderIdList.Count);
-        // Back from the payment: the shop asks for the order's result, which delivers nothing, then asks again later.
-        diamondShop.gameObject.SendMessage("OnApplicationFocus", true);
-        Settle();
-        PlayerLoopRunner.RunFrames(300);
-        Settle();
-        Assert.Equal(purse, Purse());
-        AssertPurseIsTheServers();
-        UnityEngine.Object.Destroy(shop.gameObject);
-    }
-
-    [Fact]
-    public void StandInPaymentAnswersUnpaidAndTheOrderIsDropped()
-    {
-        ResRechargeBuy order = Order(101);
-        Assert.NotNull(order);
-        Assert.True(Pending(order.OrderId));
-        long[] purse = Purse();
-        new NoneSDKManager(JTSDKManager.Instance).ToPay(order.OrderId, order.ExtraParam);
-        Settle();
-        Assert.False(Pending(order.OrderId));
-        Assert.False(Game.ShopUIDataManager.HadRemovedTheAd(101));
-        Assert.Equal(purse, Purse());
-        AssertPurseIsTheServers();
-    }
-
-    #endregion
-
-    #region props
-
-    [Fact]
-    public void PropsCountsFollowTheirCurrency()
-    {
-        ShearPropsItem shears = null;
-        PropsUI props = Screen<PropsUI>(ui =>
-        {
-            shears = Part<ShearPropsItem>(ui, "shears");
-            Set(ui, "propsItems", new PropsItem[] { shears });
-        });
-        props.Open();
-        Text count = Get<Text>(shears, "txtNum");
-        Change(103, 2);
-        Assert.Contains(">x" + Game.JianDao + "<", count.text);
-        // One used, as the catch game spends it.
-        Change(103, -1);
-        Assert.Contains(">x" + Game.JianDao + "<", count.text);
-        // A shear won lands on its own counter only.
-        Game.AddCurrency(new MoneyShow { Type = 1, Currency = 103, Amount = 1, UniqueId = "" });
-        Assert.Contains(">x" + Game.JianDao + "<", count.text);
-        Change(103, 0);
-        UnityEngine.Object.Destroy(props.gameObject);
     }
 
     #endregion

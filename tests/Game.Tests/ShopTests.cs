@@ -1,0 +1,206 @@
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+/// <summary>
+/// The shops, the bag, the money and the props: each screen is the scene's own, opened by its main-canvas button and
+/// driven through its buttons as a player taps them.
+/// </summary>
+[Collection("game")]
+public class ShopTests
+{
+    public ShopTests(GameSession session)
+    {
+        // Each test starts from the server's balances, with no earlier request still on its way.
+        GameSession.Settle();
+        GameSession.SyncBalances();
+    }
+
+    static AquariumMainGame Game => AquariumMainGame.Instance;
+
+    static T Screen<T>() where T : Component => UIWindowManager.Instance.GetComponentInChildren<T>(true);
+
+    static void Change(int currency, long amount)
+    {
+        GameSession.Await(done => Game.RequestMoneyChange(currency, amount, done), 3000, "705 refused");
+    }
+
+    /// <summary>The gold that the server holds (the game's gold without its unsynced production).</summary>
+    static long Gold => Game.Gold - Game.ProductGold;
+
+    /// <summary>Sets the server's gold through the game's own money request.</summary>
+    static void SetGold(long amount)
+    {
+        GameSession.SyncBalances();
+        Change(100, amount - Gold);
+    }
+
+    static bool Locked => UIWindowManager.Instance.transform.Find("ui_lock_panel").gameObject.activeSelf;
+
+    /// <summary>Taps path once it takes taps, a frame after the screen showed it (its Start binds it).</summary>
+    static void Tap(string path)
+    {
+        PlayerLoopRunner.RunFrames(2);
+        GameSession.Tap(path);
+    }
+
+    #region fish shop
+
+    [Fact]
+    public void FishShopSellsAGoodForItsGoldIntoTheBagAndRefusesWhenGoldIsShort()
+    {
+        SetGold(5000);
+        int hall = D3SceneManager.Instance.ShowScene.SceneID;
+        Tap("btn_FishShopUI");
+        FishShopUI shop = Screen<FishShopUI>();
+        Tap("page_goods/scroll/content/row0/card_0/btn");
+        FishItmeUI card = shop.transform.Find("page_goods/scroll/content/row0/card_0").GetComponent<FishItmeUI>();
+        RandomDrop good = card.GetItemIdType();
+        int price = card.fishShopData.sell[0].value;
+        Assert.Equal(100, card.fishShopData.sell[0].sn);
+        Assert.Equal(price.ToString(), shop.transform.Find("page_goods/buyGrid/buyPre(Clone)/priceTex").GetComponent<Text>().text);
+        long gold = Gold;
+        int bag = GameSession.BagCount(good.value, good.sn);
+
+        Tap("buyGrid/buyPre(Clone)/btn");
+        GameSession.Settle();
+        Assert.Equal(gold - price, Gold);
+        Assert.Equal(bag + 1, GameSession.BagCount(good.value, good.sn));
+        Tap("FishShopUI/resultClose");
+        Tap("FishShopUI/closeBtn");
+
+        // Too little gold: the price button refuses, nothing is sent.
+        SetGold(0);
+        Tap("btn_FishShopUI");
+        Tap("page_goods/scroll/content/row0/card_0/btn");
+        good = shop.transform.Find("page_goods/scroll/content/row0/card_0").GetComponent<FishItmeUI>().GetItemIdType();
+        bag = GameSession.BagCount(good.value, good.sn);
+        Tap("buyGrid/buyPre(Clone)/btn");
+        GameSession.Settle();
+        Assert.Equal(0, Gold);
+        Assert.Equal(bag, GameSession.BagCount(good.value, good.sn));
+        Tap("FishShopUI/closeBtn");
+        Assert.False(shop.gameObject.activeSelf);
+        Assert.Equal(hall, D3SceneManager.Instance.ShowScene.SceneID);
+    }
+
+    #endregion
+
+    #region decoration shop
+
+    [Fact]
+    public void DecorationShopChargesGoldThenAddsTheItemAndRefusesWhenGoldIsShort()
+    {
+        SetGold(5000);
+        Tap("btn_ShopUI");
+        Assert.True(GameSession.RunUntil(() => !Locked, 3000));
+        Tap("decorateShopToggle");
+        D3DecorateItemUI row = Screen<D3DecorateShopUI>().transform.Find("grid/0").GetComponent<D3DecorateItemUI>();
+        ItemData item = row.BagData.itemData;
+        Assert.True(item.buyPrice > 0);
+        long gold = Gold;
+        int bag = GameSession.BagCount(0, item.id);
+        Tap("decorateShopUI/grid/0/btn");
+        Tap("decorateShopUI/buyBtn");
+        GameSession.Settle();
+        Assert.Equal(gold - item.buyPrice, Gold);
+        Assert.Equal(bag + 1, GameSession.BagCount(0, item.id));
+
+        // Too little gold: the buy button refuses, nothing is sent.
+        SetGold(0);
+        Tap("decorateShopToggle");
+        Tap("decorateShopToggle");
+        Tap("decorateShopUI/grid/0/btn");
+        Tap("decorateShopUI/buyBtn");
+        GameSession.Settle();
+        Assert.Equal(0, Gold);
+        Assert.Equal(bag + 1, GameSession.BagCount(0, item.id));
+        Tap("ShopUI/closeBtn");
+    }
+
+    #endregion
+
+    #region bag
+
+    [Fact]
+    public void BagListsTheDecorationsTheServerHolds()
+    {
+        GameSession.Await(done => Game.RequestBagInfo(1, done));
+        int held = Game.GameBaginfo.ItemDatas.Count(b => b.AvailableNum > 0);
+        Tap("btn_BagFishItmeUI");
+        Tap("BagFishItmeUI/tab_1");
+        AllBagUI bag = Screen<AllBagUI>();
+        Assert.True(GameSession.RunUntil(() => bag.GetComponentsInChildren<FishItmeUI>().Length == held, 300));
+        Assert.Equal(D3SceneManager.Instance.ShowScene.RoomData.exhibition.Length, bag.transform.Find("gangGrid").childCount);
+        Tap("BagFishItmeUI/closeBtn");
+    }
+
+    #endregion
+
+    #region money
+
+    [Fact]
+    public void SpendingMoreThanTheBalanceIsRefusedAndChangesNothing()
+    {
+        long before = Game.Zuan;
+        bool called = false;
+        Game.RequestMoneyChange(109, -(before + 1), () => called = true);
+        GameSession.Settle();
+        Assert.False(called);
+        Assert.Equal(before, Game.Zuan);
+        Change(109, 1);
+        Assert.Equal(before + 1, Game.Zuan);
+    }
+
+    #endregion
+
+    #region recharge shop
+
+    [Fact]
+    public void RechargeShopListsEveryGoodAndABuyOpensAnOrderThatStaysUnpaid()
+    {
+        Tap("btn_ShopUI");
+        DiamondShop diamondShop = Screen<DiamondShop>();
+        Transform grid = diamondShop.transform.Find("itemGrid");
+        int goods = Game.ShopUIDataManager.GetRechargeList().Count;
+        Assert.True(GameSession.RunUntil(() => grid.childCount == goods && !Locked, 3000), "the shop never listed its goods");
+        long gold = Gold, diamonds = Game.Zuan;
+        int orders = Game.ShopUIDataManager.OnRechargeOrderIdList.Count;
+        Tap("commodityItem(Clone)/btn#1");
+        GameSession.Settle();
+        Assert.Equal(orders + 1, Game.ShopUIDataManager.OnRechargeOrderIdList.Count);
+        // Back from the payment: the shop asks for the order's result, which delivers nothing, then asks again later.
+        diamondShop.gameObject.SendMessage("OnApplicationFocus", true);
+        GameSession.Settle();
+        PlayerLoopRunner.RunFrames(300);
+        GameSession.Settle();
+        GameSession.SyncBalances();
+        Assert.Equal(gold, Gold);
+        Assert.Equal(diamonds, Game.Zuan);
+        Tap("ShopUI/closeBtn");
+    }
+
+    #endregion
+
+    #region props
+
+    [Fact]
+    public void PropsCountsFollowTheirCurrency()
+    {
+        Tap("btn_PropsUI");
+        Text count = Screen<PropsUI>().transform.Find("ShearPropsItem/txtNum").GetComponent<Text>();
+        Change(103, 2);
+        Assert.Contains(">x" + Game.JianDao + "<", count.text);
+        // One used, as the catch game spends it.
+        Change(103, -1);
+        Assert.Contains(">x" + Game.JianDao + "<", count.text);
+        // A shear won lands on its own counter only.
+        Game.AddCurrency(new Protobuf.MoneyShow { Type = 1, Currency = 103, Amount = 1, UniqueId = "" });
+        Assert.Contains(">x" + Game.JianDao + "<", count.text);
+        Change(103, 0);
+        Tap("PropsUI/closeBtn");
+    }
+
+    #endregion
+}
