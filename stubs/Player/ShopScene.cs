@@ -9,8 +9,8 @@ public static partial class Scenes
     /// <summary>
     /// The shop screens that the prefabs hold, each closed until opened: the fish shop, the recharge shop (ShopUI
     /// with its diamond and decoration tabs), the bag and the props popup, each with its main-canvas opener (nothing
-    /// in the code opens them); the dragon fragments screen with its model and its lottery, and the decoration
-    /// market's three confirm panels.
+    /// in the code opens them); the fish shop's showcase slot; the dragon fragments screen with its model, its lottery
+    /// and the room's dragon bone stand that leads to it; the decoration market's three confirm panels.
     /// </summary>
     static void ShopScene(GameObject windows)
     {
@@ -234,11 +234,13 @@ public static partial class Scenes
     /// <summary>
     /// The dragon fragments screen (LongFragmentUI): the model of each long shop row (the blank that Resources keeps
     /// for its path, a LongFragmentItem with an Image per fragment), and its lottery (LongFragmentLottery, closed,
-    /// with the CanvasGroup it fades; its cell template, continue panel and glow inactive).
+    /// with the CanvasGroup it fades; its cell template, continue panel (the ad and cancel buttons) and glow inactive).
     /// </summary>
     static void DragonFragments(UIWindowManager windows)
     {
-        LongShopData row = LongShopDataManager.Instance.GetLongShopDataByItemId(504);
+        ItemData bone = ItemDataManager.Instance.GetItemDatasByGroupID(9)[0];
+        LongShopData row = LongShopDataManager.Instance.GetLongShopDataByItemId(bone.id);
+        DragonStand(RoomDataManager.Instance.GetRoomData(row.room), bone.id);
         GameObject model = Resources.Load<GameObject>(ModelDataManager.Instance.GetModelData(row.model).model);
         if (model.GetComponent<LongFragmentItem>() == null)
         {
@@ -249,9 +251,36 @@ public static partial class Scenes
         LongFragmentLottery lottery = (LongFragmentLottery)GetField(GetField(windows, "longFragmentUI"), "longGame");
         lottery.gameObject.AddComponent<CanvasGroup>();
         ((Button)GetField(lottery, "clickItem")).gameObject.SetActive(false);
-        ((Transform)GetField(lottery, "numLessPanelTrans")).gameObject.SetActive(false);
+        Transform continuePanel = (Transform)GetField(lottery, "numLessPanelTrans");
+        foreach (string part in new[] { "btn_ad", "ad_des", "ad_btn_text", "btn_cancel" })
+            lottery.transform.Find(part).SetParent(continuePanel);
+        continuePanel.gameObject.SetActive(false);
         ((GameObject)GetField(lottery, "guang")).SetActive(false);
         lottery.gameObject.SetActive(false);
+    }
+
+    /// <summary>
+    /// The room model of the long shop row's room holds a stand for its dragon bone (a decoration slot of its exhibit,
+    /// as RoomModel makes them), so the management screen has a row that opens the dragon fragments.
+    /// </summary>
+    static void DragonStand(RoomData room, int bone)
+    {
+        string path = ModelDataManager.Instance.GetModelData(room.roomModel).model;
+        D3Exhibition exhibit = Resources.Load<GameObject>(path).GetComponentInChildren<D3Exhibition>(true);
+        D3DecorateData[] slots = (D3DecorateData[])GetField(exhibit, "decorateDatas");
+        if (Array.Exists(slots, d => d.DecorateId == bone))
+            return;
+        string slotPath = path + "/exhibition_" + exhibit.ExhibitionId + "/decorate_" + slots.Length;
+        GameObject slot = Part(exhibit.gameObject, slotPath, 0);
+        slot.AddComponent<SpriteRenderer>();
+        GameObject shown = Part(slot, slotPath + "/item", 0);
+        shown.AddComponent<SpriteRenderer>();
+        shown.SetActive(false);
+        D3DecorateData stand = slot.AddComponent<D3DecorateData>();
+        SetField(stand, "decorateId", bone);
+        Array.Resize(ref slots, slots.Length + 1);
+        slots[slots.Length - 1] = stand;
+        SetField(exhibit, "decorateDatas", slots);
     }
 
     /// <summary>The decoration market's three confirm panels (leave, more flips, replay), each its own, closed.</summary>

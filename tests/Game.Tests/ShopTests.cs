@@ -121,6 +121,47 @@ public class ShopTests
 
     #endregion
 
+    #region dragon fragments
+
+    [Fact]
+    public void DragonFragmentsOpenFromTheManagementRowAndARoundTakesItsGoldAndCountsItsPicks()
+    {
+        D3Exhibition exhibit = D3SceneManager.Instance.D3Exhibition;
+        int stand = System.Array.FindIndex(exhibit.DecorateDatas, d => ItemDataManager.Instance.GetItemData(d.DecorateId).groupId == 9);
+        LongShopData bone = LongShopDataManager.Instance.GetLongShopDataByItemId(exhibit.DecorateDatas[stand].DecorateId);
+        string row = "decorateRoot/decorateItem(Clone)/btn#" + (stand + 1);
+        // Too little gold: the management screen's row does not open the fragments.
+        SetGold(0);
+        Tap("btn_yugang");
+        Tap(row);
+        LongFragmentUI fragments = (LongFragmentUI)UIWindowManager.Instance.GetUI("LongFragmentUI");
+        GameSession.Settle();
+        Assert.False(fragments.gameObject.activeSelf);
+
+        SetGold(5000);
+        Tap(row);
+        Assert.True(GameSession.RunUntil(() => Scenes.Target("longGameBtn", Scenes.Clickable) != null, 300), "the fragments screen did not open");
+        Tap("longGameBtn");
+        GameSession.Settle();
+        LongFragmentLottery lottery = fragments.GetComponentInChildren<LongFragmentLottery>(true);
+        Assert.True(lottery.gameObject.activeSelf);
+        Assert.Equal(5000 - bone.sell[0].value, Gold);
+        string picks = LanguageDataManager.Instance.GetLanguage(2062);
+        int limit = int.Parse(ConfigueDataManager.Instance.GetConfigueData(225).configure);
+        Text left = lottery.transform.Find("clickLimitText").GetComponent<Text>();
+        Assert.Equal(string.Format(picks, limit, limit), left.text);
+        Tap("clickRoot/clickItem(Clone)#1");
+        Assert.Equal(string.Format(picks, limit - 1, limit), left.text);
+        Tap("longGame/closeBtn");
+        Assert.True(GameSession.RunUntil(() => !lottery.gameObject.activeSelf, 600), "the round never ended");
+        GameSession.Settle();
+        Tap("longFragmentUI/closeBtn");
+        Tap("SceneManagerUI/closeBtn");
+        Assert.True(GameSession.RunUntil(() => !fragments.gameObject.activeSelf && D3VisitorManager.Instance.Hide == false, 300));
+    }
+
+    #endregion
+
     #region bag
 
     [Fact]
