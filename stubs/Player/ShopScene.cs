@@ -290,7 +290,7 @@ public static partial class Scenes
         {
             ConfirmPanel confirm = Child(market.gameObject, panel).gameObject.AddComponent<ConfirmPanel>();
             confirm.gameObject.SetActive(false);
-            SetField(market, panel, confirm);
+            Replace(market, panel, confirm);
         }
     }
 }
