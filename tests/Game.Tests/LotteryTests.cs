@@ -9,9 +9,8 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// Money, lotteries, the recharge shop and the props. The lotteries are reached as a player reaches them: the scene's
-/// screens, opened by their buttons from the main canvas and driven through their own buttons; ads fill only inside a
-/// test's own tap.
+/// The lotteries, reached as a player reaches them: the scene's screens, opened by their buttons from the main canvas
+/// and driven through their own buttons; ads fill only inside a test's own tap.
 /// </summary>
 [Collection("game")]
 public class LotteryTests
@@ -30,23 +29,6 @@ public class LotteryTests
 
     #region helpers
 
-    static T Screen<T>(Action<T> setup = null) where T : Component
-    {
-        GameObject go = new GameObject(typeof(T).Name);
-        go.SetActive(false);
-        go.transform.SetParent(UIWindowManager.Instance.transform);
-        T screen = go.AddComponent<T>();
-        setup?.Invoke(screen);
-        return screen;
-    }
-
-    static T Part<T>(Component parent, string name) where T : Component
-    {
-        GameObject go = new GameObject(name);
-        go.transform.SetParent(parent.transform);
-        return go.AddComponent<T>();
-    }
-
     static FieldInfo Field(object target, string name)
     {
         for (Type type = target.GetType(); type != null; type = type.BaseType)
@@ -58,29 +40,7 @@ public class LotteryTests
         throw new MissingFieldException(target.GetType().Name, name);
     }
 
-    static void Set(object target, string name, object value) => Field(target, name).SetValue(target, value);
     static T Get<T>(object target, string name) => (T)Field(target, name).GetValue(target);
-
-    /// <summary>Taps a screen's button (by its field) once it is shown and enabled; screens bind them in Start.</summary>
-    static void Tap(object screen, string button)
-    {
-        Button b = Get<Button>(screen, button);
-        PlayerLoopRunner.RunFrame();
-        Assert.True(GameSession.RunUntil(() => b.gameObject.activeInHierarchy && b.interactable, 3000), button + " never enabled");
-        b.onClick.Invoke();
-    }
-
-    /// <summary>Runs frames until no request is on its way.</summary>
-    static void Settle()
-    {
-        PlayerLoopRunner.RunFrame();
-        Assert.True(GameSession.RunUntil(() => MessageSenderController.Instance.transform.childCount == 0, 3000), "a request never came back");
-    }
-
-    static void Change(int currency, long amount)
-    {
-        GameSession.Await(done => Game.RequestMoneyChange(currency, amount, done), 3000, "705 refused");
-    }
 
     /// <summary>Gold (as the server holds it, without the unsynced production), diamonds, fish gold.</summary>
     static long[] Purse() => new[] { Game.Gold - Game.ProductGold, Game.Zuan, Game.FishGold };
@@ -106,7 +66,7 @@ public class LotteryTests
     static void AssertPurseIsTheServers()
     {
         long[] mine = Purse();
-        Change(109, 0);
+        GameSession.SyncBalances();
         Assert.Equal(mine, Purse());
     }
 
