@@ -40,6 +40,18 @@ public class AdAutoCollect : MonoBehaviour
     void OnBusBtnClick()
     {
         btn_collect.interactable = false;
+        SingleTonBase<AdManager>.Instance.PlayAd(JTAdType.Null, (result) =>
+        {
+            if (result)
+            {
+                lastUseAutoCollectTime = (int)TimeManager.Instance.CurUnixTime;
+                PlayerPrefs.SetInt(strlastUseAutoCollectTime + AquariumMainGame.Instance.UUId, lastUseAutoCollectTime);
+            }
+            else
+            {
+                btn_collect.interactable = true;
+            }
+        });
     }
 
     void CheckAdPrepare()

@@ -82,6 +82,17 @@ public class AdVitalityLimmit : MonoBehaviour
     private void PlayAdClick()
     {
         addVitalityBtn.gameObject.SetActive(false);
+        SingleTonBase<AdManager>.Instance.PlayAd(JTAdType.AddEnergy, (result) =>
+        {
+            if (result)
+            {
+                AddEnergy();
+            }
+            else
+            {
+                addVitalityBtn.gameObject.SetActive(true);
+            }
+        });
     }
     /// <summary>
     /// Decrements the daily count only after the server confirms; on failure the button is shown

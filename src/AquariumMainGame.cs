@@ -831,16 +831,21 @@ public class AquariumMainGame
         ExhibitionData data = DataManagerBase<ExhibitionDataManager, ExhibitionVO>.Instance.GetExhibitionData(id);
         ResExhibitionInfo info = GetExhibitionInfo(id);
         // Fewer entries than required compose parts means the exhibition is incomplete. After
-        // that, every matching part must reach its required count.
+        // that, every part's entries together must reach its required count.
         if (info.Items.Count < data.compose.Length) return false;
-        for (int i = 0; i < info.Items.Count; i++)
+        for (int j = 0; j < data.compose.Length; j++)
         {
-            for (int j = 0; j < data.compose.Length; j++)
+            int num = 0;
+            for (int i = 0; i < info.Items.Count; i++)
             {
-                if (info.Items[i].Id == data.compose[j].sn && info.Items[i].Num < data.compose[j].value)
+                if (info.Items[i].Id == data.compose[j].sn)
                 {
-                    return false;
+                    num += info.Items[i].Num;
                 }
+            }
+            if (num < data.compose[j].value)
+            {
+                return false;
             }
         }
         return true;
@@ -967,14 +972,19 @@ public class AquariumMainGame
 
             ExhibitionData data = DataManagerBase<ExhibitionDataManager, ExhibitionVO>.Instance.GetExhibitionData(CurExhibitionInfo.ExhibitionId);
             if (CurExhibitionInfo.Items.Count < data.compose.Length) return false;
-            for (int i = 0; i < CurExhibitionInfo.Items.Count; i++)
+            for (int j = 0; j < data.compose.Length; j++)
             {
-                for (int j = 0; j < data.compose.Length; j++)
+                int num = 0;
+                for (int i = 0; i < CurExhibitionInfo.Items.Count; i++)
                 {
-                    if (CurExhibitionInfo.Items[i].Id == data.compose[j].sn && CurExhibitionInfo.Items[i].Num < data.compose[j].value)
+                    if (CurExhibitionInfo.Items[i].Id == data.compose[j].sn)
                     {
-                        return false;
+                        num += CurExhibitionInfo.Items[i].Num;
                     }
+                }
+                if (num < data.compose[j].value)
+                {
+                    return false;
                 }
             }
             // Caches the result so later calls return early for this exhibition.
@@ -1949,13 +1959,6 @@ public class AquariumMainGame
         else
         {
             DebugUtil.LogError("请求解锁展柜：" + msg.status);
-        }
-
-        // Status 1 (already unlocked) and other failures still invoke the callback, so callers
-        // cannot tell them apart from success.
-        if (callback != null)
-        {
-            callback();
         }
     }
 

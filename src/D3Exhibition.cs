@@ -216,6 +216,7 @@ public class D3Exhibition : ObjectClickHandler, IDepartment
 
     public override void OnClick()
     {
+        UIWindowManager.Instance.OpenExhibitionUI(this);
     }
 
     #region 装饰物

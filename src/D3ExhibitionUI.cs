@@ -534,7 +534,7 @@ public class D3ExhibitionUI : UIBaseView
             });
         });
 
-        if (isActionEnough)
+        if (!isActionEnough)
         {
             SingleTonBase<AudioController>.Instance.SoundPlay(DataManagerBase<SoundDataManager, SoundVO>.Instance.GetSoundData(34).sound);
         }

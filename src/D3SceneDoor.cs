@@ -46,6 +46,7 @@ public class D3SceneDoor : D3SceneBase
 
     List<D3VisitorYuyueAIController> yuyueVisitors;
 
+	[SerializeField]
 	FrontDoorUI frontDoorUI;
 	FrontDoorUI FrontDoorUI { get => frontDoorUI; }
 

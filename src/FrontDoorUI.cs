@@ -153,6 +153,18 @@ public class FrontDoorUI : UIBaseView
         gob_bus.SetActive(false);
         var door = SingleTonBase<D3SceneManager>.Instance.GetD3Scene((int)scene_name.D3SceneDoor) as D3SceneDoor;
         door.AdBusPause = true;
+        SingleTonBase<AdManager>.Instance.PlayAd(JTAdType.Null, (result) =>
+        {
+            if (result)
+            {
+                door.CreateVisitor();
+            }
+            else
+            {
+                door.AdBusPause = false;
+                gob_bus.SetActive(true);
+            }
+        });
     }
 
     public void OpenBusBtn()
@@ -167,6 +179,18 @@ public class FrontDoorUI : UIBaseView
         gob_qifenzu.SetActive(false);
         SingleTonBase<D3SceneManager>.Instance.GetD3Scene((int)scene_name.D3SceneDoor);
         AdQifenzuPause = true;
+        SingleTonBase<AdManager>.Instance.PlayAd(JTAdType.Null, (result) =>
+        {
+            AdQifenzuPause = false;
+            if (result)
+            {
+                OnMultiCurrencyConfirm?.Invoke();
+            }
+            else
+            {
+                gob_qifenzu.SetActive(true);
+            }
+        });
     }
 
     public void OpenQifenzuBtn()

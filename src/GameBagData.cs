@@ -274,8 +274,8 @@ public class GameBagData
     }
 
     /// <summary>
-    /// Adds each incoming AvailableNum to the first entry with the same ItemId; ids not in the bag
-    /// are ignored, not added.
+    /// Adds each incoming AvailableNum to the decoration entry with the same Uuid (the first fish
+    /// entry with the same ItemId); ids not in the bag are ignored, not added.
     /// </summary>
     public void BagItemUpdate(int type, List<BagItemData> datas)
     {
@@ -286,7 +286,7 @@ public class GameBagData
                 {
                     for (int j = 0; j < ItemDatas.Count; j++)
                     {
-                        if (ItemDatas[j].ItemId == datas[i].ItemId)
+                        if (ItemDatas[j].Uuid == datas[i].Uuid)
                         {
                             ItemDatas[j].AvailableNum += datas[i].AvailableNum;
                             break;

@@ -77,6 +77,18 @@ public class OutlineTipsUI : UIBaseView
     {
         adRewardBtn.interactable = false;
         normalRewardBtn.interactable = false;
+        SingleTonBase<AdManager>.Instance.PlayAd(JTAdType.Null, (result) =>
+        {
+            if (result)
+            {
+                OfflineReward();
+            }
+            else
+            {
+                adRewardBtn.interactable = true;
+                normalRewardBtn.interactable = true;
+            }
+        });
     }
 
     void ShowEffect(GameObject go, Transform moveToTrans, Vector3 scale, int soundId = 0)

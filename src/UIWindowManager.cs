@@ -59,6 +59,8 @@ public class UIWindowManager : MonoBehaviour
     [SerializeField] GameObject lockSceneEffect;
     [SerializeField] GameObject lockExhibitionEffect;
     [SerializeField] ZhuangshipinShopUI decorateMarketUI;
+    [SerializeField] D3ExhibitionUI exhibitionUI;
+    [SerializeField] OutlineTipsUI outlineTipsUI;
     [Header("捕鱼")]
     [SerializeField] CatchFish.CatchFishUI catchFishUI;
     [SerializeField] CatchFishGameEndUI catchFishGameEndUI;
@@ -123,6 +125,7 @@ public class UIWindowManager : MonoBehaviour
         // throw during Start.
         unOperTime = int.Parse(ConfigueDataManager.Instance.GetConfigueData(128).configure);
         dailyMissionUINew.InitMissionData();
+        AquariumMainGame.Instance.OnSceneLoadComplete += outlineTipsUI.Open;
 
     }
 
@@ -183,6 +186,7 @@ public class UIWindowManager : MonoBehaviour
     {
         SingleTonBase<D3SceneManager>.Instance.HideInOutGo(true);
         mainUI.UIMoveOut(false);
+        exhibitionUI.OpenExhibitionUI(exhibition);
     }
 
 

@@ -33,17 +33,21 @@ namespace GameServerStub
             return Ok(p.HumanInfo());
         }
 
-        /// <summary>Gold earned while away: a minute of each unlocked exhibition brings its first ticket price,
-        /// up to the exhibition's goldMax.</summary>
+        /// <summary>Gold earned while away, as visitors pay online: a minute of each unlocked exhibition that holds
+        /// fish or decorations brings the ticket price of its progress (the fish placed of those its compose asks
+        /// for, in tenths), up to the exhibition's goldMax; an empty exhibition earns nothing.</summary>
         int OfflineGold(PlayerState p, long minutes)
         {
             long gold = 0;
-            foreach (ResExhibitionInfo info in p.Exhibitions.Where(e => e.Unlock))
+            foreach (ResExhibitionInfo info in p.Exhibitions.Where(e => e.Unlock && (e.Items.Count > 0 || e.ExtraItems.Count > 0)))
             {
                 ExhibitionRow row = tables.Exhibition(info.ExhibitionId);
                 if (row == null || row.ticketPrice == null || row.ticketPrice.Length == 0)
                     continue;
-                gold += Math.Min(minutes * row.ticketPrice[0], row.goldMax);
+                int wanted = row.compose == null ? 0 : row.compose.Sum(c => c.value);
+                float progress = wanted == 0 ? 0 : Math.Min(1f, (float)info.Items.Sum(i => i.Num) / wanted);
+                int ticket = row.ticketPrice[Math.Min((int)(progress * 10), row.ticketPrice.Length - 1)];
+                gold += Math.Min(minutes * ticket, row.goldMax);
             }
             return (int)Math.Min(gold, int.MaxValue);
         }

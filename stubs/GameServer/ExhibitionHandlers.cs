@@ -48,12 +48,14 @@ namespace GameServerStub
         /// negative) slot ItemIndex; ExhibitionId 0 (the catch game) means the newest exhibition and counts the
         /// catch (GameConditionType.CatchFishCount), otherwise the fish come from the fish bag. Extras place
         /// (+1) or take back (-1) decorations of the decoration bag by uuid. Status 2 when what is put in is not
-        /// free in the bag.
+        /// free in the bag, 4 when the exhibition is not unlocked.
         /// </summary>
         Reply ExhibitionUpdate(PlayerState p, ReqExhibitionUpdate req)
         {
             int id = req.ExhibitionId != 0 ? req.ExhibitionId : p.NewestExhibitionId;
             if (tables.Exhibition(id) == null)
+                return Fail(Status.Invalid);
+            if (!p.Exhibitions.Any(e => e.ExhibitionId == id && e.Unlock))
                 return Fail(Status.Invalid);
             if (req.ExhibitionId != 0 && req.ItemId != 0 && req.ItemNum > 0)
             {

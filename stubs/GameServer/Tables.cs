@@ -40,6 +40,7 @@ namespace GameServerStub
         public int id;
         public int unlockPrice;
         public int room;
+        public Drop[] compose;
         public int[] ticketPrice;
         public int goldMax;
     }

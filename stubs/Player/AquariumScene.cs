@@ -20,6 +20,7 @@ public static partial class Scenes
         SetField(main, "rayCaster", main.gameObject.AddComponent<GraphicRaycaster>());
         ManagementRows();
         DecorateMarket(windows);
+        RoomScreens(windows);
     }
 
     /// <summary>Names of the crowd's visitor prefabs (Resources "RolePref/NAME"); the tutorial takes the 7th and the 9th.</summary>
@@ -72,10 +73,8 @@ public static partial class Scenes
 
     /// <summary>
     /// The room model that Unity's asset data would hold (the Resources path of the room's roomModel), made once on
-    /// the blanks that Resources keeps: the room's exhibit (D3SceneManager and its management screen hold one), a
-    /// D3Exhibition for the room's last exhibition, with a fish slot for each fish its compose asks for (the fish model
-    /// its first child, swimming in one area) and a decoration slot for each kind of decoration its decorateNum asks
-    /// for (the first item of that itemType).
+    /// the blanks that Resources keeps: an exhibit for each exhibition of the room, side by side, the room's first one
+    /// last (its Start comes last, so it is the exhibit that D3SceneManager and its management screen hold).
     /// </summary>
     static void RoomModel(RoomData room)
     {
@@ -83,10 +82,20 @@ public static partial class Scenes
         GameObject model = Resources.Load<GameObject>(path);
         if (room.exhibition.Length == 0 || model.GetComponentInChildren<D3Exhibition>(true) != null)
             return;
-        int id = room.exhibition[room.exhibition.Length - 1];
+        for (int i = room.exhibition.Length - 1; i >= 0; i--)
+            Exhibit(model, path, room, room.exhibition[i], 4 * i);
+    }
+
+    /// <summary>
+    /// A D3Exhibition on its part of the room model, taking taps through its ClickHandler, with a fish slot for each
+    /// fish its compose asks for (the fish model its first child, swimming in one area) and a decoration slot for each
+    /// kind of decoration its decorateNum asks for (the first item of that itemType).
+    /// </summary>
+    static void Exhibit(GameObject model, string path, RoomData room, int id, float x)
+    {
         ExhibitionData data = ExhibitionDataManager.Instance.GetExhibitionData(id);
         string exhibitPath = path + "/exhibition_" + id;
-        GameObject exhibit = Part(model, exhibitPath, 0);
+        GameObject exhibit = Part(model, exhibitPath, x);
         D3FishMoveArea area = new D3FishMoveArea { pointList = new Transform[3] };
         for (int i = 0; i < 3; i++)
             area.pointList[i] = Part(exhibit, exhibitPath + "/area_" + i, i - 1).transform;
@@ -123,6 +132,7 @@ public static partial class Scenes
             decorateSlots.Add(decorateSlot);
         }
         D3Exhibition exhibition = exhibit.AddComponent<D3Exhibition>();
+        SetField(exhibition, "clickHandler", new[] { exhibit.AddComponent<ClickHandler>() });
         SetField(exhibition, "exhibitionId", id);
         SetField(exhibition, "sceneId", room.id);
         SetField(exhibition, "fishDatas", fishSlots.ToArray());

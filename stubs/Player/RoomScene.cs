@@ -1,0 +1,44 @@
+// Stand-in for the Unity player's room screens: the exhibition screen, the skills and fish book openers, the energy
+// panel, the front door's screen and the rows and panels of the management screens as their prefabs hold them.
+using UnityEngine;
+
+public static partial class Scenes
+{
+    /// <summary>
+    /// What the prefabs of the room screens hold: the exhibition screen's fish row template, the skills screen (its
+    /// scroll's row) and the fish book with their main-canvas openers, the energy panel on the main screen, the front
+    /// door's screen in the main canvas, and the templates and detail panels that lie closed in their screens.
+    /// </summary>
+    static void RoomScreens(GameObject windows)
+    {
+        D3ExhibitionUI exhibitionUI = windows.GetComponentInChildren<D3ExhibitionUI>(true);
+        GameObject fishRow = (GameObject)GetField(exhibitionUI, "tgFishPre");
+        fishRow.AddComponent<D3TgFish>();
+        fishRow.SetActive(false);
+        // The bag's and the shop's close buttons lie on their own panels.
+        Transform bag = ((Component)GetField(exhibitionUI, "bagUI")).transform;
+        ((Component)GetField(exhibitionUI, "bagCloseBtn")).transform.SetParent(bag, false);
+        ((Component)GetField(exhibitionUI, "bagCloseBtn2")).transform.SetParent(bag, false);
+        ((Component)GetField(exhibitionUI, "shopCloseBtn")).transform.SetParent(((Component)GetField(exhibitionUI, "shopUI")).transform, false);
+
+        UpgradeUI upgrade = Child(windows, "UpgradeUI").gameObject.AddComponent<UpgradeUI>();
+        ScrollViewportExtendNew skills = (ScrollViewportExtendNew)GetField(upgrade, "scrollE");
+        Child(skills.content.gameObject, "UpgradeItem").gameObject.AddComponent<UpgradeItem>();
+        Opener(windows, upgrade, () => upgrade.Open());
+        FishBookUI book = windows.GetComponentInChildren<FishBookUI>(true);
+        Opener(windows, book, () => book.Open());
+        ((Component)GetField(book, "fishDetailUI")).gameObject.SetActive(false);
+
+        MainUI main = windows.GetComponentInChildren<MainUI>(true);
+        Child(main.transform.Find("trans_top_right").gameObject, "AdVitalityLimmit").gameObject.AddComponent<AdVitalityLimmit>();
+
+        foreach (GameObject root in roots)
+            if (root.GetComponent<D3SceneDoor>() != null)
+                ((Component)GetField(root.GetComponent<D3SceneDoor>(), "frontDoorUI")).transform.SetParent(windows.transform, false);
+
+        SceneManagerUI management = windows.GetComponentInChildren<SceneManagerUI>(true);
+        ((Component)GetField(management, "fishItem")).gameObject.SetActive(false);
+        ((Component)GetField(management, "decorateItem")).gameObject.SetActive(false);
+        windows.GetComponentInChildren<ZhuangshiGameResultUI>(true).gameObject.SetActive(false);
+    }
+}
