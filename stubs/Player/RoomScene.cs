@@ -21,12 +21,18 @@ public static partial class Scenes
         ((Component)GetField(exhibitionUI, "bagCloseBtn2")).transform.SetParent(bag, false);
         ((Component)GetField(exhibitionUI, "shopCloseBtn")).transform.SetParent(((Component)GetField(exhibitionUI, "shopUI")).transform, false);
 
+        // The fill-in gives a scroll field the scroll already alive: each screen gets its own, the fish book keeping the
+        // one that holds its card.
+        FishBookUI book = windows.GetComponentInChildren<FishBookUI>(true);
+        ((Component)GetField(book, "scroll")).transform.SetParent(book.transform, false);
+        Component bagUI = (Component)GetField(exhibitionUI, "bagUI");
+        SetField(bagUI, "scroll", Child(bagUI.gameObject, "scroll").gameObject.AddComponent<ScrollViewportExtendNew>());
+        Opener(windows, book, () => book.Open());
         UpgradeUI upgrade = Child(windows, "UpgradeUI").gameObject.AddComponent<UpgradeUI>();
-        ScrollViewportExtendNew skills = (ScrollViewportExtendNew)GetField(upgrade, "scrollE");
+        ScrollViewportExtendNew skills = Child(upgrade.gameObject, "scrollE").gameObject.AddComponent<ScrollViewportExtendNew>();
+        SetField(upgrade, "scrollE", skills);
         Child(skills.content.gameObject, "UpgradeItem").gameObject.AddComponent<UpgradeItem>();
         Opener(windows, upgrade, () => upgrade.Open());
-        FishBookUI book = windows.GetComponentInChildren<FishBookUI>(true);
-        Opener(windows, book, () => book.Open());
         ((Component)GetField(book, "fishDetailUI")).gameObject.SetActive(false);
 
         MainUI main = windows.GetComponentInChildren<MainUI>(true);
