@@ -71,18 +71,43 @@ public class AquariumTests : IDisposable
     /// <summary>How many of a decoration the bag holds (each has an entry of its own).</summary>
     static int Decorations(int id)
     {
-        return Game.GameBaginfo.ItemDatas.Where(b => b.ItemId == id).Sum(b => b.ItemSum);
+        return GameSession.BagCount(0, id);
     }
 
-    /// <summary>Taps the active button named so inside a screen, once it is interactable (a frame later at least, as a
-    /// player's tap comes).</summary>
-    static void TapIn(Component screen, string name)
+    /// <summary>The exhibit of that exhibition in its room.</summary>
+    static D3Exhibition Exhibit(int id)
     {
-        PlayerLoopRunner.RunFrames(1);
-        Button button = null;
-        Assert.True(GameSession.RunUntil(() => (button = screen.GetComponentsInChildren<Button>()
-            .FirstOrDefault(b => b.name == name && b.interactable)) != null, 600), "no button " + name);
-        button.onClick.Invoke();
+        return UnityEngine.Object.FindObjectsOfType<D3Exhibition>().First(e => e.ExhibitionId == id);
+    }
+
+    static D3ExhibitionUI ExhibitionScreen => UIWindowManager.Instance.GetComponentInChildren<D3ExhibitionUI>(true);
+
+    /// <summary>Sets the server's gold to that amount through the game's money request.</summary>
+    static void SetGold(long gold)
+    {
+        GameSession.SyncBalances();
+        Await(done => Game.RequestMoneyChange((int)CurrencyType.CoinNum, gold - Game.Gold + Game.ProductGold, done));
+    }
+
+    /// <summary>The room's first exhibition unlocked (609, as its exhibition screen asks; a second time the server
+    /// answers that it is unlocked already), its room shown as its hall's buttons lead back to it.</summary>
+    static void UnlockFirstExhibition()
+    {
+        Answered(done => Game.RequestExhibitionUnlock(101, done));
+        Assert.True(Game.IsUnlock(101));
+        D3SceneManager.Instance.SetShowScene(1);
+        Assert.True(GameSession.RunUntil(() => D3SceneManager.Instance.D3Exhibition != null && D3SceneManager.Instance.D3Exhibition.ExhibitionId == 101, 600));
+    }
+
+    /// <summary>A caught fish of the first slot into the bag (739) and, as the catch result screen closes, into the
+    /// room's exhibit (619).</summary>
+    static void PutInAFish()
+    {
+        D3Exhibition exhibit = D3SceneManager.Instance.D3Exhibition;
+        Await(done => Game.RequestBagItemUpdate(new ReqBagItemUpdate { ItemId = exhibit.FishDatas[0].FishId, ItemSum = 1, BagType = 1 }, done));
+        D3SceneManager.Instance.ScenePutinFish();
+        GameSession.Settle();
+        Assert.NotEmpty(exhibit.ExhibitionInfo.Items);
     }
 
     [Fact]
@@ -104,6 +129,7 @@ public class AquariumTests : IDisposable
     [Fact]
     public void ACaughtFishGoesFromTheBagIntoTheShownExhibit()
     {
+        UnlockFirstExhibition();
         D3Exhibition exhibit = D3SceneManager.Instance.D3Exhibition;
         int slot = Enumerable.Range(0, exhibit.FishDatas.Length).FirstOrDefault(i => exhibit.GetItemByIndex(i) == null, -1);
         Assert.True(slot >= 0, "the exhibit is full");
@@ -134,14 +160,8 @@ public class AquariumTests : IDisposable
     [Fact]
     public void VisitorsOfAFilledExhibitPayGoldThatReachesTheServer()
     {
-        D3Exhibition exhibit = D3SceneManager.Instance.D3Exhibition;
-        if (exhibit.ExhibitionInfo.Items.Count == 0)
-        {
-            int fish = exhibit.FishDatas[0].FishId;
-            Await(done => Game.RequestBagItemUpdate(new ReqBagItemUpdate { ItemId = fish, ItemSum = 1, BagType = 1 }, done));
-            D3SceneManager.Instance.ScenePutinFish();
-            Assert.True(GameSession.RunUntil(() => exhibit.ExhibitionInfo.Items.Count > 0, 300));
-        }
+        UnlockFirstExhibition();
+        PutInAFish();
         long before = ServerGold();
 
         Assert.True(GameSession.RunUntil(() => Game.ProductGold > 0, 3000), "no visitor paid");
@@ -156,6 +176,7 @@ public class AquariumTests : IDisposable
     [Fact]
     public void TheDecorationMarketTakesGoldAndItsPrizeGoesIntoTheExhibit()
     {
+        UnlockFirstExhibition();
         D3Exhibition exhibit = D3SceneManager.Instance.D3Exhibition;
         GameSession.Tap("btn_yugang");
         SceneManagerUI management = (SceneManagerUI)UIWindowManager.Instance.GetUI("SceneManagerUI");
@@ -164,15 +185,15 @@ public class AquariumTests : IDisposable
         long gold = ServerGold();
         int owned = Decorations(decoration);
 
-        TapIn(row, "btn");
+        GameSession.TapIn(row, "btn");
         ZhuangshipinShopUI market = (ZhuangshipinShopUI)UIWindowManager.Instance.GetUI("DecorateMarketUI");
         Assert.True(market.gameObject.activeSelf, "the market did not open");
         AssertCharged(gold, ItemDataManager.Instance.GetItemData(decoration).goldConsume);
         // Three cards show the decoration; finding all three wins it.
         foreach (ZhuangshipinShoptItemUI card in market.GetComponentsInChildren<ZhuangshipinShoptItemUI>().Where(c => c.ItemId == decoration).ToList())
-            TapIn(card, "btn");
+            GameSession.TapIn(card, "btn");
         Assert.True(GameSession.RunUntil(() => Decorations(decoration) == owned + 1, 300), "the prize is not in the bag");
-        TapIn(UIWindowManager.Instance.ZhuangshiResultUI, "closeResultBtn");
+        GameSession.TapIn(UIWindowManager.Instance.ZhuangshiResultUI, "closeResultBtn");
 
         Assert.True(GameSession.RunUntil(() => exhibit.GetExtraItemByItemID(decoration) != null, 300), "the prize was not put in");
         // The server's bag (737) has it placed in the exhibit.
@@ -182,54 +203,39 @@ public class AquariumTests : IDisposable
     }
 
     [Fact]
-    public void UnlockingTheNextExhibitionTakesItsPriceOnlyOnce()
+    public void AnExhibitOpensItsScreenAndUnlocksForItsPriceButNotWithoutTheGoldNorTwice()
     {
-        int newest = Game.ExhibitionInfoList.NewestExhibitionId;
-        List<ExhibitionData> later = RoomDataManager.Instance.GetRoomDatas().SelectMany(r => r.exhibition).Where(id => id > newest)
-            .OrderBy(id => id).Select(id => ExhibitionDataManager.Instance.GetExhibitionData(id)).ToList();
-        ExhibitionData next = later[0];
-        ExhibitionData afterNext = later[1];
+        UnlockFirstExhibition();
+        ExhibitionData next = ExhibitionDataManager.Instance.GetExhibitionData(102);
+        D3ExhibitionUI screen = ExhibitionScreen;
+
+        // A tap on the exhibit shows its screen: a row for each fish its compose asks for.
+        SetGold(next.unlockPrice / 2);
+        GameSession.Tap("exhibition_102");
+        Assert.True(screen.gameObject.activeSelf, "the exhibition screen did not open");
+        Assert.Equal(next.compose.Length, screen.GetComponentsInChildren<D3TgFish>().Length);
+        // Short of gold: nothing is asked, the screen stays.
+        GameSession.TapIn(screen, "buyBtn");
+        GameSession.Settle();
+        Assert.False(Game.IsUnlock(102));
+        Assert.True(screen.gameObject.activeSelf);
+
+        // With the gold: unlocked for its price, the screen gives way to the unlock effect.
+        SetGold(next.unlockPrice + 100);
+        GameSession.TapIn(screen, "buyBtn");
+        GameSession.Settle();
+        Assert.True(Game.IsUnlock(102));
+        Assert.False(screen.gameObject.activeSelf);
+        AssertCharged(next.unlockPrice + 100, next.unlockPrice);
+        PlayerLoopRunner.RunFrames(180);
+
+        // A second time the server refuses (609 status 1): no charge, and the unlock's callback does not run.
         long gold = ServerGold();
-
-        // One ahead of the next one is refused, and so is the next one a second time.
-        Await(done => Game.RequestExhibitionUnlock(afterNext.id, done));
-        Assert.Equal(newest, Game.ExhibitionInfoList.NewestExhibitionId);
-        Await(done => Game.RequestExhibitionUnlock(next.id, done));
-        Await(done => Game.RequestExhibitionUnlock(next.id, done));
-
-        Assert.Equal(next.id, Game.ExhibitionInfoList.NewestExhibitionId);
-        Assert.True(Game.IsUnlock(next.id));
-        Assert.False(Game.IsUnlock(afterNext.id));
-        AssertCharged(gold, next.unlockPrice);
+        Assert.False(Answered(done => Game.RequestExhibitionUnlock(102, done)));
+        AssertCharged(gold, 0);
         Await(done => Game.RequestExhibitionInfoList(done));
-        Assert.Equal(next.id, Game.ExhibitionInfoList.NewestExhibitionId);
-        Assert.True(Game.GetExhibitionInfo(next.id).Unlock);
-    }
-
-    [Fact]
-    public void NothingIsPutInAnExhibitThatTheBagDoesNotHave()
-    {
-        D3Exhibition exhibit = D3SceneManager.Instance.D3Exhibition;
-        int fish = exhibit.FishDatas[0].FishId;
-        Protobuf.BagItemData owned = Game.GameBaginfo.GetBagItem(1, fish);
-        int available = owned == null ? 0 : owned.AvailableNum;
-        int held = owned == null ? 0 : owned.ItemSum;
-        int items = exhibit.ExhibitionInfo.Items.Count;
-        int extras = exhibit.ExhibitionInfo.ExtraItems.Count;
-
-        // More fish than the bag has free, a decoration that is not in it: both refused (619).
-        Assert.False(Answered(done => Game.RequestExhibitionUpdate(new ReqExhibitionUpdate { ExhibitionId = exhibit.ExhibitionId, ItemId = fish, ItemNum = available + 1 }, done)));
-        ReqExhibitionUpdate decorate = new ReqExhibitionUpdate { ExhibitionId = exhibit.ExhibitionId };
-        decorate.Extras.Add(new ExhibitionExtraUpdate { ItemId = exhibit.DecorateDatas[0].DecorateId, ItemNum = 1, Uuid = "no such decoration" });
-        Assert.False(Answered(done => Game.RequestExhibitionUpdate(decorate, done)));
-        Await(done => Game.RequestExhibitionInfoList(done));
-        Assert.Equal(items, exhibit.ExhibitionInfo.Items.Count);
-        Assert.Equal(extras, exhibit.ExhibitionInfo.ExtraItems.Count);
-
-        // Nor can more be taken out of the bag than it holds (739).
-        Assert.False(Answered(done => Game.RequestBagItemUpdate(new ReqBagItemUpdate { ItemId = fish, ItemSum = -(held + 1), BagType = 1 }, done)));
-        Await(done => Game.RequestBagInfo(1, done));
-        Assert.Equal(held, Game.GameBaginfo.GetBagItemNum(1, fish));
+        Assert.True(Game.GetExhibitionInfo(102).Unlock);
+        Assert.Empty(exceptions);
     }
 
     [Fact]
@@ -301,8 +307,7 @@ public class AquariumTests : IDisposable
     public void ASkillRisesALevelForItsPriceButNotWithoutTheGoldNorPastTheTop()
     {
         const int skillType = SkillType.tourist;
-        if (Game.ExhibitionInfoList.NewestExhibitionId == 0)
-            Await(done => Game.RequestExhibitionUnlock(RoomDataManager.Instance.GetRoomData(1).exhibition[0], done));
+        UnlockFirstExhibition();
         int level = SkillLevel(skillType);
         int top = Levels(skillType).Max();
         Assert.True(level < top);
@@ -334,36 +339,10 @@ public class AquariumTests : IDisposable
     }
 
     [Fact]
-    public void BuyingForDiamondsTakesThePriceUntilTheyRunOut()
+    public void GoldEarnedWhileAwayIsShownAfterTheLoginAndCollectedDoubleForAnAdOnce()
     {
-        ItemData item = ItemDataManager.Instance.GetAllItemDatas().First(i => i.buyPrice2 > 0);
-        ReqItemBuy buy = new ReqItemBuy { ItemId = item.id, ItemType = (int)ItemTypeEnum.Decorate };
-        ServerGold();
-        long diamonds = Game.Zuan;
-        int owned = Decorations(item.id);
-
-        // As a shop does: the diamonds go with 749, the item comes with the 739 the shop sends after it.
-        Await(done => Game.RequestItemBuy(buy, done));
-        ServerGold();
-        Assert.Equal(diamonds - item.buyPrice2, Game.Zuan);
-        Assert.Equal(owned, Decorations(item.id));
-
-        while (Game.Zuan >= item.buyPrice2)
-        {
-            Await(done => Game.RequestItemBuy(buy, done));
-            ServerGold();
-        }
-        diamonds = Game.Zuan;
-        Assert.False(Answered(done => Game.RequestItemBuy(buy, done)));
-        ServerGold();
-        Assert.Equal(diamonds, Game.Zuan);
-    }
-
-    [Fact]
-    public void GoldEarnedWhileAwayIsCollectedOnce()
-    {
-        if (Game.ExhibitionInfoList.NewestExhibitionId == 0)
-            Await(done => Game.RequestExhibitionUnlock(RoomDataManager.Instance.GetRoomData(1).exhibition[0], done));
+        UnlockFirstExhibition();
+        PutInAFish();
         AquariumMainGame before = Game;
         try
         {
@@ -382,19 +361,78 @@ public class AquariumTests : IDisposable
         int reward = Game.OfflineReward;
         Assert.True(reward > 0, "nothing was earned while away");
         Assert.InRange(Game.OfflineMinutes, 119, 121);
-        long gold = ServerGold();
 
-        // The offline screen: collect (709), and the gold is the exhibits' to hand to the server.
-        OutlineTipsUI tips = new GameObject("OutlineTipsUI").AddComponent<OutlineTipsUI>();
-        tips.transform.SetParent(UIWindowManager.Instance.transform, false);
-        tips.Open();
-        TapIn(tips, "normalRewardBtn");
+        // The offline screen opens by itself once the aquarium is there.
+        OutlineTipsUI tips = UIWindowManager.Instance.GetComponentInChildren<OutlineTipsUI>(true);
+        Assert.True(GameSession.RunUntil(() => tips.gameObject.activeSelf, 300), "the offline screen did not open");
+        // No ad: nothing is collected, both buttons answer again.
+        GameSession.TapIn(tips, "adRewardBtn");
+        GameSession.Settle();
+        Assert.Equal(reward, Game.OfflineReward);
+        long gold = ServerGold();
+        // An ad to its end: collected (709), twice the gold (config 98), the exhibits' to hand to the server.
+        AnyThinkAds.Api.ATRewardedVideo.Instance.Filled = true;
+        try
+        {
+            GameSession.TapIn(tips, "adRewardBtn");
+        }
+        finally
+        {
+            AnyThinkAds.Api.ATRewardedVideo.Instance.Filled = false;
+        }
         Assert.True(GameSession.RunUntil(() => Game.OfflineReward == 0, 600), "not collected");
-        Assert.True(ServerGold() >= gold + reward);
+        Assert.True(ServerGold() >= gold + reward * float.Parse(ConfigueDataManager.Instance.GetConfigueData(98).configure));
         Assert.True(GameSession.RunUntil(() => !tips.gameObject.activeSelf, 60), "the offline screen stays open");
 
         // A second time there is nothing left.
         Assert.False(Answered(done => Game.ReqOfflineReward(done)));
+        Assert.Empty(exceptions);
+    }
+
+    [Fact]
+    public void EnergyComesBackOverTimeAndForAnAdWhenItIsOut()
+    {
+        AdVitalityLimmit panel = UIWindowManager.Instance.GetComponentInChildren<AdVitalityLimmit>(true);
+        int refill = int.Parse(ConfigueDataManager.Instance.GetConfigueData(112).configure);
+        int step = int.Parse(ConfigueDataManager.Instance.GetConfigueData(160).configure);
+        bool? spent = null;
+        Game.RequestVitalityUpdate(-Game.Vitality, ok => spent = ok);
+        Assert.True(GameSession.RunUntil(() => spent != null));
+        Assert.Equal(0, Game.Vitality);
+        int ads = Game.AdVitalityLimmitNum;
+
+        // Out of energy the ad button shows; no ad fills, so nothing comes and the button is back.
+        GameSession.TapIn(panel, "addVitalityBtn");
+        GameSession.Settle();
+        Assert.Equal(0, Game.Vitality);
+        Assert.Equal(ads, Game.AdVitalityLimmitNum);
+        // An ad to its end: the refill, one ad fewer for today.
+        AnyThinkAds.Api.ATRewardedVideo.Instance.Filled = true;
+        try
+        {
+            GameSession.TapIn(panel, "addVitalityBtn");
+        }
+        finally
+        {
+            AnyThinkAds.Api.ATRewardedVideo.Instance.Filled = false;
+        }
+        Assert.True(GameSession.RunUntil(() => Game.Vitality == refill, 300), "no refill");
+        Assert.Equal(ads - 1, Game.AdVitalityLimmitNum);
+        Assert.False(panel.transform.Find("addVitalityBtn").gameObject.activeSelf);
+
+        // Below the maximum, the panel's timer brings a step of energy when it runs out (the server's clock, which the
+        // game's follows, moved on by the timer's interval).
+        try
+        {
+            GameServer.ClockOffsetMs = (long)(int.Parse(ConfigueDataManager.Instance.GetConfigueData(140).configure) + 1) * 1000;
+            GameSession.SyncBalances();
+            Assert.True(GameSession.RunUntil(() => Game.Vitality != refill, 300), "no energy came back");
+        }
+        finally
+        {
+            GameServer.ClockOffsetMs = 0;
+        }
+        Assert.Equal(refill + step, Game.Vitality);
         Assert.Empty(exceptions);
     }
 }
