@@ -435,4 +435,39 @@ public class AquariumTests : IDisposable
         Assert.Equal(refill + step, Game.Vitality);
         Assert.Empty(exceptions);
     }
+
+    [Fact]
+    public void TheFishBookFromItsButtonPaysAnObtainedFishItsRewardOnce()
+    {
+        FishItemData fish = FishItemDataManager.Instance.GetFishByID(4);
+        Await(done => Game.RequestAddNewFish(fish.id, 1, () => Game.RequestFishBook(done)));
+        long gold = Game.Gold;
+
+        GameSession.Tap("btn_FishBookUI");
+        FishBookUI book = UIWindowManager.Instance.GetComponentInChildren<FishBookUI>();
+        FishBookItem card = Card(book, fish.id);
+        Assert.True(card.fishItemData.Unlock);
+        Assert.False(card.fishItemData.ReceivedAward);
+        // Gold produced meanwhile (visitors) comes on top, far less than the reward.
+        GameSession.TapIn(card, "btnDetail");
+        Assert.True(GameSession.RunUntil(() => Game.Gold >= gold + fish.yupuJinbi, 600), "no reward");
+        PlayerLoopRunner.RunFrames(30);
+        gold = Game.Gold;
+        GameSession.TapIn(card, "btnDetail");
+        PlayerLoopRunner.RunFrames(30);
+        Assert.InRange(Game.Gold, gold, gold + fish.yupuJinbi - 1);
+
+        // The claim is kept by the server: after a fresh fish-book query the book shows it taken.
+        Await(done => Game.RequestFishBook(done));
+        GameSession.TapIn(book, "closeBtn");
+        GameSession.Tap("btn_FishBookUI");
+        Assert.True(Card(book, fish.id).fishItemData.ReceivedAward);
+        GameSession.TapIn(book, "closeBtn");
+        Assert.Empty(exceptions);
+    }
+
+    static FishBookItem Card(FishBookUI book, int fishId)
+    {
+        return book.GetComponentsInChildren<FishBookItem>().First(item => item.fishItemData.Data.id == fishId);
+    }
 }

@@ -149,40 +149,6 @@ public class CatchFishTests
         LeaveEndScreen();
     }
 
-    [Fact]
-    public void FishBookUnlocksAnObtainedFishAndPaysItsRewardOnce()
-    {
-        FishItemData fish = FishItemDataManager.Instance.GetFishByID(4);
-        bool updated = false;
-        AquariumMainGame.Instance.RequestAddNewFish(fish.id, 1, () => AquariumMainGame.Instance.RequestFishBook(() => updated = true));
-        Assert.True(GameSession.RunUntil(() => updated));
-        long gold = AquariumMainGame.Instance.Gold;
-
-        FishBookUI book = View<FishBookUI>();
-        book.Open();
-        PlayerLoopRunner.RunFrames(10);
-        FishBookItem card = Card(book, fish.id);
-        Assert.True(card.fishItemData.Unlock);
-        Assert.False(card.fishItemData.ReceivedAward);
-        // Gold produced meanwhile (visitors) comes on top, far less than the reward.
-        Tap(card, "btnDetail");
-        Assert.True(GameSession.RunUntil(() => AquariumMainGame.Instance.Gold >= gold + fish.yupuJinbi));
-        PlayerLoopRunner.RunFrames(30);
-        gold = AquariumMainGame.Instance.Gold;
-
-        Tap(card, "btnDetail");
-        PlayerLoopRunner.RunFrames(30);
-        Assert.InRange(AquariumMainGame.Instance.Gold, gold, gold + fish.yupuJinbi - 1);
-
-        // The claim is kept by the server: a fresh fish-book query still shows it taken.
-        updated = false;
-        AquariumMainGame.Instance.RequestFishBook(() => updated = true);
-        Assert.True(GameSession.RunUntil(() => updated));
-        book.Open();
-        Assert.True(Card(book, fish.id).fishItemData.ReceivedAward);
-        Close(book);
-    }
-
     /// <summary>The stage search, opened as its button in the main canvas opens it.</summary>
     static CatchFishStageUI OpenStageUI()
     {
@@ -253,11 +219,6 @@ public class CatchFishTests
     {
         Protobuf.GameConditionData data = AquariumMainGame.Instance.GameConditionManager.GetGameConditionData(GameConditionType.StageCount, 0);
         return data == null ? 0 : (int)data.Value;
-    }
-
-    static FishBookItem Card(FishBookUI book, int fishId)
-    {
-        return book.GetComponentsInChildren<FishBookItem>().First(item => item.fishItemData.Data.id == fishId);
     }
 
     static bool Active(Component view, string name)
