@@ -14,7 +14,7 @@ public static partial class Scenes
     static void AquariumScene(GameObject windows)
     {
         Visitors();
-        Root<CoinManager>();
+        Coins(Root<CoinManager>());
         // The main screen takes taps through the GraphicRaycaster on its own object (UIWindowManager.UnlockMainUI).
         MainUI main = windows.GetComponentInChildren<MainUI>(true);
         SetField(main, "rayCaster", main.gameObject.AddComponent<GraphicRaycaster>());
@@ -29,7 +29,7 @@ public static partial class Scenes
     /// <summary>
     /// D3VisitorManager with its prefab names (the crowd, the thief, the influencer and the rich visitor of the special
     /// events), and the prefabs that Unity's asset data would hold: made once on the blank that Resources keeps for
-    /// each path (a D3Visitor whose NavMeshAgent is on its root, with a BoxCollider).
+    /// each path (a D3Visitor whose NavMeshAgent is on its root, with a BoxCollider; the special ones take taps).
     /// </summary>
     static void Visitors()
     {
@@ -53,6 +53,10 @@ public static partial class Scenes
             SetField(visitor, "agent", agent);
             SetField(visitor, "speed", 2f);
         }
+        // A special visitor takes taps (each one drops its coins).
+        foreach (string name in new[] { "thief", "wanghong", "tuhao" })
+            if (Resources.Load<GameObject>("RolePref/" + name).GetComponent<VisitorClickHandler>() == null)
+                Resources.Load<GameObject>("RolePref/" + name).AddComponent<VisitorClickHandler>();
     }
 
     /// <summary>Where the visitors of a hall come in and leave, and a group of visit points (named by its id) before

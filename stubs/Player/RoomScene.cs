@@ -46,5 +46,45 @@ public static partial class Scenes
         ((Component)GetField(management, "fishItem")).gameObject.SetActive(false);
         ((Component)GetField(management, "decorateItem")).gameObject.SetActive(false);
         windows.GetComponentInChildren<ZhuangshiGameResultUI>(true).gameObject.SetActive(false);
+        SpecialEvents(main);
+    }
+
+    /// <summary>
+    /// The special events of GameEventManager: on the main screen, the event buttons of the thief (activityId 1), the
+    /// influencer (2) and the rich visitor (3), each closed until its event opens, with the icon its banner shows.
+    /// </summary>
+    static void SpecialEvents(MainUI main)
+    {
+        foreach (GameObject root in roots)
+        {
+            GameEventManager manager = root.GetComponent<GameEventManager>();
+            if (manager == null)
+                continue;
+            Transform panel = main.transform.Find("trans_top_left");
+            GameEventBase[] events = new GameEventBase[3];
+            for (int i = 0; i < events.Length; i++)
+            {
+                SpecilEvent special = Child(panel.gameObject, "SpecilEvent_" + (i + 1)).gameObject.AddComponent<SpecilEvent>();
+                special.activityId = i + 1;
+                SetField(special, "iconId", 6776 + i);
+                special.gameObject.SetActive(false);
+                events[i] = special;
+            }
+            SetField(manager, "gameEvents", events);
+        }
+    }
+
+    /// <summary>The coin prefabs of CoinManager's pool: a Coin with its collider and the sprite child it lays
+    /// flat.</summary>
+    static void Coins(CoinManager coins)
+    {
+        foreach (string prefab in new[] { "gold", "diamond" })
+        {
+            GameObject coin = (GameObject)GetField(coins, prefab);
+            coin.AddComponent<BoxCollider>();
+            Child(coin, "sprite");
+            coin.AddComponent<Coin>().currencyType = prefab == "gold" ? Coin.CurrencyType.Gold : Coin.CurrencyType.FishGold;
+            coin.SetActive(false);
+        }
     }
 }
