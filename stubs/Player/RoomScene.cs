@@ -40,7 +40,11 @@ public static partial class Scenes
 
         foreach (GameObject root in roots)
             if (root.GetComponent<D3SceneDoor>() != null)
-                ((Component)GetField(root.GetComponent<D3SceneDoor>(), "frontDoorUI")).transform.SetParent(windows.transform, false);
+                FrontDoor(windows, (FrontDoorUI)GetField(root.GetComponent<D3SceneDoor>(), "frontDoorUI"));
+        // The bus button that leads to the front door, and the auto-collect button, in the main screen's button list.
+        Transform buttons = main.transform.Find("trans_btn_list");
+        Child(buttons.gameObject, "AdBus").gameObject.AddComponent<AdBus>();
+        Child(buttons.gameObject, "AdAutoCollect").gameObject.AddComponent<AdAutoCollect>();
 
         SceneManagerUI management = windows.GetComponentInChildren<SceneManagerUI>(true);
         ((Component)GetField(management, "fishItem")).gameObject.SetActive(false);
@@ -72,6 +76,29 @@ public static partial class Scenes
             }
             SetField(manager, "gameEvents", events);
         }
+    }
+
+    /// <summary>
+    /// The front door's screen (FrontDoorUI) in the main canvas: the bus and flag-group ad buttons on their panels,
+    /// closed until the bus or the flag group comes, the booking prompt's buttons and text on its panel.
+    /// </summary>
+    static void FrontDoor(GameObject windows, FrontDoorUI door)
+    {
+        door.transform.SetParent(windows.transform, false);
+        foreach (string[] part in new[]
+        {
+            new[] { "gob_bus", "adBusBtn", "adBusBtnDuration" },
+            new[] { "gob_qifenzu", "adQifenzuBtn", "adQifenzuBtnDuration" },
+            new[] { "yuyueGob", "yuyueConfirmBtn", "yuyueRefuseBtn", "yuyueText" },
+            new[] { "chuandanGob", "btn_chuandan", "chuandanCdText" },
+        })
+        {
+            GameObject panel = (GameObject)GetField(door, part[0]);
+            for (int i = 1; i < part.Length; i++)
+                ((Component)GetField(door, part[i])).transform.SetParent(panel.transform, false);
+        }
+        ((GameObject)GetField(door, "gob_bus")).SetActive(false);
+        ((GameObject)GetField(door, "gob_qifenzu")).SetActive(false);
     }
 
     /// <summary>The coin prefabs of CoinManager's pool: a Coin with its collider and the sprite child it lays
