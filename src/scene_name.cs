@@ -1,7 +1,7 @@
 /// <summary>
-/// Hall ids of the aquarium scenes known by name: the front door is the first hall.
+/// Hall ids of the aquarium scenes known by name: the front door is hall 1002 (as AdBus and the walkers name it).
 /// </summary>
 public enum scene_name
 {
-    D3SceneDoor = 1,
+    D3SceneDoor = 1002,
 }

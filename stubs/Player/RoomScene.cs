@@ -40,7 +40,7 @@ public static partial class Scenes
 
         foreach (GameObject root in roots)
             if (root.GetComponent<D3SceneDoor>() != null)
-                FrontDoor(windows, (FrontDoorUI)GetField(root.GetComponent<D3SceneDoor>(), "frontDoorUI"));
+                FrontDoor(windows, root.GetComponent<D3SceneDoor>());
         // The bus button that leads to the front door, and the auto-collect button, in the main screen's button list.
         Transform buttons = main.transform.Find("trans_btn_list");
         Child(buttons.gameObject, "AdBus").gameObject.AddComponent<AdBus>();
@@ -79,11 +79,17 @@ public static partial class Scenes
     }
 
     /// <summary>
-    /// The front door's screen (FrontDoorUI) in the main canvas: the bus and flag-group ad buttons on their panels,
-    /// closed until the bus or the flag group comes, the booking prompt's buttons and text on its panel.
+    /// The front door hall's places (the door, the bus's road and stop, where the flag group and the booked visitors
+    /// wait) and its screen (FrontDoorUI) in the main canvas: the bus and flag-group ad buttons on their panels, closed
+    /// until the bus or the flag group comes, the booking prompt's buttons and text on its panel.
     /// </summary>
-    static void FrontDoor(GameObject windows, FrontDoorUI door)
+    static void FrontDoor(GameObject windows, D3SceneDoor hall)
     {
+        foreach (string[] place in new[] { new[] { "doorPos", "0", "2" }, new[] { "busPos", "3", "-2" }, new[] { "busStart", "-10", "-2" },
+            new[] { "busStop", "3", "-2" }, new[] { "busEnd", "10", "-2" }, new[] { "qifenzuPos", "0", "1" } })
+            ((Transform)GetField(hall, place[0])).localPosition = new Vector3(float.Parse(place[1]), 0, float.Parse(place[2]));
+        SetField(hall, "yuyuePos", new[] { Child(hall.gameObject, "yuyue_0", -4), Child(hall.gameObject, "yuyue_1", 4) });
+        FrontDoorUI door = (FrontDoorUI)GetField(hall, "frontDoorUI");
         door.transform.SetParent(windows.transform, false);
         foreach (string[] part in new[]
         {

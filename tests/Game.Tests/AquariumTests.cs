@@ -90,13 +90,16 @@ public class AquariumTests : IDisposable
     }
 
     /// <summary>The room's first exhibition unlocked (609, as its exhibition screen asks; a second time the server
-    /// answers that it is unlocked already), its room shown as its hall's buttons lead back to it.</summary>
+    /// answers that it is unlocked already), its room shown as its hall's buttons lead back to it, and the main
+    /// screen's panels back in place as closing the exhibit's screen brings them (when no other screen is open).</summary>
     static void UnlockFirstExhibition()
     {
         Answered(done => Game.RequestExhibitionUnlock(101, done));
         Assert.True(Game.IsUnlock(101));
         D3SceneManager.Instance.SetShowScene(1);
         Assert.True(GameSession.RunUntil(() => D3SceneManager.Instance.D3Exhibition != null && D3SceneManager.Instance.D3Exhibition.ExhibitionId == 101, 600));
+        GameSession.Tap("exhibition_101");
+        GameSession.TapIn(ExhibitionScreen, "closeBtn2");
     }
 
     /// <summary>A caught fish of the first slot into the bag (739) and, as the catch result screen closes, into the
@@ -464,6 +467,57 @@ public class AquariumTests : IDisposable
         Assert.True(Card(book, fish.id).fishItemData.ReceivedAward);
         GameSession.TapIn(book, "closeBtn");
         Assert.Empty(exceptions);
+    }
+
+    [Fact]
+    public void TheBusComesToTheFrontDoorAndBringsItsVisitorsForAnAd()
+    {
+        D3SceneBase door = D3SceneManager.Instance.GetD3Scene(1002);
+        FrontDoorUI doorUI = UIWindowManager.Instance.GetComponentInChildren<FrontDoorUI>(true);
+        int busNum = int.Parse(ConfigueDataManager.Instance.GetConfigueData(91).configure);
+        // The front door shown, as the main screen's bus button (AdBus) shows it: screens that other jobs leave
+        // open keep the main screen's button list out.
+        D3SceneManager.Instance.SetShowScene(1002, true);
+        Assert.True(GameSession.RunUntil(() => doorUI.gameObject.activeSelf && D3SceneManager.Instance.ShowScene == door, 600), "the front door did not open");
+        try
+        {
+            // The bus's first wait after the tutorial (config 209) passes on the server's clock, which the game's follows.
+            GameServer.ClockOffsetMs = (int.Parse(ConfigueDataManager.Instance.GetConfigueData(209).configure) + 1) * 1000L;
+            GameSession.SyncBalances();
+            Assert.True(GameSession.RunUntil(() => Scenes.Target("gob_bus/adBusBtn", Scenes.Clickable) != null, 600), "no bus came");
+            // No ad fills (once the pause after another job's ad, config 168, is over): nobody gets off, the bus's
+            // button is back.
+            PlayerLoopRunner.RunFrames((int.Parse(Game.GetConfigFromServer("168")) + 1) * 30);
+            GameSession.Tap("gob_bus/adBusBtn");
+            PlayerLoopRunner.RunFrames(60);
+            Assert.DoesNotContain(door.Visitors, OnTheBus);
+            Assert.NotNull(Scenes.Target("gob_bus/adBusBtn", Scenes.Clickable));
+            // An ad to its end: the bus's visitors walk in.
+            AnyThinkAds.Api.ATRewardedVideo.Instance.Filled = true;
+            try
+            {
+                GameSession.Tap("gob_bus/adBusBtn");
+            }
+            finally
+            {
+                AnyThinkAds.Api.ATRewardedVideo.Instance.Filled = false;
+            }
+            Assert.True(GameSession.RunUntil(() => door.Visitors.Any(OnTheBus), 600), "nobody came off the bus");
+            Assert.Equal(0, AdBus.busLiveTime);
+        }
+        finally
+        {
+            GameServer.ClockOffsetMs = 0;
+        }
+        GameSession.Tap("frontDoorUI/closeBtn");
+        Assert.True(GameSession.RunUntil(() => D3SceneManager.Instance.ShowScene != door, 600), "the front door stays");
+        Assert.Empty(exceptions);
+    }
+
+    static bool OnTheBus(D3Visitor visitor)
+    {
+        return typeof(D3Visitor).GetField("aiController", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+            .GetValue(visitor) is D3VisitorBusAIController;
     }
 
     static FishBookItem Card(FishBookUI book, int fishId)
