@@ -93,7 +93,8 @@ public static partial class Scenes
     /// <summary>
     /// A D3Exhibition on its part of the room model, taking taps through its ClickHandler, with a fish slot for each
     /// fish its compose asks for (the fish model its first child, swimming in one area) and a decoration slot for each
-    /// kind of decoration its decorateNum asks for (the first item of that itemType).
+    /// kind of decoration its decorateNum asks for (the first item of that itemType), and for a kind it takes two of,
+    /// the dragon's slot (the group-9 item of that itemType).
     /// </summary>
     static void Exhibit(GameObject model, string path, RoomData room, int id, float x)
     {
@@ -120,11 +121,17 @@ public static partial class Scenes
             }
         }
         List<D3DecorateData> decorateSlots = new List<D3DecorateData>();
-        foreach (RandomDrop kind in data.decorateNum)
+        List<ItemData> decorations = new List<ItemData>();
+        foreach (RandomDrop kind in data.decorateNum.Where(k => k.value > 0))
         {
-            ItemData item = ItemDataManager.Instance.GetItemAllDataByType(kind.sn).OrderBy(i => i.id).FirstOrDefault();
-            if (kind.value <= 0 || item == null)
-                continue;
+            IEnumerable<ItemData> items = ItemDataManager.Instance.GetItemAllDataByType(kind.sn).OrderBy(i => i.id);
+            decorations.AddRange(items.Take(1));
+            // A kind of which the exhibit takes two has the dragon (group 9) of that kind in its second slot.
+            if (kind.value >= 2)
+                decorations.AddRange(items.Where(i => i.groupId == 9).Take(1));
+        }
+        foreach (ItemData item in decorations)
+        {
             string slotPath = exhibitPath + "/decorate_" + decorateSlots.Count;
             GameObject slot = Part(exhibit, slotPath, 0);
             slot.AddComponent<SpriteRenderer>();

@@ -89,6 +89,10 @@ public static partial class Scenes
             new[] { "busStop", "3", "-2" }, new[] { "busEnd", "10", "-2" }, new[] { "qifenzuPos", "0", "1" } })
             ((Transform)GetField(hall, place[0])).localPosition = new Vector3(float.Parse(place[1]), 0, float.Parse(place[2]));
         SetField(hall, "yuyuePos", new[] { Child(hall.gameObject, "yuyue_0", -4), Child(hall.gameObject, "yuyue_1", 4) });
+        // The flyer that the "chuandan" pool hands to a passer-by.
+        Transform flyer = (Transform)GetField(hall, "chuandan");
+        flyer.gameObject.AddComponent<SpriteRenderer>();
+        flyer.gameObject.SetActive(false);
         FrontDoorUI door = (FrontDoorUI)GetField(hall, "frontDoorUI");
         door.transform.SetParent(windows.transform, false);
         foreach (string[] part in new[]

@@ -183,7 +183,9 @@ public class AquariumTests : IDisposable
         D3Exhibition exhibit = D3SceneManager.Instance.D3Exhibition;
         GameSession.Tap("btn_yugang");
         SceneManagerUI management = (SceneManagerUI)UIWindowManager.Instance.GetUI("SceneManagerUI");
-        int decoration = exhibit.DecorateDatas.Select(d => d.DecorateId).First(id => exhibit.GetExtraItemByItemID(id) == null);
+        // A decoration that the market sells (the dragon's row leads to its fragments instead).
+        int decoration = exhibit.DecorateDatas.Select(d => d.DecorateId)
+            .First(id => exhibit.GetExtraItemByItemID(id) == null && ItemDataManager.Instance.GetItemData(id).groupId != 9);
         SceneDecorateItem row = management.GetComponentsInChildren<SceneDecorateItem>()[Array.FindIndex(exhibit.DecorateDatas, d => d.DecorateId == decoration)];
         long gold = ServerGold();
         int owned = Decorations(decoration);
