@@ -111,8 +111,8 @@ public static partial class Scenes
         ((GameObject)GetField(door, "gob_qifenzu")).SetActive(false);
     }
 
-    /// <summary>The coin prefabs of CoinManager's pool: a Coin with its collider and the sprite child it lays
-    /// flat.</summary>
+    /// <summary>The coin prefabs of CoinManager's pool: a Coin with its collider, the sprite child it lays flat and
+    /// the frames of its glint.</summary>
     static void Coins(CoinManager coins)
     {
         foreach (string prefab in new[] { "gold", "diamond" })
@@ -120,7 +120,9 @@ public static partial class Scenes
             GameObject coin = (GameObject)GetField(coins, prefab);
             coin.AddComponent<BoxCollider>();
             Child(coin, "sprite");
-            coin.AddComponent<Coin>().currencyType = prefab == "gold" ? Coin.CurrencyType.Gold : Coin.CurrencyType.FishGold;
+            Coin kind = coin.AddComponent<Coin>();
+            kind.currencyType = prefab == "gold" ? Coin.CurrencyType.Gold : Coin.CurrencyType.FishGold;
+            SetField(kind, "sprites", Blanks<Sprite>(4));
             coin.SetActive(false);
         }
     }
