@@ -55,7 +55,7 @@ public class AquariumTests : IDisposable
     /// <summary>The server's gold: a zero change answers with the balance (and hands it any gold made here).</summary>
     static long ServerGold()
     {
-        Await(done => Game.RequestMoneyChange((int)CurrencyType.CoinNum, 0, done));
+        GameSession.SyncBalances();
         return Game.Gold;
     }
 
@@ -66,12 +66,6 @@ public class AquariumTests : IDisposable
     static void AssertCharged(long before, long price)
     {
         Assert.InRange(ServerGold(), before - price, before - price + Tickets);
-    }
-
-    /// <summary>How many of a decoration the bag holds (each has an entry of its own).</summary>
-    static int Decorations(int id)
-    {
-        return GameSession.BagCount(0, id);
     }
 
     /// <summary>The exhibit of that exhibition in its room.</summary>
@@ -188,7 +182,7 @@ public class AquariumTests : IDisposable
             .First(id => exhibit.GetExtraItemByItemID(id) == null && ItemDataManager.Instance.GetItemData(id).groupId != 9);
         SceneDecorateItem row = management.GetComponentsInChildren<SceneDecorateItem>()[Array.FindIndex(exhibit.DecorateDatas, d => d.DecorateId == decoration)];
         long gold = ServerGold();
-        int owned = Decorations(decoration);
+        int owned = GameSession.BagCount(0, decoration);
 
         GameSession.TapIn(row, "btn");
         ZhuangshipinShopUI market = (ZhuangshipinShopUI)UIWindowManager.Instance.GetUI("DecorateMarketUI");
@@ -197,7 +191,7 @@ public class AquariumTests : IDisposable
         // Three cards show the decoration; finding all three wins it.
         foreach (ZhuangshipinShoptItemUI card in market.GetComponentsInChildren<ZhuangshipinShoptItemUI>().Where(c => c.ItemId == decoration).ToList())
             GameSession.TapIn(card, "btn");
-        Assert.True(GameSession.RunUntil(() => Decorations(decoration) == owned + 1, 300), "the prize is not in the bag");
+        Assert.True(GameSession.RunUntil(() => GameSession.BagCount(0, decoration) == owned + 1, 300), "the prize is not in the bag");
         GameSession.TapIn(UIWindowManager.Instance.ZhuangshiResultUI, "closeResultBtn");
 
         Assert.True(GameSession.RunUntil(() => exhibit.GetExtraItemByItemID(decoration) != null, 300), "the prize was not put in");
@@ -249,13 +243,13 @@ public class AquariumTests : IDisposable
         Assert.Equal(1, Game.RoomID);
         RoomData next = RoomDataManager.Instance.GetRoomData(2);
         int fish = Game.GameBaginfo.GetBagItemNum(1, next.rewardFish);
-        int decorations = Decorations(next.rewardZhuangshi);
+        int decorations = GameSession.BagCount(0, next.rewardZhuangshi);
 
         // The next room's reward (757), as CatchFishUnlockRoomUI asks for it: once.
         Await(done => Game.RequestExhibitionRewardCollect(done));
         Await(done => Game.RequestExhibitionRewardCollect(done));
         Assert.Equal(fish + 1, Game.GameBaginfo.GetBagItemNum(1, next.rewardFish));
-        Assert.Equal(decorations + 1, Decorations(next.rewardZhuangshi));
+        Assert.Equal(decorations + 1, GameSession.BagCount(0, next.rewardZhuangshi));
         Assert.Contains(2, Game.roomRewardCollected);
 
         // Not yet: too little gold, charm, fish and decorations (747).
