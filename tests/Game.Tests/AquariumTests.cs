@@ -202,7 +202,7 @@ public class AquariumTests : IDisposable
     }
 
     [Fact]
-    public void AnExhibitOpensItsScreenAndUnlocksForItsPriceButNotWithoutTheGoldNorTwice()
+    public void AnExhibitOpensItsScreenUnlocksForItsPriceNotWithoutTheGoldAndCompletesWithAllItsFish()
     {
         UnlockFirstExhibition();
         ExhibitionData next = ExhibitionDataManager.Instance.GetExhibitionData(102);
@@ -213,6 +213,10 @@ public class AquariumTests : IDisposable
         GameSession.Tap("exhibition_102");
         Assert.True(screen.gameObject.activeSelf, "the exhibition screen did not open");
         Assert.Equal(next.compose.Length, screen.GetComponentsInChildren<D3TgFish>().Length);
+        // While it is locked, nothing goes into it (619 refused).
+        int fish = next.compose[0].sn;
+        Await(done => Game.RequestBagItemUpdate(new ReqBagItemUpdate { ItemId = fish, ItemSum = next.compose[0].value, BagType = 1 }, done));
+        Assert.False(Answered(done => Game.RequestExhibitionUpdate(new ReqExhibitionUpdate { ExhibitionId = 102, ItemId = fish, ItemNum = 1 }, done)));
         // Short of gold: nothing is asked, the screen stays.
         GameSession.TapIn(screen, "buyBtn");
         GameSession.Settle();
@@ -234,6 +238,22 @@ public class AquariumTests : IDisposable
         AssertCharged(gold, 0);
         Await(done => Game.RequestExhibitionInfoList(done));
         Assert.True(Game.GetExhibitionInfo(102).Unlock);
+
+        // Unlocked, it takes the fish from the bag, one a slot (619), and is complete with as many as it asks for.
+        for (int slot = 0; slot < next.compose[0].value; slot++)
+        {
+            Assert.False(Game.IsComplete(102));
+            int index = slot;
+            Await(done => Game.RequestExhibitionUpdate(new ReqExhibitionUpdate { ExhibitionId = 102, ItemId = fish, ItemIndex = index, ItemNum = 1 }, done));
+        }
+        Assert.True(Game.IsComplete(102));
+        // Taken back out to the bag, it is not.
+        for (int slot = 0; slot < next.compose[0].value; slot++)
+        {
+            int index = slot;
+            Await(done => Game.RequestExhibitionUpdate(new ReqExhibitionUpdate { ExhibitionId = 102, ItemId = fish, ItemIndex = index, ItemNum = -1 }, done));
+        }
+        Assert.False(Game.IsComplete(102));
         Assert.Empty(exceptions);
     }
 
