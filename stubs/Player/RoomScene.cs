@@ -1,13 +1,15 @@
 // Stand-in for the Unity player's room screens: the exhibition screen, the skills and fish book openers, the energy
-// panel, the front door's screen and the rows and panels of the management screens as their prefabs hold them.
+// panel, the bus and auto-collect buttons, the front door hall's places and screen, the special events, the coin
+// prefabs, and the rows and panels of the management screens as their prefabs hold them.
 using UnityEngine;
 
 public static partial class Scenes
 {
     /// <summary>
     /// What the prefabs of the room screens hold: the exhibition screen's fish row template, the skills screen (its
-    /// scroll's row) and the fish book with their main-canvas openers, the energy panel on the main screen, the front
-    /// door's screen in the main canvas, and the templates and detail panels that lie closed in their screens.
+    /// scroll's row) and the fish book with their main-canvas openers, the energy panel, the bus and auto-collect
+    /// buttons and the special events on the main screen, the front door's screen in the main canvas, and the
+    /// templates and detail panels that lie closed in their screens.
     /// </summary>
     static void RoomScreens(GameObject windows)
     {
@@ -16,16 +18,15 @@ public static partial class Scenes
         fishRow.AddComponent<D3TgFish>();
         fishRow.SetActive(false);
         // The bag's and the shop's close buttons lie on their own panels.
-        Transform bag = ((Component)GetField(exhibitionUI, "bagUI")).transform;
-        ((Component)GetField(exhibitionUI, "bagCloseBtn")).transform.SetParent(bag, false);
-        ((Component)GetField(exhibitionUI, "bagCloseBtn2")).transform.SetParent(bag, false);
+        Component bagUI = (Component)GetField(exhibitionUI, "bagUI");
+        ((Component)GetField(exhibitionUI, "bagCloseBtn")).transform.SetParent(bagUI.transform, false);
+        ((Component)GetField(exhibitionUI, "bagCloseBtn2")).transform.SetParent(bagUI.transform, false);
         ((Component)GetField(exhibitionUI, "shopCloseBtn")).transform.SetParent(((Component)GetField(exhibitionUI, "shopUI")).transform, false);
 
         // The fill-in gives a scroll field the scroll already alive: each screen gets its own, the fish book keeping the
         // one that holds its card.
         FishBookUI book = windows.GetComponentInChildren<FishBookUI>(true);
         ((Component)GetField(book, "scroll")).transform.SetParent(book.transform, false);
-        Component bagUI = (Component)GetField(exhibitionUI, "bagUI");
         SetField(bagUI, "scroll", Child(bagUI.gameObject, "scroll").gameObject.AddComponent<ScrollViewportExtendNew>());
         Opener(windows, book, () => book.Open());
         UpgradeUI upgrade = Child(windows, "UpgradeUI").gameObject.AddComponent<UpgradeUI>();
