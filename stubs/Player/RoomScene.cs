@@ -1,7 +1,9 @@
 // Stand-in for the Unity player's room screens: the exhibition screen, the skills and fish book openers, the energy
 // panel, the bus and auto-collect buttons, the front door hall's places and screen, the special events, the coin
 // prefabs, and the rows and panels of the management screens as their prefabs hold them.
+using System.Linq;
 using UnityEngine;
+using UnityEngine.UI;
 
 public static partial class Scenes
 {
@@ -52,6 +54,24 @@ public static partial class Scenes
         ((Component)GetField(management, "decorateItem")).gameObject.SetActive(false);
         windows.GetComponentInChildren<ZhuangshiGameResultUI>(true).gameObject.SetActive(false);
         SpecialEvents(main);
+        RoomGoal(windows);
+    }
+
+    /// <summary>
+    /// The next room's goal (ExhibitionTaskUI) with its main-canvas opener: a reward line for each reward text of a
+    /// room, an icon of each kind for each room, its target list and, beside it, the closed template of a target
+    /// (ExhibitionTaskTarget with its count, text and complete mark).
+    /// </summary>
+    static void RoomGoal(GameObject windows)
+    {
+        ExhibitionTaskUI goal = Child(windows, "ExhibitionTaskUI").gameObject.AddComponent<ExhibitionTaskUI>();
+        int rooms = RoomDataManager.Instance.GetLastSceneID();
+        int lines = RoomDataManager.Instance.GetRoomDatas().Max(r => r.rewardDesc.Length);
+        SetField(goal, "deses", Enumerable.Range(0, lines).Select(i => Child(goal.gameObject, "des_" + i).gameObject.AddComponent<Text>()).ToArray());
+        foreach (string icons in new[] { "exhibitionIcons", "stageIcons", "energyIcons" })
+            SetField(goal, icons, Blanks<Sprite>(rooms));
+        ((Component)GetField(goal, "targetItem")).gameObject.SetActive(false);
+        Opener(windows, goal, () => goal.Open());
     }
 
     /// <summary>

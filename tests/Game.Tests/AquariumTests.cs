@@ -536,6 +536,22 @@ public class AquariumTests : IDisposable
             .GetValue(visitor) is D3VisitorBusAIController;
     }
 
+    [Fact]
+    public void TheNextRoomsGoalOpensFromItsButtonWithItsRewards()
+    {
+        // The room after the player's (the last room once every room is open).
+        RoomData next = RoomDataManager.Instance.GetRoomData(Game.RoomID + 1) ?? RoomDataManager.Instance.GetRoomData(Game.RoomID);
+        GameSession.Tap("btn_ExhibitionTaskUI");
+        ExhibitionTaskUI goal = UIWindowManager.Instance.GetComponentInChildren<ExhibitionTaskUI>();
+        Text[] texts = goal.GetComponentsInChildren<Text>();
+        Assert.Contains(texts, t => t.text == LanguageDataManager.Instance.GetLanguage(next.unlockDesc));
+        foreach (int reward in next.rewardDesc)
+            Assert.Contains(texts, t => t.text == LanguageDataManager.Instance.GetLanguage(reward));
+        GameSession.TapIn(goal, "closeBtn");
+        Assert.False(goal.gameObject.activeSelf);
+        Assert.Empty(exceptions);
+    }
+
     static FishBookItem Card(FishBookUI book, int fishId)
     {
         return book.GetComponentsInChildren<FishBookItem>().First(item => item.fishItemData.Data.id == fishId);
