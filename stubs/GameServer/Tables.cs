@@ -41,6 +41,7 @@ namespace GameServerStub
         public int id;
         public int unlockPrice;
         public int room;
+        public Drop[] compose;
         public int[] ticketPrice;
         public int goldMax;
         public Drop[] compose;

@@ -14,12 +14,13 @@ public static partial class Scenes
     static void AquariumScene(GameObject windows)
     {
         Visitors();
-        Root<CoinManager>();
+        Coins(Root<CoinManager>());
         // The main screen takes taps through the GraphicRaycaster on its own object (UIWindowManager.UnlockMainUI).
         MainUI main = windows.GetComponentInChildren<MainUI>(true);
         SetField(main, "rayCaster", main.gameObject.AddComponent<GraphicRaycaster>());
         ManagementRows();
         DecorateMarket(windows);
+        RoomScreens(windows);
     }
 
     /// <summary>Names of the crowd's visitor prefabs (Resources "RolePref/NAME"); the tutorial takes the 7th and the 9th.</summary>
@@ -28,7 +29,7 @@ public static partial class Scenes
     /// <summary>
     /// D3VisitorManager with its prefab names (the crowd, the thief, the influencer and the rich visitor of the special
     /// events), and the prefabs that Unity's asset data would hold: made once on the blank that Resources keeps for
-    /// each path (a D3Visitor whose NavMeshAgent is on its root, with a BoxCollider).
+    /// each path (a D3Visitor whose NavMeshAgent is on its root, with a BoxCollider; the special ones take taps).
     /// </summary>
     static void Visitors()
     {
@@ -52,6 +53,10 @@ public static partial class Scenes
             SetField(visitor, "agent", agent);
             SetField(visitor, "speed", 2f);
         }
+        // A special visitor takes taps (each one drops its coins).
+        foreach (string name in new[] { "thief", "wanghong", "tuhao" })
+            if (Resources.Load<GameObject>("RolePref/" + name).GetComponent<VisitorClickHandler>() == null)
+                Resources.Load<GameObject>("RolePref/" + name).AddComponent<VisitorClickHandler>();
     }
 
     /// <summary>Where the visitors of a hall come in and leave, and a group of visit points (named by its id) before
@@ -72,10 +77,8 @@ public static partial class Scenes
 
     /// <summary>
     /// The room model that Unity's asset data would hold (the Resources path of the room's roomModel), made once on
-    /// the blanks that Resources keeps: the room's exhibit (D3SceneManager and its management screen hold one), a
-    /// D3Exhibition for the room's last exhibition, with a fish slot for each fish its compose asks for (the fish model
-    /// its first child, swimming in one area) and a decoration slot for each kind of decoration its decorateNum asks
-    /// for (the first item of that itemType).
+    /// the blanks that Resources keeps: an exhibit for each exhibition of the room, side by side, the room's first one
+    /// last (its Start comes last, so it is the exhibit that D3SceneManager and its management screen hold).
     /// </summary>
     static void RoomModel(RoomData room)
     {
@@ -83,10 +86,21 @@ public static partial class Scenes
         GameObject model = Resources.Load<GameObject>(path);
         if (room.exhibition.Length == 0 || model.GetComponentInChildren<D3Exhibition>(true) != null)
             return;
-        int id = room.exhibition[room.exhibition.Length - 1];
+        for (int i = room.exhibition.Length - 1; i >= 0; i--)
+            Exhibit(model, path, room, room.exhibition[i], 4 * i);
+    }
+
+    /// <summary>
+    /// A D3Exhibition on its part of the room model, taking taps through its ClickHandler, with a fish slot for each
+    /// fish its compose asks for (the fish model its first child, swimming in one area) and a decoration slot for each
+    /// kind of decoration its decorateNum asks for (the first item of that itemType), and for a kind it takes two of,
+    /// the dragon's slot (the group-9 item of that itemType).
+    /// </summary>
+    static void Exhibit(GameObject model, string path, RoomData room, int id, float x)
+    {
         ExhibitionData data = ExhibitionDataManager.Instance.GetExhibitionData(id);
         string exhibitPath = path + "/exhibition_" + id;
-        GameObject exhibit = Part(model, exhibitPath, 0);
+        GameObject exhibit = Part(model, exhibitPath, x);
         D3FishMoveArea area = new D3FishMoveArea { pointList = new Transform[3] };
         for (int i = 0; i < 3; i++)
             area.pointList[i] = Part(exhibit, exhibitPath + "/area_" + i, i - 1).transform;
@@ -107,11 +121,17 @@ public static partial class Scenes
             }
         }
         List<D3DecorateData> decorateSlots = new List<D3DecorateData>();
-        foreach (RandomDrop kind in data.decorateNum)
+        List<ItemData> decorations = new List<ItemData>();
+        foreach (RandomDrop kind in data.decorateNum.Where(k => k.value > 0))
         {
-            ItemData item = ItemDataManager.Instance.GetItemAllDataByType(kind.sn).OrderBy(i => i.id).FirstOrDefault();
-            if (kind.value <= 0 || item == null)
-                continue;
+            IEnumerable<ItemData> items = ItemDataManager.Instance.GetItemAllDataByType(kind.sn).OrderBy(i => i.id);
+            decorations.AddRange(items.Take(1));
+            // A kind of which the exhibit takes two has the dragon (group 9) of that kind in its second slot.
+            if (kind.value >= 2)
+                decorations.AddRange(items.Where(i => i.groupId == 9).Take(1));
+        }
+        foreach (ItemData item in decorations)
+        {
             string slotPath = exhibitPath + "/decorate_" + decorateSlots.Count;
             GameObject slot = Part(exhibit, slotPath, 0);
             slot.AddComponent<SpriteRenderer>();
@@ -123,6 +143,7 @@ public static partial class Scenes
             decorateSlots.Add(decorateSlot);
         }
         D3Exhibition exhibition = exhibit.AddComponent<D3Exhibition>();
+        SetField(exhibition, "clickHandler", new[] { exhibit.AddComponent<ClickHandler>() });
         SetField(exhibition, "exhibitionId", id);
         SetField(exhibition, "sceneId", room.id);
         SetField(exhibition, "fishDatas", fishSlots.ToArray());
