@@ -44,7 +44,6 @@ namespace GameServerStub
         public Drop[] compose;
         public int[] ticketPrice;
         public int goldMax;
-        public Drop[] compose;
         public int rewardJinbi;
         public int rewardZuanshi;
         public int rewardZhuangshi;

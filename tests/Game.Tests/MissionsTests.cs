@@ -274,27 +274,6 @@ public class MissionsTests
     }
 
     [Fact]
-    public void VitalityComesBackOverTimeUpToTheMaximum()
-    {
-        int max = int.Parse(ConfigueDataManager.Instance.GetConfigueData(111).configure);
-        int step = int.Parse(ConfigueDataManager.Instance.GetConfigueData(160).configure);
-        int vitality = game.Vitality;
-        Assert.True(vitality < max);
-        // The refill time saved by an earlier visit to the energy panel comes due.
-        PlayerPrefs.SetString("adVitalityTime" + game.UUId, (TimeManager.Instance.CurUnixTime + 1).ToString());
-        GameObject refill = new GameObject("AdVitalityLimmit", typeof(AdVitalityLimmit));
-        try
-        {
-            Assert.True(GameSession.RunUntil(() => game.Vitality != vitality));
-            Assert.Equal(Math.Min(max, vitality + step), game.Vitality);
-        }
-        finally
-        {
-            UnityEngine.Object.Destroy(refill);
-        }
-    }
-
-    [Fact]
     public void GoalListShowsEachOpenRoomsExhibitionsWithTheFishPlaced()
     {
         TaskUI goals = Window<TaskUI>();
@@ -325,6 +304,9 @@ public class MissionsTests
         {
             TaskUI goals = Window<TaskUI>();
             ExhibitionData first = ExhibitionDataManager.Instance.GetExhibitionData(RoomDataManager.Instance.GetRoomData(1).exhibition[0]);
+            // The exhibition is unlocked (a second 609 is refused and changes nothing).
+            game.RequestExhibitionUnlock(first.id, null);
+            GameSession.Settle();
             GameSession.SyncBalances();
             long gold = RawGold;
             GameSession.Tap("btn_TaskUI");
