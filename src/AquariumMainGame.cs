@@ -1511,6 +1511,7 @@ public class AquariumMainGame
 
     void InitDataClass(System.Action callback)
     {
+        UpgradeManager = new UpgradeDataManager();
         ShopUIDataManager = new ShopUIDataManager(() =>
         {
             ShipUpgradeDataManager = new ShipUpgradeDataManager(() =>

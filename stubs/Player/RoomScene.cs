@@ -34,7 +34,12 @@ public static partial class Scenes
         UpgradeUI upgrade = Child(windows, "UpgradeUI").gameObject.AddComponent<UpgradeUI>();
         ScrollViewportExtendNew skills = Child(upgrade.gameObject, "scrollE").gameObject.AddComponent<ScrollViewportExtendNew>();
         SetField(upgrade, "scrollE", skills);
-        Child(skills.content.gameObject, "UpgradeItem").gameObject.AddComponent<UpgradeItem>();
+        // The skill row: a background and an icon per skill type (visitors, bookings), and an upgrade effect each.
+        GameObject skillRow = Child(skills.content.gameObject, "UpgradeItem").gameObject;
+        UpgradeItem skill = skillRow.AddComponent<UpgradeItem>();
+        SetField(skill, "sprBgs", Blanks<Sprite>(2));
+        SetField(skill, "sprIcons", Blanks<Sprite>(2));
+        SetField(skill, "goUpEffects", new[] { Child(skillRow, "upEffect_0").gameObject, Child(skillRow, "upEffect_1").gameObject });
         Opener(windows, upgrade, () => upgrade.Open());
         ((Component)GetField(book, "fishDetailUI")).gameObject.SetActive(false);
 

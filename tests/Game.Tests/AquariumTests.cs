@@ -2,6 +2,7 @@ extern alias server;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using Protobuf;
 using UnityEngine;
 using UnityEngine.UI;
@@ -314,47 +315,48 @@ public class AquariumTests : IDisposable
         return SkillDataManager.Instance.GetAllSkillDatas().Where(k => k.skillType == skillType).Select(k => k.level);
     }
 
-    static bool? Upgrade(int skillType)
+    /// <summary>Opens the skills screen from its button and taps the upgrade of that skill type's row, if it shows one;
+    /// returns whether it did.</summary>
+    static bool TapUpgrade(int skillType)
     {
-        bool? result = null;
-        Game.UpgradeSkill(skillType, r => result = r);
-        Assert.True(GameSession.RunUntil(() => result != null, 600), "no answer");
-        return result;
+        UpgradeUI screen = UIWindowManager.Instance.GetComponentInChildren<UpgradeUI>(true);
+        GameSession.Tap("btn_UpgradeUI");
+        PlayerLoopRunner.RunFrame();
+        UpgradeItem row = screen.GetComponentsInChildren<UpgradeItem>()
+            .First(item => ((global::SkillData)typeof(UpgradeItem).GetField("skillData", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(item)).skillType == skillType);
+        Button up = row.GetComponentsInChildren<Button>().FirstOrDefault(b => b.name == "btnUp");
+        up?.onClick.Invoke();
+        GameSession.Settle();
+        GameSession.TapIn(screen, "closeBtn");
+        Assert.True(GameSession.RunUntil(() => !screen.gameObject.activeSelf, 600));
+        return up != null;
     }
 
     [Fact]
     public void ASkillRisesALevelForItsPriceButNotWithoutTheGoldNorPastTheTop()
     {
         const int skillType = SkillType.tourist;
-        UnlockFirstExhibition();
         int level = SkillLevel(skillType);
         int top = Levels(skillType).Max();
         Assert.True(level < top);
         global::SkillData next = SkillDataManager.Instance.GetAllSkillDatas().First(k => k.skillType == skillType && k.level == level + 1);
 
-        // Without the gold nothing changes.
-        long gold = ServerGold();
-        Await(done => Game.RequestMoneyChange((int)CurrencyType.CoinNum, next.needMoney / 2 - gold, done));
-        Assert.False(Upgrade(skillType));
+        // Without the gold the tap only plays the refusal sound.
+        SetGold(next.needMoney / 2);
+        Assert.True(TapUpgrade(skillType));
         Assert.Equal(level, SkillLevel(skillType));
 
-        Await(done => Game.RequestMoneyChange((int)CurrencyType.CoinNum, Math.Max(gold, next.needMoney) - next.needMoney / 2, done));
-        gold = ServerGold();
-        Assert.True(Upgrade(skillType));
+        SetGold(next.needMoney);
+        Assert.True(TapUpgrade(skillType));
         Assert.Equal(level + 1, SkillLevel(skillType));
-        AssertCharged(gold, next.needMoney);
+        AssertCharged(next.needMoney, next.needMoney);
 
-        // Up to the top level, and no further.
-        Await(done => Game.RequestMoneyChange((int)CurrencyType.CoinNum, 100000, done));
-        while (level + 1 < top)
-        {
-            Assert.True(Upgrade(skillType));
-            level++;
-        }
-        gold = ServerGold();
-        Assert.False(Upgrade(skillType));
-        Assert.Equal(level + 1, SkillLevel(skillType));
-        AssertCharged(gold, 0);
+        // Up to the top level, where the row shows no upgrade any more.
+        SetGold(100000);
+        while (++level < top)
+            Assert.True(TapUpgrade(skillType));
+        Assert.Equal(top, SkillLevel(skillType));
+        Assert.False(TapUpgrade(skillType));
     }
 
     [Fact]
