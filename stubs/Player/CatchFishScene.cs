@@ -6,16 +6,55 @@ using UnityEngine.UI;
 public static partial class Scenes
 {
     /// <summary>
-    /// What the fill-in cannot guess in the catch scene: the fish manager's swim areas, the scene camera as the main
-    /// camera, the ship chooser (RandomShipUI) with its item template, ship icons and stat bars, the tips before the
-    /// first round (GuideTipsUI); then the prefabs of a round.
+    /// What the fill-in cannot guess in the catch scene: its layout, the fish manager's swim areas and fish pool, the
+    /// ship chooser (RandomShipUI) with its item template, ship icons and stat bars, the round screen's panels, the
+    /// tips before the first round (GuideTipsUI); then the prefabs of a round.
+    /// The round plays in the world's x-y plane (WeaponBase.GetMapPoint aims at z 0) and each fish layer lies at the
+    /// depth z = -layer (BulletBase's sweep): the main camera is orthographic and looks along +z from the height that
+    /// CatchFishScenesController.SetCamara gives it (its rig turns that height to -z); the fish pool turns the
+    /// layer (FishLayer, local x) to -z and the swim areas their height (FishBase.GetPoint, local y) to -z; the ship
+    /// stands at the bottom with its turrets turning in the plane (their local y is -z, the gun sight's height).
+    /// The scene stands apart from the aquarium and the UI (whose fish models keep their colliders), its camera and
+    /// game objects off until a round starts (CatchFishScenesController.Init turns them on); its screens are canvases.
     /// </summary>
     static void CatchFishScene(CatchFish.CatchFishScenesController controller)
     {
-        controller.SceneCamera.tag = "MainCamera";
+        ((GameObject)GetField(controller, "gameGo")).SetActive(false);
+        Camera camera = controller.SceneCamera;
+        camera.gameObject.SetActive(false);
+        camera.tag = "MainCamera";
+        camera.orthographic = true;
+        camera.orthographicSize = 4;
+        Transform rig = Child(controller.gameObject, "cameraRig");
+        rig.localEulerAngles = new Vector3(-90, 0, 0);
+        camera.transform.SetParent(rig, false);
+        camera.transform.localEulerAngles = new Vector3(90, 0, 0);
+        Transform shipGrid = (Transform)GetField(controller, "shipGrid");
+        shipGrid.localPosition = new Vector3(0, -3.5f, 0);
+        shipGrid.localEulerAngles = new Vector3(-90, 0, 0);
+
         CatchFish.FishManager fishManager = controller.FishManager;
         fishManager.areas = new[] { Area(fishManager, "bornArea") };
         fishManager.fishMoveAreas = new[] { Area(fishManager, "moveArea") };
+        ((Transform)GetField(fishManager, "fishGrid")).localEulerAngles = new Vector3(0, 90, 0);
+        GameObject pool = Prefab("Catch_Fish/FishGamePool", typeof(PathologicalGames.SpawnPool));
+        pool.GetComponent<PathologicalGames.SpawnPool>().poolName = "FishGame";
+        UnityEngine.Object.DestroyImmediate((GameObject)GetField(fishManager, "fishPoolPref"));
+        SetField(fishManager, "fishPoolPref", pool);
+
+        foreach (Type view in new[] { typeof(CatchFish.CatchFishUI), typeof(CatchFish.CatchFishGameEndUI), typeof(CatchFish.CacthFishPlayAdUI) })
+            roots.Find(root => root.GetComponent(view) != null).AddComponent<Canvas>();
+        // The round screen: the quit panel (closed) holds its quit and continue buttons, the ad panel its ad button; the
+        // combo count has its outline.
+        CatchFish.CatchFishUI catchUI = roots.Find(root => root.GetComponent<CatchFish.CatchFishUI>() != null).GetComponent<CatchFish.CatchFishUI>();
+        GameObject closePanel = (GameObject)GetField(catchUI, "goClosePanel");
+        ((Component)GetField(catchUI, "closeBtn")).transform.SetParent(closePanel.transform, false);
+        ((Component)GetField(catchUI, "btnContinue")).transform.SetParent(closePanel.transform, false);
+        closePanel.SetActive(false);
+        ((Text)GetField(catchUI, "txtDoubleHitCount")).gameObject.AddComponent<Outline>();
+        GameObject ad = (GameObject)GetField(catchUI, "goAd");
+        ((Component)GetField(catchUI, "btnAd")).transform.SetParent(ad.transform, false);
+        ad.SetActive(false);
 
         int shipTypes = WeaponDataManager.Instance.GetAllLv1Weapon().Count;
         RandomShipUI ships = Root<RandomShipUI>();
@@ -56,11 +95,13 @@ public static partial class Scenes
         SetField(tips, "guideInfos", infos);
 
         CatchFishPrefabs();
+        controller.transform.position = new Vector3(0, -1000, 0);
     }
 
     /// <summary>
     /// The stage search (radar) and the fish book: closed views in the main canvas (the window manager's object),
-    /// opened by its buttons; the book lists clones of the card under its scroll content.
+    /// opened by its buttons (the stage search by btn_CatchFishStageUI); the book lists clones of the card under its
+    /// scroll content.
     /// </summary>
     static void CatchFishViews(GameObject windows)
     {
@@ -73,6 +114,7 @@ public static partial class Scenes
         ((GameObject)GetField(stageUI, "searchingGob")).transform.SetParent(radar, false);
         foreach (string name in new[] { "btn_research", "btn_catch", "btn_recatch" })
             ((Component)GetField(stageUI, name)).transform.SetParent(info, false);
+        Opener(windows, stageUI, () => stageUI.Open());
         FishBookUI book = Child(windows, "FishBookUI").gameObject.AddComponent<FishBookUI>();
         ScrollViewportExtendNew scroll = (ScrollViewportExtendNew)GetField(book, "scroll");
         Child(scroll.content.gameObject, "FishBookItem").gameObject.AddComponent<FishBookItem>();
@@ -93,10 +135,22 @@ public static partial class Scenes
                 SetField(gun.GetComponent<CatchFish.WeaponBase>(), "transFirePosArr", new[] { Child(((Transform)turret).gameObject, "firePos") });
             Bullet(Prefab(weapon.bullet));
         }
+        // Each stage's map: the plane the gun sight's ray meets (layer 13, tag fishmap).
+        foreach (StageData stage in Resources.Load<StageVO>("Data/StageData").stage)
+        {
+            GameObject model = Prefab(stage.stageModel);
+            if (model.transform.Find("fishmap") != null)
+                continue;
+            GameObject map = Child(model, "fishmap").gameObject;
+            map.layer = 13;
+            map.tag = "fishmap";
+            map.AddComponent<BoxCollider>().size = new Vector3(20, 20, 0.1f);
+        }
         foreach (FishItemData fish in Resources.Load<FishItemVO>("Data/FishItemData").fishItem)
         {
             GameObject prefab = Prefab(fish.model, typeof(FishMove), typeof(BoxCollider), typeof(CatchFish.FishBase));
             prefab.tag = "fish";
+            prefab.layer = 12;
             if (prefab.transform.Find("hud") == null)
             {
                 Child(prefab, "hud");
@@ -126,6 +180,8 @@ public static partial class Scenes
     /// <summary>
     /// A bullet: the arrow on a rope of joints. JointManager takes its first child as the rope's tail and its last as
     /// the arrow head (with the trigger collider BulletArrow, and a sprite); new joints are copies of its joint prefab.
+    /// The bullet lies turned on its fire point: the arrow flies along its local -y (the turret's aim) and its box
+    /// reaches along its local z (-z in the world) through every fish layer.
     /// </summary>
     static void Bullet(GameObject bullet)
     {
@@ -135,7 +191,7 @@ public static partial class Scenes
         rope.AddComponent<LineRenderer>();
         Joint(Child(rope, "tail").gameObject);
         GameObject head = Joint(Child(rope, "head").gameObject);
-        head.AddComponent<BoxCollider>();
+        head.AddComponent<BoxCollider>().isTrigger = true;
         head.AddComponent<BulletArrow>();
         Child(head, "sprite").gameObject.AddComponent<SpriteRenderer>();
         CatchFish.JointManager joints = rope.AddComponent<CatchFish.JointManager>();
@@ -143,6 +199,7 @@ public static partial class Scenes
         Transform filled = ((GameObject)GetField(joints, "pref")).transform;
         UnityEngine.Object.DestroyImmediate(filled.gameObject);
         SetField(joints, "pref", joint.gameObject);
+        bullet.transform.localEulerAngles = new Vector3(-90, 0, 0);
     }
 
     /// <summary>
@@ -165,10 +222,13 @@ public static partial class Scenes
         return go;
     }
 
+    /// <summary>A swim area in front of the ship: 4 wide, 5 high (its local z), its height (local y) toward -z.</summary>
     static BoxCollider Area(Component owner, string name)
     {
         BoxCollider area = Child(owner.gameObject, name).gameObject.AddComponent<BoxCollider>();
-        area.size = new Vector3(20, 1, 10);
+        area.transform.localPosition = new Vector3(0, 0.5f, 0);
+        area.transform.localEulerAngles = new Vector3(-90, 0, 0);
+        area.size = new Vector3(4, 1, 5);
         return area;
     }
 

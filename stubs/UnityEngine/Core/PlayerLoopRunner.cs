@@ -29,7 +29,7 @@ namespace UnityEngine
         /// <summary>Seconds of game time per frame (default 1/30).</summary>
         public static float FrameTime { get; set; } = 1f / 30f;
 
-        /// <summary>Runs one frame: time, finished async operations, FixedUpdate, Start, Update, coroutines, Invoke,
+        /// <summary>Runs one frame: time, finished async operations, FixedUpdate and the physics step, Start, Update, coroutines, Invoke,
         /// LateUpdate, end-of-frame coroutines, then the Destroy calls that are due.</summary>
         public static void RunFrame()
         {
@@ -52,6 +52,7 @@ namespace UnityEngine
                 s_FixedTime += Time.fixedDeltaTime;
                 foreach (MonoBehaviour mb in s_Behaviours.ToArray())
                     if (mb.m_Started && IsRunning(mb)) CallMessage(mb, "FixedUpdate", null);
+                Physics.Simulate();
                 ResumeCoroutines(c => c.m_Wait is WaitForFixedUpdate);
             }
             Time.deltaTime = deltaTime;
