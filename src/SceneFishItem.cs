@@ -107,8 +107,7 @@ public class SceneFishItem : MonoBehaviour
             nameText.text = DataManagerBase<LanguageDataManager, LanguageVO>.Instance.GetLanguage(data.name);
         }
        StageData[] stageDatas  = DataManagerBase<StageDataManager, StageVO>.Instance.GetAllStageDataDatas();
-        // The break only leaves the inner loop, so the last stage whose unlockStage lists this
-        // fish wins.
+        // The first stage whose unlockStage lists this fish wins.
         for (int i = 0; i < stageDatas.Length; i++)
         {
             for (int j = 0; j < stageDatas[i].unlockStage.Length; j++)
@@ -116,6 +115,7 @@ public class SceneFishItem : MonoBehaviour
                 if (stageDatas[i].unlockStage[j].sn ==data.id)
                 {
                     stageData = stageDatas[i];
+                    i = stageDatas.Length;
                     break;
                 }
             }

@@ -174,7 +174,8 @@ public static partial class Scenes
         SetField(Prefab("Catch_Fish/FishPref/FishHud", typeof(CatchFish.FishHud)).GetComponent<CatchFish.FishHud>(), "sprHuds", Blanks<Sprite>(6));
         Prefab("Catch_Fish/FishPref/FishEmoji", typeof(CatchFish.FishEmoji));
         Prefab("Catch_Fish/Effect/mingzhong", typeof(ParticleSystem));
-        Prefab("Catch_Fish/FishCoinItem", typeof(CatchFish.FishCoinItem));
+        // The coin pop-up's "show" clip ends in the event AnimEnd, which gives it back to its pool.
+        Prefab("Catch_Fish/FishCoinItem", typeof(Animator), typeof(CatchFish.FishCoinItem)).AddComponent<ClipEndEvent>().function = "AnimEnd";
     }
 
     /// <summary>

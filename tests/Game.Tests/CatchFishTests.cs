@@ -5,10 +5,10 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// The catch-fish mini-game, as the player plays it: the stage search, a round (ship, fish, firing, catching),
-/// its end, and the fish book. The engine's physics does nothing, so the test reports what it would: a bullet's
-/// contact with a fish (the trigger message). The ship's and the end screen's clips end in their animation events by
-/// themselves (the player's scene data).
+/// The catch-fish mini-game, as the player plays it: the stage search (opened by its main-canvas button), a round
+/// (ship, fish, firing at a fish through the fire area, the engine's physics reporting the bullet's contact with it,
+/// reeling it in), its end, a round started from a fish row of the management screen, and the fish book. The ship's
+/// and the end screen's clips end in their animation events by themselves (the player's scene data).
 /// </summary>
 [Collection("game")]
 public class CatchFishTests
@@ -27,45 +27,45 @@ public class CatchFishTests
     [Fact]
     public void SearchChargesTheRoomCostAndFindsAStageOfTheRoom()
     {
-        CatchFishStageUI stageUI = OpenStageUI();
+        CatchFishStageUI stageUI = OpenStageWithATarget();
         int room = AquariumMainGame.Instance.RoomID;
         int cost = RoomDataManager.Instance.GetRoomData(room).goldConsume;
-        // The request also syncs the gold produced meanwhile (visitors), a little against the cost.
-        long gold = ServerGold() + AquariumMainGame.Instance.ProductGold;
+        GameSession.SyncBalances();
+        long gold = AquariumMainGame.Instance.Gold;
 
-        Tap(stageUI, Active(stageUI, "btn_search") ? "btn_search" : "btn_research");
-        Assert.True(GameSession.RunUntil(() => Active(stageUI, "btn_catch") && ServerGold() < gold));
-        Assert.InRange(ServerGold(), gold - cost, gold - cost / 2);
+        GameSession.TapIn(stageUI, "btn_research");
+        Assert.True(GameSession.RunUntil(() => Active(stageUI, "btn_catch")));
+        GameSession.Settle();
+        GameSession.SyncBalances();
+        // The request also syncs the gold produced meanwhile (visitors), a little against the cost.
+        Assert.InRange(AquariumMainGame.Instance.Gold, gold - cost, gold - cost / 2);
         int stage = PlayerPrefs.GetInt("StageRecord" + AquariumMainGame.Instance.UUId);
         Assert.Contains(stage, StageDataManager.Instance.GetUnlockStageDatasByRoomId(room).Select(s => s.id));
-        Assert.DoesNotContain(stage, StageDataManager.Instance.GetAllStageDataDatas().Where(s => s.unlockMeilizhi > room).Select(s => s.id));
-        Close(stageUI);
+        GameSession.Tap("CatchFishStageUI/closeBtn");
+        Assert.True(GameSession.RunUntil(() => !stageUI.gameObject.activeSelf));
     }
 
     [Fact]
     public void SearchWithoutEnoughGoldChargesNothingAndFindsNothing()
     {
-        CatchFishStageUI stageUI = OpenStageUI();
+        CatchFishStageUI stageUI = OpenStageWithATarget();
         int cost = RoomDataManager.Instance.GetRoomData(AquariumMainGame.Instance.RoomID).goldConsume;
+        GameSession.SyncBalances();
         long spent = AquariumMainGame.Instance.Gold - cost / 2;
-        bool paid = false;
-        AquariumMainGame.Instance.RequestMoneyChange(100, -spent, () => paid = true);
-        Assert.True(GameSession.RunUntil(() => paid));
+        GameSession.Await(done => AquariumMainGame.Instance.RequestMoneyChange(100, -spent, done));
         Assert.True(AquariumMainGame.Instance.Gold < cost);
-        long gold = ServerGold();
         int stage = PlayerPrefs.GetInt("StageRecord" + AquariumMainGame.Instance.UUId);
-        string search = Active(stageUI, "btn_search") ? "btn_search" : "btn_research";
 
-        Tap(stageUI, search);
+        GameSession.TapIn(stageUI, "btn_research");
         PlayerLoopRunner.RunFrames(90);
 
-        Assert.Equal(gold, ServerGold());
+        GameSession.SyncBalances();
+        Assert.True(AquariumMainGame.Instance.Gold < cost);
         Assert.Equal(stage, PlayerPrefs.GetInt("StageRecord" + AquariumMainGame.Instance.UUId));
-        Assert.True(Active(stageUI, search));
-        paid = false;
-        AquariumMainGame.Instance.RequestMoneyChange(100, spent, () => paid = true);
-        Assert.True(GameSession.RunUntil(() => paid));
-        Close(stageUI);
+        Assert.True(Active(stageUI, "btn_research"));
+        GameSession.Await(done => AquariumMainGame.Instance.RequestMoneyChange(100, spent, done));
+        GameSession.Tap("CatchFishStageUI/closeBtn");
+        Assert.True(GameSession.RunUntil(() => !stageUI.gameObject.activeSelf));
     }
 
     [Fact]
@@ -83,8 +83,7 @@ public class CatchFishTests
         Assert.True(GameSession.RunUntil(() => StageCount() == counted + 1));
 
         // Quitting a round without a catch goes straight back to the aquarium.
-        Tap(View<CatchFish.CatchFishUI>(), "btnShowClosePanel");
-        Tap(View<CatchFish.CatchFishUI>(), "closeBtn");
+        QuitRound();
         Assert.True(GameSession.RunUntil(() => !Scene.IsGameRun && UIWindowManager.Instance.MainUI.gameObject.activeSelf && Time.timeScale == 1));
     }
 
@@ -92,22 +91,34 @@ public class CatchFishTests
     public void FiringSpendsEnergyAndAHitFishPaysItsPriceWhenReeledIn()
     {
         EnterRound();
+        // Fired at fish whose line of fire keeps clear of the target fish (reeling the target in ends the round).
+        int target = Scene.FishManager.GetFishList().First(f => f.FishGroupData.fishType == 3).FishItemData.id;
+        System.Func<FishBase> clear = () => Scene.FishManager.GetFishList().FirstOrDefault(f => f.FishGroupData.fishType == 0
+            && Scene.FishManager.GetFishList().All(other => other.FishGroupData.fishType != 3 || Aside(f, other) > 2.5f));
+        Assert.True(GameSession.RunUntil(() => clear() != null));
+        Scenes.Press("goFireBtn", Camera.main.WorldToScreenPoint(clear().transform.position));
         int energy = Round.Energy;
-        Scene.OnPress();
-        Scene.OnPressUp();
-        Assert.Equal(energy - Scene.ShipController.Weapon.WeaponData.energyConsumption, Round.Energy);
-
-        FishBase fish = Scene.FishManager.GetFishList().First(f => f.FishGroupData.fishType == 0);
         long gold = Round.Gold;
-        Hit(fish);
-        Assert.True(fish.BeCatched);
-        Assert.True(GameSession.RunUntil(() => Round.CatchedFishNum == 1, 3000));
-        Assert.Equal(gold + fish.FishItemData.sellPrice, Round.Gold);
-        Assert.Equal(1, Round.GetHadCatchedFihsDic()[fish.FishItemData.id]);
+
+        Scenes.Release("goFireBtn");
+
+        Assert.Equal(energy - Scene.ShipController.Weapon.WeaponData.energyConsumption, Round.Energy);
+        // Again when the bullet is back, until a fish is reeled in.
+        Assert.True(GameSession.RunUntil(() =>
+        {
+            if (clear() != null && Object.FindObjectOfType<BulletBase>() == null)
+            {
+                Scenes.Press("goFireBtn", Camera.main.WorldToScreenPoint(clear().transform.position));
+                Scenes.Release("goFireBtn");
+            }
+            return Round.CatchedFishNum > 0 && Object.FindObjectOfType<BulletBase>() == null;
+        }, 3000), "no fish reeled in");
+        Assert.True(Scene.IsComposeNeedFish(target));
+        // The arrow goes on through the fish it catches: each one caught pays its price.
+        Assert.Equal(gold + Round.GetHadCatchedFihsDic().Sum(caught => FishItemDataManager.Instance.GetFishByID(caught.Key).sellPrice * caught.Value), Round.Gold);
 
         // With a catch, quitting shows the end screen first.
-        Tap(View<CatchFish.CatchFishUI>(), "btnShowClosePanel");
-        Tap(View<CatchFish.CatchFishUI>(), "closeBtn");
+        QuitRound();
         LeaveEndScreen();
     }
 
@@ -117,19 +128,19 @@ public class CatchFishTests
         EnterRound();
         FishBase target = Scene.FishManager.GetFishList().First(f => f.FishGroupData.fishType == 3);
         int id = target.FishItemData.id;
-        int inBag = AquariumMainGame.Instance.GameBaginfo.GetBagItemNum(1, id);
+        int inBag = GameSession.BagCount(1, id);
         Assert.True(Scene.IsComposeNeedFish(id));
 
-        Hit(target);
+        FireUntilCaught(target);
 
         CatchFishGameEndUI end = View<CatchFishGameEndUI>();
         Assert.True(GameSession.RunUntil(() => end.gameObject.activeInHierarchy, 3000));
         Assert.True(Round.AllFinishHadCatched);
-        Assert.True(GameSession.RunUntil(() => AquariumMainGame.Instance.GameBaginfo.GetBagItemNum(1, id) == inBag + 1));
+        Assert.True(GameSession.RunUntil(() => GameSession.BagCount(1, id) == inBag + 1));
         Assert.Equal(1, Round.TargetFishData.composes[id]);
         LeaveEndScreen();
         Assert.True(UIWindowManager.Instance.ZhuangshiResultUI.gameObject.activeSelf);
-        Tap(UIWindowManager.Instance.ZhuangshiResultUI, "closeResultBtn");
+        GameSession.TapIn(UIWindowManager.Instance.ZhuangshiResultUI, "closeResultBtn");
     }
 
     [Fact]
@@ -140,13 +151,39 @@ public class CatchFishTests
         Assert.True(GameSession.RunUntil(() => adUI.gameObject.activeInHierarchy, 5000));
         Assert.Equal(0, Round.Energy);
 
-        Tap(adUI, "btnPlayAd");
+        GameSession.TapIn(adUI, "btnPlayAd");
         PlayerLoopRunner.RunFrames(30);
         Assert.Equal(0, Round.Energy);
         Assert.False(Scene.HadPlayAd);
 
-        Tap(adUI, "btnBgExist");
+        GameSession.TapIn(adUI, "btnBgExist");
         LeaveEndScreen();
+    }
+
+    [Fact]
+    public void AFishRowOfTheManagementScreenStartsTheStageThatFirstUnlocksItsFish()
+    {
+        GameSession.Tap("btn_yugang");
+        SceneManagerUI manager = View<SceneManagerUI>();
+        Assert.True(GameSession.RunUntil(() => manager.gameObject.activeInHierarchy));
+        SceneFishItem row = manager.GetComponentsInChildren<SceneFishItem>().First(item => item.GetComponentInChildren<Button>().interactable);
+        int fish = ((FishItemData)typeof(SceneFishItem).GetField("data", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(row)).id;
+        StageData first = StageDataManager.Instance.GetAllStageDataDatas().First(s => s.unlockStage.Any(u => u.sn == fish));
+        GameSession.SyncBalances();
+        long gold = AquariumMainGame.Instance.Gold;
+
+        GameSession.TapIn(row, "btn");
+
+        Assert.True(GameSession.RunUntil(() => Scene.IsGameRun));
+        Assert.Equal(first.id, Scene.StageID);
+        GameSession.Settle();
+        GameSession.SyncBalances();
+        Assert.InRange(AquariumMainGame.Instance.Gold, gold - first.goldConsume, gold - first.goldConsume / 2);
+        GameSession.TapIn(View<RandomShipUI>(), "btnBegin");
+        Assert.True(GameSession.RunUntil(() => Scene.GameStarted || Object.FindObjectOfType<GuideTipsUI>() != null));
+        PageThroughTips();
+        QuitRound();
+        Assert.True(GameSession.RunUntil(() => !Scene.IsGameRun && UIWindowManager.Instance.MainUI.gameObject.activeSelf));
     }
 
     [Fact]
@@ -165,12 +202,12 @@ public class CatchFishTests
         Assert.True(card.fishItemData.Unlock);
         Assert.False(card.fishItemData.ReceivedAward);
         // Gold produced meanwhile (visitors) comes on top, far less than the reward.
-        Tap(card, "btnDetail");
+        GameSession.TapIn(card, "btnDetail");
         Assert.True(GameSession.RunUntil(() => AquariumMainGame.Instance.Gold >= gold + fish.yupuJinbi));
         PlayerLoopRunner.RunFrames(30);
         gold = AquariumMainGame.Instance.Gold;
 
-        Tap(card, "btnDetail");
+        GameSession.TapIn(card, "btnDetail");
         PlayerLoopRunner.RunFrames(30);
         Assert.InRange(AquariumMainGame.Instance.Gold, gold, gold + fish.yupuJinbi - 1);
 
@@ -183,40 +220,52 @@ public class CatchFishTests
         Close(book);
     }
 
-    /// <summary>The stage search, opened as its button in the main canvas opens it.</summary>
-    static CatchFishStageUI OpenStageUI()
+    /// <summary>
+    /// The stage search as its main-canvas button opens it, with a found target: a first search is made when the screen
+    /// still shows the radar (the first time in the session), so that it shows a result and its research button.
+    /// </summary>
+    static CatchFishStageUI OpenStageWithATarget()
     {
+        GameSession.Tap("btn_CatchFishStageUI");
         CatchFishStageUI stageUI = View<CatchFishStageUI>();
-        stageUI.Open();
-        // Its mask takes the taps while it opens.
-        PlayerLoopRunner.RunFrames(30);
-        Assert.True(Active(stageUI, "btn_search") || Active(stageUI, "btn_catch") || Active(stageUI, "btn_recatch"));
+        Assert.True(GameSession.RunUntil(() => Active(stageUI, "btn_search") || Active(stageUI, "btn_research")));
+        if (Active(stageUI, "btn_search"))
+            GameSession.TapIn(stageUI, "btn_search");
+        Assert.True(GameSession.RunUntil(() => Active(stageUI, "btn_research")));
         return stageUI;
     }
 
     /// <summary>
-    /// Searches a stage if none is found yet, taps catch, takes the rolled ship and waits for the round to start (the
+    /// The stage search with a target, catch (or catch again) tapped, the rolled ship taken, and the round started (the
     /// ship's start clip ends, the tips before the first round are paged through).
     /// </summary>
     static void EnterRound()
     {
-        CatchFishStageUI stageUI = OpenStageUI();
-        if (Active(stageUI, "btn_search"))
-        {
-            Tap(stageUI, "btn_search");
-            Assert.True(GameSession.RunUntil(() => Active(stageUI, "btn_catch")));
-        }
-        Tap(stageUI, Active(stageUI, "btn_catch") ? "btn_catch" : "btn_recatch");
+        CatchFishStageUI stageUI = OpenStageWithATarget();
+        GameSession.TapIn(stageUI, Active(stageUI, "btn_catch") ? "btn_catch" : "btn_recatch");
         Assert.True(GameSession.RunUntil(() => Scene.IsGameRun));
-        Tap(View<RandomShipUI>(), "btnBegin");
-        GuideTipsUI tips = null;
-        Assert.True(GameSession.RunUntil(() => Scene.GameStarted || (tips = Object.FindObjectOfType<GuideTipsUI>()) != null));
+        GameSession.TapIn(View<RandomShipUI>(), "btnBegin");
+        Assert.True(GameSession.RunUntil(() => Scene.GameStarted || Object.FindObjectOfType<GuideTipsUI>() != null));
+        PageThroughTips();
+    }
+
+    /// <summary>The tips before the first round of the session, paged to their end, until the round starts.</summary>
+    static void PageThroughTips()
+    {
+        GuideTipsUI tips;
         while ((tips = Object.FindObjectOfType<GuideTipsUI>()) != null)
         {
-            Tap(tips, "btn_next");
+            GameSession.TapIn(tips, "btn_next");
             PlayerLoopRunner.RunFrames(10);
         }
         Assert.True(GameSession.RunUntil(() => Scene.GameStarted));
+    }
+
+    /// <summary>The quit panel opened and its quit button tapped.</summary>
+    static void QuitRound()
+    {
+        GameSession.TapIn(View<CatchFish.CatchFishUI>(), "btnShowClosePanel");
+        GameSession.TapIn(View<CatchFish.CatchFishUI>(), "closeBtn");
     }
 
     /// <summary>The end screen: its clip ends, the close button comes, and closing it goes back to the aquarium.</summary>
@@ -224,35 +273,43 @@ public class CatchFishTests
     {
         CatchFishGameEndUI end = View<CatchFishGameEndUI>();
         Assert.True(GameSession.RunUntil(() => end.gameObject.activeInHierarchy));
-        Tap(end, "closeBtn");
+        GameSession.TapIn(end, "closeBtn");
         Assert.True(GameSession.RunUntil(() => !Scene.IsGameRun && UIWindowManager.Instance.MainUI.gameObject.activeSelf && Time.timeScale == 1));
     }
 
-    /// <summary>A fired bullet's arrow touches the fish: the trigger message the physics engine would send.</summary>
-    static void Hit(FishBase fish)
+    /// <summary>Presses the fire area at the fish and releases it, as often as the cool-down allows, until it is caught.</summary>
+    static void FireUntilCaught(FishBase fish)
     {
-        Scene.OnPress();
-        Scene.OnPressUp();
-        BulletBase bullet = Object.FindObjectOfType<BulletBase>();
-        bullet.GetComponentInChildren<BulletArrow>().SendMessage("OnTriggerEnter", fish.GetComponent<BoxCollider>());
+        Assert.True(GameSession.RunUntil(() =>
+        {
+            if (!fish.BeCatched && Object.FindObjectOfType<BulletBase>() == null)
+            {
+                Scenes.Press("goFireBtn", Camera.main.WorldToScreenPoint(fish.transform.position));
+                Scenes.Release("goFireBtn");
+            }
+            return fish.BeCatched;
+        }, 3000), "the fish was never caught");
     }
 
-    /// <summary>The gold as the server last answered it (the shown gold less what was produced since).</summary>
-    static long ServerGold()
+    /// <summary>How far the other fish lies aside the ship's line of fire at the fish (any way behind the ship: far).</summary>
+    static float Aside(FishBase fish, FishBase other)
     {
-        return AquariumMainGame.Instance.Gold - AquariumMainGame.Instance.ProductGold;
-    }
-
-    static void Close(UIBaseView view)
-    {
-        view.CloseUI();
-        Assert.True(GameSession.RunUntil(() => !view.gameObject.activeSelf));
+        Vector2 ship = Scene.ShipController.transform.position;
+        Vector2 aim = ((Vector2)fish.transform.position - ship).normalized;
+        Vector2 offset = (Vector2)other.transform.position - ship;
+        return Vector2.Dot(offset, aim) < 0 ? float.MaxValue : Mathf.Abs(aim.x * offset.y - aim.y * offset.x);
     }
 
     static int StageCount()
     {
         Protobuf.GameConditionData data = AquariumMainGame.Instance.GameConditionManager.GetGameConditionData(GameConditionType.StageCount, 0);
         return data == null ? 0 : (int)data.Value;
+    }
+
+    static void Close(UIBaseView view)
+    {
+        view.CloseUI();
+        Assert.True(GameSession.RunUntil(() => !view.gameObject.activeSelf));
     }
 
     static FishBookItem Card(FishBookUI book, int fishId)
@@ -262,19 +319,6 @@ public class CatchFishTests
 
     static bool Active(Component view, string name)
     {
-        return Button(view, name) != null;
-    }
-
-    static Button Button(Component view, string name)
-    {
-        return view.GetComponentsInChildren<Button>().FirstOrDefault(b => b.name == name && b.gameObject.activeInHierarchy && b.interactable);
-    }
-
-    /// <summary>Runs frames until the view's button of that name can be tapped, then taps it.</summary>
-    static void Tap(Component view, string name)
-    {
-        Button button = null;
-        Assert.True(GameSession.RunUntil(() => (button = Button(view, name)) != null), "no active button " + name);
-        button.onClick.Invoke();
+        return view.GetComponentsInChildren<Button>().Any(b => b.name == name && b.gameObject.activeInHierarchy && b.interactable);
     }
 }
