@@ -93,8 +93,9 @@ public class CatchFishTests
         EnterRound();
         // Fired at fish whose line of fire keeps clear of the target fish (reeling the target in ends the round).
         int target = Scene.FishManager.GetFishList().First(f => f.FishGroupData.fishType == 3).FishItemData.id;
-        System.Func<FishBase> clear = () => Scene.FishManager.GetFishList().FirstOrDefault(f => f.FishGroupData.fishType == 0
-            && Scene.FishManager.GetFishList().All(other => other.FishGroupData.fishType != 3 || Aside(f, other) > 2.5f));
+        System.Func<FishBase> clear = () => Scene.FishManager.GetFishList().Where(f => f.FishGroupData.fishType == 0)
+            .OrderBy(f => Scene.FishManager.GetFishList().Where(other => other.FishGroupData.fishType == 3).Select(other => Aside(f, other)).DefaultIfEmpty(float.MaxValue).Min())
+            .LastOrDefault(f => Scene.FishManager.GetFishList().All(other => other.FishGroupData.fishType != 3 || Aside(f, other) > 2.5f));
         Assert.True(GameSession.RunUntil(() => clear() != null));
         Scenes.Press("goFireBtn", Camera.main.WorldToScreenPoint(clear().transform.position));
         int energy = Round.Energy;
@@ -113,7 +114,7 @@ public class CatchFishTests
             }
             return Round.CatchedFishNum > 0 && Object.FindObjectOfType<BulletBase>() == null;
         }, 3000), "no fish reeled in");
-        Assert.True(Scene.IsComposeNeedFish(target));
+        Assert.True(Scene.IsComposeNeedFish(target), "the target fish was reeled in");
         // The arrow goes on through the fish it catches: each one caught pays its price.
         Assert.Equal(gold + Round.GetHadCatchedFihsDic().Sum(caught => FishItemDataManager.Instance.GetFishByID(caught.Key).sellPrice * caught.Value), Round.Gold);
 
