@@ -91,11 +91,13 @@ public class CatchFishTests
     public void FiringSpendsEnergyAndAHitFishPaysItsPriceWhenReeledIn()
     {
         EnterRound();
-        // Fired at fish whose line of fire keeps clear of the target fish (reeling the target in ends the round).
+        // Fired at fish whose line of fire keeps clear of the target fish, while one swims (reeling the target in ends
+        // the round).
         int target = Scene.FishManager.GetFishList().First(f => f.FishGroupData.fishType == 3).FishItemData.id;
         System.Func<FishBase> clear = () => Scene.FishManager.GetFishList().Where(f => f.FishGroupData.fishType == 0)
             .OrderBy(f => Scene.FishManager.GetFishList().Where(other => other.FishGroupData.fishType == 3).Select(other => Aside(f, other)).DefaultIfEmpty(float.MaxValue).Min())
-            .LastOrDefault(f => Scene.FishManager.GetFishList().All(other => other.FishGroupData.fishType != 3 || Aside(f, other) > 2.5f));
+            .LastOrDefault(f => Scene.FishManager.GetFishList().Any(other => other.FishGroupData.fishType == 3)
+                && Scene.FishManager.GetFishList().All(other => other.FishGroupData.fishType != 3 || Aside(f, other) > 2.5f));
         Assert.True(GameSession.RunUntil(() => clear() != null));
         Scenes.Press("goFireBtn", Camera.main.WorldToScreenPoint(clear().transform.position));
         int energy = Round.Energy;
@@ -292,13 +294,13 @@ public class CatchFishTests
         }, 3000), "the fish was never caught");
     }
 
-    /// <summary>How far the other fish lies aside the ship's line of fire at the fish (any way behind the ship: far).</summary>
+    /// <summary>How far the other fish lies from the ship's line of fire at the fish (behind the ship: from the ship).</summary>
     static float Aside(FishBase fish, FishBase other)
     {
         Vector2 ship = Scene.ShipController.transform.position;
         Vector2 aim = ((Vector2)fish.transform.position - ship).normalized;
         Vector2 offset = (Vector2)other.transform.position - ship;
-        return Vector2.Dot(offset, aim) < 0 ? float.MaxValue : Mathf.Abs(aim.x * offset.y - aim.y * offset.x);
+        return Vector2.Dot(offset, aim) < 0 ? offset.magnitude : Mathf.Abs(aim.x * offset.y - aim.y * offset.x);
     }
 
     static int StageCount()
