@@ -85,6 +85,7 @@ public class CatchFishTests
         // Quitting a round without a catch goes straight back to the aquarium.
         QuitRound();
         Assert.True(GameSession.RunUntil(() => !Scene.IsGameRun && UIWindowManager.Instance.MainUI.gameObject.activeSelf && Time.timeScale == 1));
+        CloseSceneMenu();
     }
 
     [Fact]
@@ -123,6 +124,7 @@ public class CatchFishTests
         // With a catch, quitting shows the end screen first.
         QuitRound();
         LeaveEndScreen();
+        CloseSceneMenu();
     }
 
     [Fact]
@@ -161,6 +163,7 @@ public class CatchFishTests
 
         GameSession.TapIn(adUI, "btnBgExist");
         LeaveEndScreen();
+        CloseSceneMenu();
     }
 
     [Fact]
@@ -187,6 +190,7 @@ public class CatchFishTests
         PageThroughTips();
         QuitRound();
         Assert.True(GameSession.RunUntil(() => !Scene.IsGameRun && UIWindowManager.Instance.MainUI.gameObject.activeSelf));
+        CloseSceneMenu();
     }
 
     [Fact]
@@ -278,6 +282,15 @@ public class CatchFishTests
         Assert.True(GameSession.RunUntil(() => end.gameObject.activeInHierarchy));
         GameSession.TapIn(end, "closeBtn");
         Assert.True(GameSession.RunUntil(() => !Scene.IsGameRun && UIWindowManager.Instance.MainUI.gameObject.activeSelf && Time.timeScale == 1));
+    }
+
+    /// <summary>Back from a round without the target fish, the aquarium's management screen opens: its close button shuts it.</summary>
+    static void CloseSceneMenu()
+    {
+        SceneManagerUI menu = View<SceneManagerUI>();
+        Assert.True(GameSession.RunUntil(() => menu.gameObject.activeInHierarchy));
+        GameSession.TapIn(menu, "btn_close_2");
+        Assert.True(GameSession.RunUntil(() => !menu.gameObject.activeSelf));
     }
 
     /// <summary>Presses the fire area at the fish and releases it, as often as the cool-down allows, until it is caught.</summary>
