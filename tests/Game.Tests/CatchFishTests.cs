@@ -98,7 +98,7 @@ public class CatchFishTests
         System.Func<FishBase> clear = () => Scene.FishManager.GetFishList().Where(f => f.FishGroupData.fishType == 0)
             .OrderBy(f => Scene.FishManager.GetFishList().Where(other => other.FishGroupData.fishType == 3).Select(other => Aside(f, other)).DefaultIfEmpty(float.MaxValue).Min())
             .LastOrDefault(f => Scene.FishManager.GetFishList().Any(other => other.FishGroupData.fishType == 3)
-                && Scene.FishManager.GetFishList().All(other => other.FishGroupData.fishType != 3 || Aside(f, other) > 2.5f));
+                && Scene.FishManager.GetFishList().All(other => other.FishGroupData.fishType != 3 || Aside(f, other) > 3.5f));
         Assert.True(GameSession.RunUntil(() => clear() != null));
         Scenes.Press("goFireBtn", Camera.main.WorldToScreenPoint(clear().transform.position));
         int energy = Round.Energy;

@@ -194,7 +194,7 @@ namespace UnityEngine
         internal static void Simulate()
         {
             List<Collider> live = Collider.All();
-            if (live.Count == 0 && s_Contacts.Count == 0)
+            if (!live.Exists(c => c.isTrigger) && s_Contacts.Count == 0)
                 return;
             Vector3[] min = new Vector3[live.Count], max = new Vector3[live.Count];
             for (int i = 0; i < live.Count; i++)
