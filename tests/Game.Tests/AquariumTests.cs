@@ -182,13 +182,23 @@ public class AquariumTests : IDisposable
         int decoration = exhibit.DecorateDatas.Select(d => d.DecorateId)
             .First(id => exhibit.GetExtraItemByItemID(id) == null && ItemDataManager.Instance.GetItemData(id).groupId != 9);
         SceneDecorateItem row = management.GetComponentsInChildren<SceneDecorateItem>()[Array.FindIndex(exhibit.DecorateDatas, d => d.DecorateId == decoration)];
-        long gold = ServerGold();
+        // The visitors' gold stays on this side meanwhile, so the server's gold moves by the charge alone.
+        CoinManager.Instance.SyncCurrency = false;
+        try
+        {
+            GameSession.SyncBalances();
+            long gold = Game.Gold - Game.ProductGold;
+            GameSession.TapIn(row, "btn");
+            GameSession.SyncBalances();
+            Assert.Equal(gold - ItemDataManager.Instance.GetItemData(decoration).goldConsume, Game.Gold - Game.ProductGold);
+        }
+        finally
+        {
+            CoinManager.Instance.SyncCurrency = true;
+        }
         int owned = GameSession.BagCount(0, decoration);
-
-        GameSession.TapIn(row, "btn");
         ZhuangshipinShopUI market = (ZhuangshipinShopUI)UIWindowManager.Instance.GetUI("DecorateMarketUI");
         Assert.True(market.gameObject.activeSelf, "the market did not open");
-        AssertCharged(gold, ItemDataManager.Instance.GetItemData(decoration).goldConsume);
         // Three cards show the decoration; finding all three wins it.
         foreach (ZhuangshipinShoptItemUI card in market.GetComponentsInChildren<ZhuangshipinShoptItemUI>().Where(c => c.ItemId == decoration).ToList())
             GameSession.TapIn(card, "btn");
