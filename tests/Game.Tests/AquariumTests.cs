@@ -2,7 +2,6 @@ extern alias server;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using Protobuf;
 using UnityEngine;
 using UnityEngine.UI;
@@ -186,6 +185,8 @@ public class AquariumTests : IDisposable
         CoinManager.Instance.SyncCurrency = false;
         try
         {
+            // A gold sync sent before this point answers first.
+            GameSession.Settle();
             GameSession.SyncBalances();
             long gold = Game.Gold - Game.ProductGold;
             GameSession.TapIn(row, "btn");
@@ -333,7 +334,7 @@ public class AquariumTests : IDisposable
         GameSession.Tap("btn_UpgradeUI");
         PlayerLoopRunner.RunFrame();
         UpgradeItem row = screen.GetComponentsInChildren<UpgradeItem>()
-            .First(item => ((global::SkillData)typeof(UpgradeItem).GetField("skillData", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(item)).skillType == skillType);
+            .First(item => GameSession.Read<global::SkillData>(item, "skillData").skillType == skillType);
         Button up = row.GetComponentsInChildren<Button>().FirstOrDefault(b => b.name == "btnUp");
         up?.onClick.Invoke();
         GameSession.Settle();
@@ -544,8 +545,7 @@ public class AquariumTests : IDisposable
 
     static bool OnTheBus(D3Visitor visitor)
     {
-        return typeof(D3Visitor).GetField("aiController", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-            .GetValue(visitor) is D3VisitorBusAIController;
+        return GameSession.Read<object>(visitor, "aiController") is D3VisitorBusAIController;
     }
 
     [Fact]

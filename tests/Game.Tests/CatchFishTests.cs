@@ -173,7 +173,7 @@ public class CatchFishTests
         SceneManagerUI manager = View<SceneManagerUI>();
         Assert.True(GameSession.RunUntil(() => manager.gameObject.activeInHierarchy));
         SceneFishItem row = manager.GetComponentsInChildren<SceneFishItem>().First(item => item.GetComponentInChildren<Button>().interactable);
-        int fish = ((FishItemData)typeof(SceneFishItem).GetField("data", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(row)).id;
+        int fish = GameSession.Read<FishItemData>(row, "data").id;
         StageData first = StageDataManager.Instance.GetAllStageDataDatas().First(s => s.unlockStage.Any(u => u.sn == fish));
         GameSession.SyncBalances();
         long gold = AquariumMainGame.Instance.Gold;

@@ -92,6 +92,18 @@ public sealed class GameSession : IDisposable
         return (bag == 1 ? bagInfo.FishDatas : bagInfo.ItemDatas).Where(b => b.ItemId == sn).Sum(b => b.ItemSum);
     }
 
+    /// <summary>A field of a game object, public or not, read as the player's scene data reads it.</summary>
+    public static T Read<T>(object target, string name)
+    {
+        return (T)Scenes.GetField(target, name);
+    }
+
+    /// <summary>Runs frames until the wait after an earlier watched ad is over (AdManager refuses ads in it).</summary>
+    public static void AdCooledDown()
+    {
+        Assert.True(RunUntil(() => Read<float>(AdManager.Instance, "_adTimeLimmit") <= 0, 3000), "the wait between ads never ended");
+    }
+
     public void Dispose()
     {
         Server.Stop();

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using AnyThinkAds.Api;
 using Protobuf;
 using UnityEngine;
@@ -29,18 +28,6 @@ public class LotteryTests
 
     #region helpers
 
-    static FieldInfo Field(object target, string name)
-    {
-        for (Type type = target.GetType(); type != null; type = type.BaseType)
-        {
-            FieldInfo info = type.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-            if (info != null)
-                return info;
-        }
-        throw new MissingFieldException(target.GetType().Name, name);
-    }
-
-    static T Get<T>(object target, string name) => (T)Field(target, name).GetValue(target);
 
     /// <summary>Gold (as the server holds it, without the unsynced production), diamonds, fish gold.</summary>
     static long[] Purse() => new[] { Game.Gold - Game.ProductGold, Game.Zuan, Game.FishGold };
@@ -85,7 +72,7 @@ public class LotteryTests
         return Game.GetLotteryData(type);
     }
 
-    static bool Locked => Get<GameObject>(UIWindowManager.Instance, "ui_lock_panel").activeSelf;
+    static bool Locked => GameSession.Read<GameObject>(UIWindowManager.Instance, "ui_lock_panel").activeSelf;
 
     #endregion
 
@@ -102,8 +89,7 @@ public class LotteryTests
     static void PinAds()
     {
         GameSession.Await(done => Game.RequestMoneyChange(113, -Game.AdTicket, done), 3000, "705 refused");
-        FieldInfo wait = typeof(AdManager).GetField("_adTimeLimmit", BindingFlags.Instance | BindingFlags.NonPublic);
-        Assert.True(GameSession.RunUntil(() => (float)wait.GetValue(AdManager.Instance) <= 0, 3000), "the wait between ads never ended");
+        GameSession.AdCooledDown();
     }
 
     /// <summary>A tap during which ads fill (a test's own call: never in the player).</summary>
@@ -223,12 +209,12 @@ public class LotteryTests
     {
         GameSession.Tap("NiudanUI/btn_open");
         NiudanItemUIBase item = Window<NiudanItemUIBase>();
-        Assert.True(GameSession.RunUntil(() => Get<ResLotteryTurntable>(item, "table") != null, 3000));
-        ResLotteryTurntable table = Get<ResLotteryTurntable>(item, "table");
+        Assert.True(GameSession.RunUntil(() => GameSession.Read<ResLotteryTurntable>(item, "table") != null, 3000));
+        ResLotteryTurntable table = GameSession.Read<ResLotteryTurntable>(item, "table");
         Assert.Equal(item.LotteryType, table.TypeId);
         Lottery(8);
         GameSession.Settle();
-        Assert.NotEqual(table.Token, Get<ResLotteryTurntable>(item, "table").Token);
+        Assert.NotEqual(table.Token, GameSession.Read<ResLotteryTurntable>(item, "table").Token);
     }
 
     [Fact]
@@ -262,8 +248,8 @@ public class LotteryTests
         LuckyWheelUI wheel = Window<LuckyWheelUI>();
         Assert.True(wheel.gameObject.activeSelf, "the wheel never opened");
         int index = Wheel(config).IndexOf(prize);
-        Assert.True(GameSession.RunUntil(() => Get<Button>(wheel, "closeBtn").gameObject.activeSelf, 3000), "the wheel never stopped");
-        Assert.Equal((360 - index * 45) % 360, Mathf.RoundToInt(Get<RectTransform>(wheel, "rectArr").eulerAngles.z) % 360);
+        Assert.True(GameSession.RunUntil(() => GameSession.Read<Button>(wheel, "closeBtn").gameObject.activeSelf, 3000), "the wheel never stopped");
+        Assert.Equal((360 - index * 45) % 360, Mathf.RoundToInt(GameSession.Read<RectTransform>(wheel, "rectArr").eulerAngles.z) % 360);
         Assert.True(GameSession.RunUntil(() => !wheel.gameObject.activeSelf, 3000), "the wheel never closed");
     }
 
@@ -318,8 +304,8 @@ public class LotteryTests
         PinAds();
         GameSession.Tap("btn_AdCurrency");
         AdCurrency reward = Window<AdCurrency>();
-        Button button = Get<Button>(reward, "btn_ad");
-        Assert.True(GameSession.RunUntil(() => Get<string>(reward, "token") != null, 3000), "no turntable for the ad reward");
+        Button button = GameSession.Read<Button>(reward, "btn_ad");
+        Assert.True(GameSession.RunUntil(() => GameSession.Read<string>(reward, "token") != null, 3000), "no turntable for the ad reward");
         Assert.True(button.gameObject.activeSelf);
         int times = Lottery(4).CurrentTimes;
         long[] purse = Purse();

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using Google.Protobuf;
 using Protobuf;
 using UnityEngine;
@@ -151,9 +150,8 @@ public class MissionsTests
     public void DailyStarAdGivesAStarAndTheDaysCountGivesThePieceOnce()
     {
         DailyStarUI star = Window<DailyStarUI>();
-        FieldInfo field = typeof(DailyStarUI).GetField("dailyStar", BindingFlags.Instance | BindingFlags.NonPublic);
-        Assert.True(GameSession.RunUntil(() => field.GetValue(star) != null));
-        ResEventDailyStar today = (ResEventDailyStar)field.GetValue(star);
+        Assert.True(GameSession.RunUntil(() => GameSession.Read<ResEventDailyStar>(star, "dailyStar") != null));
+        ResEventDailyStar today = GameSession.Read<ResEventDailyStar>(star, "dailyStar");
         RoleAsset piece = today.Rewards[0];
         int bag = piece.Category == 3 ? 1 : 0;
         int pieces = GameSession.BagCount(bag, piece.Sn);
@@ -161,7 +159,7 @@ public class MissionsTests
         GameSession.Tap("openBtn");
 
         // No ad fills: no star, and the button takes a tap again.
-        AdCooledDown();
+        GameSession.AdCooledDown();
         GameSession.TapIn(star, "adBtn");
         GameSession.Settle();
         Assert.Equal(stars, Value(GameConditionType.DailyStarCount, 1));
@@ -240,7 +238,7 @@ public class MissionsTests
         // Reached: its advert opens; with no ad filled nothing is given, the row stays open to try again.
         Assert.False(game.IsCharmRankingCollect(first.id));
         long diamonds = game.Zuan;
-        AdCooledDown();
+        GameSession.AdCooledDown();
         GameSession.TapIn(rewards[0], "bgBtn");
         Assert.True(advert.gameObject.activeSelf);
         GameSession.TapIn(advert, "bgBtn");
@@ -379,13 +377,6 @@ public class MissionsTests
     static T Window<T>() where T : Component
     {
         return UIWindowManager.Instance.GetComponentInChildren<T>(true);
-    }
-
-    /// <summary>Runs frames until the cooldown after an earlier watched ad is over (AdManager refuses ads in it).</summary>
-    static void AdCooledDown()
-    {
-        FieldInfo left = typeof(AdManager).GetField("_adTimeLimmit", BindingFlags.Instance | BindingFlags.NonPublic);
-        Assert.True(GameSession.RunUntil(() => (float)left.GetValue(AdManager.Instance) <= 0));
     }
 
     int Value(GameConditionType type, int param)

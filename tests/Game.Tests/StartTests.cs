@@ -54,15 +54,9 @@ public class StartTests
         return () => answered;
     }
 
-    /// <summary>A serialized field of a scene object.</summary>
-    static T Field<T>(object owner, string name)
-    {
-        return (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(owner);
-    }
-
     static GameObject DisconnectPanel()
     {
-        return Field<GameObject>(NetDisconnect.Instance, "gob_panel");
+        return GameSession.Read<GameObject>(NetDisconnect.Instance, "gob_panel");
     }
 
     [Fact]
@@ -111,8 +105,8 @@ public class StartTests
         PlayerLoopRunner.RunFrame();
         GameSession.Tap("btnVisitor");
         LoggedIn(before);
-        GuideController guide = Field<GuideController>(GuideManager.Instance, "guideController");
-        Text dialog = Field<Text>(guide, "dialogText");
+        GuideController guide = GameSession.Read<GuideController>(GuideManager.Instance, "guideController");
+        Text dialog = GameSession.Read<Text>(guide, "dialogText");
         Assert.True(GameSession.RunUntil(() => dialog.gameObject.activeInHierarchy && dialog.text == LanguageDataManager.Instance.GetLanguage(19501), 600));
 
         GameSession.Tap("virtualBtn");
@@ -124,11 +118,11 @@ public class StartTests
         // The camera step ends when the camera has reached the exhibition.
         Assert.True(GameSession.RunUntil(() => PlayerPrefs.GetInt(GuideKey, 0) == 4, 600), "the camera step never ended");
         Assert.True(GameSession.RunUntil(() => dialog.gameObject.activeInHierarchy && dialog.text == LanguageDataManager.Instance.GetLanguage(19504), 600));
-        Transform banner = Field<Transform>(GuideManager.Instance, "begain");
+        Transform banner = GameSession.Read<Transform>(GuideManager.Instance, "begain");
         Assert.True(GameSession.RunUntil(() => banner.gameObject.activeSelf, 600), "no end banner");
         Assert.True(GuideManager.Instance.IsComplete);
         TutorialEnded();
-        Assert.True(Field<GameObject>(UIWindowManager.Instance.MainUI, "dialog_fish_guide").activeSelf);
+        Assert.True(GameSession.Read<GameObject>(UIWindowManager.Instance.MainUI, "dialog_fish_guide").activeSelf);
         GameSession.TapIn(goals, "closeBtn");
     }
 
@@ -183,7 +177,7 @@ public class StartTests
         SetupUI setup = UIWindowManager.Instance.GetComponentInChildren<SetupUI>(true);
         foreach (string text in new[] { "fuwuxieyi", "yinsizhengce" })
         {
-            TextScrollUI panel = Field<TextScrollUI>(setup, "gob_" + text);
+            TextScrollUI panel = GameSession.Read<TextScrollUI>(setup, "gob_" + text);
             GameSession.Tap("btn_setup");
             GameSession.TapIn(setup, "btn_" + text);
             Assert.True(GameSession.RunUntil(() => panel != null && panel.gameObject.activeInHierarchy && !setup.gameObject.activeSelf, 300), "no " + text + " panel");
@@ -240,7 +234,7 @@ public class StartTests
         Assert.False(dropped());
         Assert.True(DisconnectPanel().activeSelf);
         Assert.Equal(LanguageDataManager.Instance.GetLanguage((int)ErrorCode.ReconnectFail),
-            Field<Text>(NetDisconnect.Instance, "des").text);
+            GameSession.Read<Text>(NetDisconnect.Instance, "des").text);
 
         AquariumMainGame before = AquariumMainGame.Instance;
         GameSession.Tap("btnRelogin");
@@ -282,7 +276,7 @@ public class StartTests
             SceneManager.LoadScene("Start");
             Assert.True(GameSession.RunUntil(() => UnityEngine.Object.FindObjectOfType<VersionInfoUI>() != null, 300), "no update notice");
             PlayerLoopRunner.RunFrames(60);
-            Assert.Equal("Version 1.1", Field<Text>(UnityEngine.Object.FindObjectOfType<VersionInfoUI>(), "tittle").text);
+            Assert.Equal("Version 1.1", GameSession.Read<Text>(UnityEngine.Object.FindObjectOfType<VersionInfoUI>(), "tittle").text);
             Assert.Same(before, AquariumMainGame.Instance);
         }
         finally
@@ -304,7 +298,7 @@ public class StartTests
             session.Server.MaintainNotice = "Back at noon";
             SceneManager.LoadScene("Start");
             Assert.True(GameSession.RunUntil(() => UnityEngine.Object.FindObjectOfType<MaintainNoticeUI>() != null, 300), "no notice");
-            Assert.Equal("Back at noon", Field<Text>(UnityEngine.Object.FindObjectOfType<MaintainNoticeUI>(), "des").text);
+            Assert.Equal("Back at noon", GameSession.Read<Text>(UnityEngine.Object.FindObjectOfType<MaintainNoticeUI>(), "des").text);
             Assert.Same(before, AquariumMainGame.Instance);
             Assert.Equal(LoginType.Selection, LoginManager.CurrentloginType);
         }
