@@ -2217,6 +2217,11 @@ public class AquariumMainGame
         {
             ResBagItemUpdate data = ResBagItemUpdate.Descriptor.Parser.ParseFrom(msg.data) as ResBagItemUpdate;
             gameBagData.BagItemUpdate(data.BagType, data.Items);
+            // The exhibition's bag lists the decorations of BagInfo, so it takes them again.
+            if (data.BagType == (int)BackType.BACK_ITEM)
+            {
+                RequestDecorateData(null);
+            }
             OnBagDataChanged?.Invoke();
             OnBagInfoChanged?.Invoke();
             if (callback != null)

@@ -129,6 +129,7 @@ public class D3TgFish : ObjectBase {
     }
 
     void OnClick() {
+        callBack?.Invoke();
     }
 
     

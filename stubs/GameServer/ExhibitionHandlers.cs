@@ -46,9 +46,10 @@ namespace GameServerStub
         /// <summary>
         /// 619 ReqExhibitionUpdate -> ResExhibitionInfo. ItemNum puts fish into (or takes them out of, when
         /// negative) slot ItemIndex; ExhibitionId 0 (the catch game) means the newest exhibition and counts the
-        /// catch (GameConditionType.CatchFishCount), otherwise the fish come from the fish bag. Extras place
-        /// (+1) or take back (-1) decorations of the decoration bag by uuid. Status 2 when what is put in is not
-        /// free in the bag, 4 when the exhibition is not unlocked.
+        /// catch (GameConditionType.CatchFishCount), otherwise the fish come from the fish bag where it holds them
+        /// free, else they are bought in the exhibition's shop (whose gold goes in the 705 sent beside it). Extras
+        /// place (+1) or take back (-1) decorations of the decoration bag by uuid. Status 2 when a decoration put in
+        /// is not free in the bag, 4 when the exhibition is not unlocked.
         /// </summary>
         Reply ExhibitionUpdate(PlayerState p, ReqExhibitionUpdate req)
         {
@@ -57,12 +58,6 @@ namespace GameServerStub
                 return Fail(Status.Invalid);
             if (!p.Exhibitions.Any(e => e.ExhibitionId == id && e.Unlock))
                 return Fail(Status.Invalid);
-            if (req.ExhibitionId != 0 && req.ItemId != 0 && req.ItemNum > 0)
-            {
-                BagItemData owned = p.Bags[PlayerState.FishBag].FirstOrDefault(b => b.ItemId == req.ItemId);
-                if (owned == null || owned.AvailableNum < req.ItemNum)
-                    return Fail(Status.NotEnough);
-            }
             foreach (ExhibitionExtraUpdate extra in req.Extras.Where(x => x.ItemNum > 0))
             {
                 BagItemData owned = p.BagItem(PlayerState.DecorationBag, extra.Uuid);
@@ -91,7 +86,7 @@ namespace GameServerStub
                 if (req.ExhibitionId != 0)
                 {
                     BagItemData fish = p.Bags[PlayerState.FishBag].FirstOrDefault(b => b.ItemId == req.ItemId);
-                    if (fish != null)
+                    if (fish != null && fish.AvailableNum >= req.ItemNum)
                         fish.AvailableNum -= req.ItemNum;
                 }
                 else if (req.ItemNum > 0)

@@ -148,6 +148,8 @@ public static partial class Scenes
         SetField(exhibition, "sceneId", room.id);
         SetField(exhibition, "fishDatas", fishSlots.ToArray());
         SetField(exhibition, "decorateDatas", decorateSlots.ToArray());
+        // Its trim points, where the exhibition screen's bag drops a decoration, are its decoration slots.
+        SetField(exhibition, "trimPoints", decorateSlots.ToArray());
     }
 
     /// <summary>

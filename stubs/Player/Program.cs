@@ -1,5 +1,5 @@
 // Stand-in for the Unity player: builds the root objects of the game's scenes, runs frames in real time, turns input
-// lines into taps (click, press, release) and prints the open screens (screen).
+// lines into taps (click, press, release, drag) and prints the open screens (screen).
 using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
@@ -47,6 +47,8 @@ static class Program
                     Scenes.Press(words[1], new Vector3(float.Parse(words[2]), float.Parse(words[3]), 0));
                 else if (words.Length == 2 && words[0] == "release")
                     Scenes.Release(words[1]);
+                else if (words.Length == 3 && words[0] == "drag")
+                    Scenes.Drag(words[1], words[2]);
                 else if (line == "screen")
                     Console.Write(Scenes.Describe());
                 else if (line.Length > 0)

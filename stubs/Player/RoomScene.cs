@@ -1,6 +1,7 @@
 // Stand-in for the Unity player's room screens: the exhibition screen, the skills and fish book openers, the energy
 // panel, the bus and auto-collect buttons, the front door hall's places and screen, the special events, the coin
 // prefabs, and the rows and panels of the management screens as their prefabs hold them.
+using System;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -17,8 +18,19 @@ public static partial class Scenes
     {
         D3ExhibitionUI exhibitionUI = windows.GetComponentInChildren<D3ExhibitionUI>(true);
         GameObject fishRow = (GameObject)GetField(exhibitionUI, "tgFishPre");
-        fishRow.AddComponent<D3TgFish>();
+        // A fish row's flying icon (an Image) lies hidden until fish go into the tank.
+        GameObject flyingIcon = (GameObject)GetField(fishRow.AddComponent<D3TgFish>(), "movePre");
+        flyingIcon.AddComponent<Image>();
+        flyingIcon.SetActive(false);
         fishRow.SetActive(false);
+        // The tank's panel (exhibitionGo, which gives way to its bag and shop) holds the unlock button and the stocked
+        // tank's parts (exhibitionIninGo): the fish rows, the progress and charm, the bag, shop and catch buttons.
+        GameObject panel = (GameObject)GetField(exhibitionUI, "exhibitionGo");
+        GameObject stocked = (GameObject)GetField(exhibitionUI, "exhibitionIninGo");
+        foreach (string part in new[] { "buyBtn", "buyPrice", "buyTips", "exhibitionIninGo" })
+            exhibitionUI.transform.Find(part).SetParent(panel.transform, false);
+        foreach (string part in new[] { "tgFishGrid", "jinduTxt", "jinduTu", "meiLiTxt", "meiLiTu", "bagBtn", "shopBtn", "shopRedpoint", "buyuBtn", "buyuPrice" })
+            exhibitionUI.transform.Find(part).SetParent(stocked.transform, false);
         // The bag's and the shop's close buttons lie on their own panels.
         Component bagUI = (Component)GetField(exhibitionUI, "bagUI");
         ((Component)GetField(exhibitionUI, "bagCloseBtn")).transform.SetParent(bagUI.transform, false);
@@ -29,7 +41,8 @@ public static partial class Scenes
         // one that holds its card.
         FishBookUI book = windows.GetComponentInChildren<FishBookUI>(true);
         ((Component)GetField(book, "scroll")).transform.SetParent(book.transform, false);
-        SetField(bagUI, "scroll", Child(bagUI.gameObject, "scroll").gameObject.AddComponent<ScrollViewportExtendNew>());
+        ExhibitionBag((D3BagUI)bagUI);
+        ExhibitionShop((D3ShopUI)GetField(exhibitionUI, "shopUI"));
         Opener(windows, book, () => book.Open());
         UpgradeUI upgrade = Child(windows, "UpgradeUI").gameObject.AddComponent<UpgradeUI>();
         ScrollViewportExtendNew skills = Child(upgrade.gameObject, "scrollE").gameObject.AddComponent<ScrollViewportExtendNew>();
@@ -60,6 +73,43 @@ public static partial class Scenes
         windows.GetComponentInChildren<ZhuangshiGameResultUI>(true).gameObject.SetActive(false);
         SpecialEvents(main);
         RoomGoal(windows);
+    }
+
+    /// <summary>
+    /// The exhibition screen's bag (D3BagUI): its tabs (0 the decorations placed here, 1..3 the bag's items of that
+    /// itemType) each a square of its tab's image with its two sprites (unselected, selected), its scroll of rows (a
+    /// D3BagItemUI that drags out, UIDrag), its drag icon (hidden) and its trim point template (a drop target,
+    /// D3ExhibitionDropUI, inactive) for the "Decorate" grid.
+    /// </summary>
+    static void ExhibitionBag(D3BagUI bag)
+    {
+        Button[] tabs = Tabs(bag.gameObject, 4, bag.OnTabBtn);
+        SetField(bag, "tabImages", Array.ConvertAll(tabs, tab => new tabGezi { gezi = new[] { tab.GetComponent<Image>() } }));
+        SetField(bag, "tabSprites", Blanks<Sprite>(4));
+        SetField(bag, "scroll", Scroll(bag.gameObject, "scroll", row =>
+        {
+            row.AddComponent<D3BagItemUI>();
+            row.AddComponent<UIDrag>();
+        }));
+        Child(bag.gameObject, "Decorate");
+        GameObject trimPoint = (GameObject)GetField(bag, "trimPre");
+        trimPoint.AddComponent<D3ExhibitionDropUI>();
+        trimPoint.SetActive(false);
+        bag.dragIcon.gameObject.SetActive(false);
+    }
+
+    /// <summary>The exhibition screen's fish shop (D3ShopUI): a fish card template (D3ShopItemUI, inactive) for each
+    /// uiModel that the fish table uses.</summary>
+    static void ExhibitionShop(D3ShopUI shop)
+    {
+        int models = Resources.Load<FishItemVO>("Data/FishItemData").fishItem.Max(fish => fish.uiModel) + 1;
+        SetField(shop, "pre", Enumerable.Range(0, models).Select(model =>
+        {
+            GameObject card = Child(shop.gameObject, "fishPre_" + model).gameObject;
+            card.AddComponent<D3ShopItemUI>();
+            card.SetActive(false);
+            return card;
+        }).ToArray());
     }
 
     /// <summary>

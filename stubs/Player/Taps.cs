@@ -1,4 +1,4 @@
-// Stand-in for the Unity player's input and display: taps, presses and releases on the objects a path names, and
+// Stand-in for the Unity player's input and display: taps, presses, releases and drags on the objects a path names, and
 // the open screens printed with their buttons and texts.
 using System;
 using System.Collections.Generic;
@@ -64,6 +64,51 @@ public static partial class Scenes
         return true;
     }
 
+    /// <summary>
+    /// A drag, as Unity's EventSystem does it: the finger goes down on FROM, FROM's begin-drag and drag handlers run as
+    /// it moves up, the drop handlers of TO (active once the drag has begun) take it with pointerDrag FROM, then FROM's
+    /// end-drag handlers run and the finger comes up.
+    /// </summary>
+    public static bool Drag(string from, string to)
+    {
+        GameObject source = Target(from, go => go.GetComponent<IBeginDragHandler>() != null);
+        if (source == null)
+            return NotFound(from);
+        Input.Press(PointOf(source, null));
+        PointerEventData data = new PointerEventData { position = Input.mousePosition, delta = new Vector2(0, 10), pointerDrag = source };
+        Guarded(() =>
+        {
+            foreach (IPointerDownHandler handler in source.GetComponents<IPointerDownHandler>())
+                handler.OnPointerDown(data);
+            foreach (IBeginDragHandler handler in source.GetComponents<IBeginDragHandler>())
+                handler.OnBeginDrag(data);
+            data.position += data.delta;
+            foreach (IDragHandler handler in source.GetComponents<IDragHandler>())
+                handler.OnDrag(data);
+        });
+        GameObject target = Target(to, go => go.GetComponent<IDropHandler>() != null);
+        if (target == null)
+            NotFound(to);
+        else
+            Guarded(() =>
+            {
+                foreach (IDropHandler handler in target.GetComponents<IDropHandler>())
+                    handler.OnDrop(data);
+            });
+        Guarded(() =>
+        {
+            foreach (IEndDragHandler handler in source.GetComponents<IEndDragHandler>())
+                handler.OnEndDrag(data);
+        });
+        Input.Release();
+        Guarded(() =>
+        {
+            foreach (IPointerUpHandler handler in source.GetComponents<IPointerUpHandler>())
+                handler.OnPointerUp(data);
+        });
+        return target != null;
+    }
+
     /// <summary>The active object that path names and that can take the act, or null.</summary>
     public static GameObject Target(string path, Func<GameObject, bool> takes)
     {
@@ -77,7 +122,7 @@ public static partial class Scenes
 
     /// <summary>
     /// What the screen shows: each open screen (an active UIBaseView, else the root it stands under) with the path of
-    /// each button or tap target that takes a tap now, and its texts with their objects' names.
+    /// each button or tap target that takes a tap now and of each drop target, and its texts with their objects' names.
     /// </summary>
     public static string Describe()
     {
@@ -94,6 +139,8 @@ public static partial class Scenes
                 seen[path] = seen.TryGetValue(path, out int n) ? n + 1 : 1;
                 line = "  button " + path + (count > 1 ? "#" + seen[path] : "");
             }
+            else if (go.GetComponent<IDropHandler>() != null)
+                line = "  drop " + PathOf(go);
             string text = go.GetComponent<Text>()?.text ?? go.GetComponent<TMPro.TextMeshPro>()?.text;
             if (!string.IsNullOrEmpty(text))
                 line = (line == null ? "" : line + "\n") + "  text " + go.name + ": " + text.Replace("\n", " ");

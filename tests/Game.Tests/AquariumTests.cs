@@ -269,6 +269,75 @@ public class AquariumTests : IDisposable
         Assert.Empty(exceptions);
     }
 
+    /// <summary>A tap on a fish row of the exhibit's screen opens its fish shop, on the first fish still short: bought for
+    /// its price into the tank (619 with the 705 beside it), its card counting it; with the gold short nothing is sent.</summary>
+    [Fact]
+    public void TheExhibitionShopSellsAFishIntoTheTankForItsPriceNotWithoutTheGold()
+    {
+        UnlockFirstExhibition();
+        D3Exhibition exhibit = Exhibit(101);
+        GameSession.Tap("exhibition_101");
+        GameSession.TapIn(ExhibitionScreen.GetComponentInChildren<D3TgFish>(), "btn");
+        D3ShopUI shop = ExhibitionScreen.GetComponentInChildren<D3ShopUI>();
+        Assert.NotNull(shop);
+        D3ShopItemUI card = D3ShopUI.selectItem;
+        Assert.NotNull(card);
+        FishItemData fish = card.FishTData;
+        int count = exhibit.GetExhibitionItemNum(fish.id);
+
+        SetGold(fish.buyPrice / 2);
+        GameSession.TapIn(shop, "buyBtn");
+        GameSession.Settle();
+        Assert.Equal(count, exhibit.GetExhibitionItemNum(fish.id));
+
+        SetGold(fish.buyPrice + 100);
+        GameSession.TapIn(shop, "buyBtn");
+        GameSession.Settle();
+        Assert.Equal(count + 1, exhibit.GetExhibitionItemNum(fish.id));
+        AssertCharged(fish.buyPrice + 100, fish.buyPrice);
+        Assert.EndsWith(" " + (count + 1) + "/" + card.composeMax, GameSession.Read<Text>(card, "num").text);
+        GameSession.TapIn(shop, "shopCloseBtn");
+        GameSession.TapIn(ExhibitionScreen, "closeBtn2");
+        Assert.Empty(exceptions);
+    }
+
+    /// <summary>The exhibit's own bag: a decoration of the bag dragged onto a trim point goes into the tank (619) and
+    /// shows on the exhibit; a tap on its row among those placed here takes it back to the bag.</summary>
+    [Fact]
+    public void TheExhibitionBagPlacesADraggedDecorationAndATapTakesItBack()
+    {
+        UnlockFirstExhibition();
+        D3Exhibition exhibit = Exhibit(101);
+        ItemData decoration = ItemDataManager.Instance.GetItemData(503);
+        Await(done => Game.RequestBagItemUpdate(new ReqBagItemUpdate { ItemId = decoration.id, ItemSum = 1, BagType = 0 }, done));
+        GameSession.Tap("exhibition_101");
+        GameSession.TapIn(ExhibitionScreen, "bagBtn");
+        D3BagUI bag = ExhibitionScreen.GetComponentInChildren<D3BagUI>();
+        GameSession.TapIn(bag, "tab_" + decoration.itemType);
+        D3BagItemUI row = null;
+        Assert.True(GameSession.RunUntil(() => (row = bag.GetComponentsInChildren<D3BagItemUI>()
+            .FirstOrDefault(r => r.bagItemData.itemData.id == decoration.id && r.bagItemData.exhibitionId == 0)) != null, 300), "the bag does not list it");
+        string uuid = row.bagItemData.uuid;
+        int slot = Enumerable.Range(0, exhibit.TrimPoints.Length).FirstOrDefault(i => exhibit.GetExtraItem(i) == null);
+
+        // (The row's own name: D3BagItemUI's `name` is its Text.)
+        Assert.True(Scenes.Drag("content/" + row.gameObject.name, "Decorate/" + slot));
+        GameSession.Settle();
+        Assert.Equal(uuid, exhibit.GetExtraItem(slot)?.Uuid);
+        Assert.True(exhibit.DecorateDatas[slot].transform.GetChild(0).gameObject.activeSelf, "it does not show on the exhibit");
+
+        // A tap takes back the first one of that decoration placed here.
+        string back = exhibit.GetExtraItemByItemID(decoration.id).Uuid;
+        GameSession.TapIn(bag, "tab_0");
+        GameSession.TapIn(bag.GetComponentsInChildren<D3BagItemUI>().First(r => r.bagItemData.uuid == uuid), "btn");
+        GameSession.Settle();
+        Assert.DoesNotContain(exhibit.ExhibitionInfo.ExtraItems, x => x.Uuid == back);
+        Assert.Contains(Game.BagInfo.Items, b => b.Uuid == back && b.Exhibition == 0);
+        GameSession.TapIn(bag, "bagCloseBtn");
+        GameSession.TapIn(ExhibitionScreen, "closeBtn2");
+        Assert.Empty(exceptions);
+    }
+
     [Fact]
     public void TheNextRoomGivesItsRewardOnceAndOpensWhenItsConditionsAreMet()
     {
