@@ -352,6 +352,37 @@ public class AllBagUI : ObjectBase
 
     void ShowExhibitionData(int exhibitionId)
     {
+        d3Exhibition = Array.Find(D3SceneManager.Instance.ShowScene.GetComponentsInChildren<D3Exhibition>(),
+            e => e.ExhibitionId == exhibitionId);
+        name.text = LanguageDataManager.Instance.GetLanguage(d3Exhibition.ExhibitionData.name);
+
+        // The tank's slots: one per fish it takes on the fish page, one per decoration point on the
+        // decoration page, each named by its index.
+        int count = page == 0 ? d3Exhibition.ExhibitionData.fishMax : d3Exhibition.DecorateDatas.Length;
+        Utility.DestoryAllChild(fishGrid);
+        bagGangItemUIs.Clear();
+        for (int i = 0; i < count; i++)
+        {
+            GameObject slotGo = GameObject.Instantiate(fishPre, fishGrid);
+            slotGo.SetActive(true);
+            slotGo.name = i.ToString();
+            BagGangItemUI slot = slotGo.GetComponent<BagGangItemUI>();
+            slot.onDrop = ItemOnDrop;
+            slot.SetOnClick(RemoveItemOnClick);
+            bagGangItemUIs.Add(slot);
+            if (page == 0)
+            {
+                ShowNewFishItem(i);
+            }
+            else
+            {
+                ShowNewItem(i);
+            }
+        }
+
+        // Three slots are in view (SetFishScrollViewPos); more show the left and right hints.
+        ShowSlideLR(count > 3);
+        ShowExhibitionInfo();
     }
 
     #endregion
@@ -360,6 +391,20 @@ public class AllBagUI : ObjectBase
 
     void ShowExhibitionInfo()
     {
+        // The fish in the tank against the fish it takes, and what its fish and decorations produce
+        // (the gold and fish a visit pays, CoinManager.GetTicket).
+        Commodity produce = SingleTonBase<CoinManager>.Instance.GetTicket(d3Exhibition.ExhibitionInfo);
+        lastFishNum = d3Exhibition.ExhibitionInfo.Items.Count;
+        lastFishProduce = Utility.Round(produce.fish);
+        lastGoldProduce = Utility.Round(produce.gold);
+        num.text = lastFishNum + "/" + d3Exhibition.ExhibitionData.fishMax;
+        for (int i = 0; i < numTu.Length; i++)
+        {
+            numTu[i].fillAmount = (float)lastFishNum / d3Exhibition.ExhibitionData.fishMax;
+        }
+
+        yuNum.text = lastFishProduce.ToString();
+        jinNum.text = lastGoldProduce.ToString();
     }
 
     #endregion

@@ -162,8 +162,9 @@ public static partial class Scenes
     /// <summary>
     /// The bag (BagFishItmeUI): four tabs (fish and decorations in AllBagUI, the two pages of BagShopUI); AllBagUI's
     /// scroll of rows of two draggable cards, its tank tab template (a button with its name, image and red point,
-    /// inactive), its tank slot template (a BagGangItemUI, inactive) and the card it shows in a slot; BagShopUI's scroll
-    /// of rows of three cards and its buy dialog (BuyConfirmUI, closed, its price template a BuyPriceUI, inactive).
+    /// inactive), its tank slot template (a BagGangItemUI with its button, card grid, effect and size marks, inactive),
+    /// the card it shows in a slot, the tank's fill bar and its left and right hints; BagShopUI's scroll of rows of
+    /// three cards and its buy dialog (BuyConfirmUI, closed, its price template a BuyPriceUI, inactive).
     /// </summary>
     static void Bag(GameObject windows)
     {
@@ -209,7 +210,13 @@ public static partial class Scenes
         Child(tank, "redPoint");
         tank.SetActive(false);
         GameObject slot = (GameObject)GetField(all, "fishPre");
-        slot.AddComponent<BagGangItemUI>();
+        BagGangItemUI gang = slot.AddComponent<BagGangItemUI>();
+        // The slot's tap button is an Image (its pulse while empty), its placing effect lies hidden, and its size marks
+        // (one per fish size) too.
+        gang.btn.gameObject.AddComponent<Image>();
+        gang.effect.SetActive(false);
+        gang.sizeGo = Objects(slot, "size_1", "size_2");
+        Array.ForEach(gang.sizeGo, size => size.SetActive(false));
         slot.SetActive(false);
         GameObject shown = (GameObject)GetField(all, "fishInfoPre");
         SetField(shown.AddComponent<FishItmeUI>(), "sprBgs", Blanks<Sprite>(2));
@@ -217,6 +224,9 @@ public static partial class Scenes
         SetField(all, "tabSprites", Blanks<Sprite>(2));
         SetField(all, "tabColors", new[] { Color.white, Color.white });
         SetField(all, "redPs", Objects(all.gameObject, "redPoint_fish", "redPoint_decorate"));
+        // The tank's fill bar and the hints that more slots lie left and right.
+        SetField(all, "numTu", new[] { Child(all.gameObject, "numTu").gameObject.AddComponent<Image>() });
+        SetField(all, "slideLR", Objects(all.gameObject, "slideLeft", "slideRight"));
         Opener(windows, bag, () => bag.Open(0));
     }
 

@@ -177,6 +177,41 @@ public class ShopTests
         Tap("BagFishItmeUI/closeBtn");
     }
 
+    [Fact]
+    public void BagPutsATappedFishInTheTanksFirstFreeSlotAndATappedSlotBackInTheBag()
+    {
+        // The shown room's first exhibition unlocked (609, refused once it is) and a fish in the bag (739) that no
+        // exhibit asks for, so nothing else places it.
+        SetGold(5000);
+        int id = D3SceneManager.Instance.ShowScene.RoomData.exhibition[0];
+        Game.RequestExhibitionUnlock(id, null);
+        GameSession.Settle();
+        GameSession.Await(done => Game.RequestBagItemUpdate(new Protobuf.ReqBagItemUpdate { ItemId = 2, ItemSum = 1, BagType = 1 }, done));
+        int free = Game.GameBaginfo.GetBagItem(1, 2).AvailableNum;
+        D3Exhibition exhibit = D3SceneManager.Instance.ShowScene.GetComponentsInChildren<D3Exhibition>().First(e => e.ExhibitionId == id);
+        int slot = Enumerable.Range(0, exhibit.ExhibitionData.fishMax).First(i => exhibit.GetItemByIndex(i) == null);
+
+        Tap("btn_BagFishItmeUI");
+        Tap("gangGrid/" + id);
+        AllBagUI bag = Screen<AllBagUI>();
+        FishItmeUI card = null;
+        Assert.True(GameSession.RunUntil(() => (card = bag.transform.Find("bagScroll").GetComponentsInChildren<FishItmeUI>()
+            .FirstOrDefault(c => c.GetItemIdType().sn == 2)) != null, 300), "no card for the fish");
+        GameSession.TapIn(card, "btn");
+        GameSession.Settle();
+        Assert.Equal(2, exhibit.GetItemByIndex(slot).Id);
+        Assert.Equal(free - 1, Game.GameBaginfo.GetBagItem(1, 2).AvailableNum);
+        Assert.Equal(1, bag.transform.Find("fishGrid/" + slot + "/grid").childCount);
+        Assert.Equal(exhibit.ExhibitionInfo.Items.Count + "/" + exhibit.ExhibitionData.fishMax, bag.transform.Find("num").GetComponent<Text>().text);
+
+        Tap("fishGrid/" + slot + "/btn");
+        GameSession.Settle();
+        Assert.Null(exhibit.GetItemByIndex(slot));
+        Assert.Equal(free, Game.GameBaginfo.GetBagItem(1, 2).AvailableNum);
+        Assert.Equal(0, bag.transform.Find("fishGrid/" + slot + "/grid").childCount);
+        Tap("BagFishItmeUI/closeBtn");
+    }
+
     #endregion
 
     #region money
