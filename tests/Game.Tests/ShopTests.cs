@@ -85,6 +85,19 @@ public class ShopTests
         Assert.Equal(hall, D3SceneManager.Instance.ShowScene.SceneID);
     }
 
+    /// <summary>The fish shop's second showcase tab moves the camera to its showroom (1003) with its goods.</summary>
+    [Fact]
+    public void FishShopsSecondTabShowsItsShowroom()
+    {
+        int hall = D3SceneManager.Instance.ShowScene.SceneID;
+        Tap("btn_FishShopUI");
+        Tap("FishShopUI/tab_1");
+        Assert.Equal(1003, D3SceneManager.Instance.ShowScene.SceneID);
+        Assert.NotNull(Scenes.Target("page_goods/scroll/content/row0/card_0/btn", Scenes.Clickable));
+        Tap("FishShopUI/closeBtn");
+        Assert.Equal(hall, D3SceneManager.Instance.ShowScene.SceneID);
+    }
+
     #endregion
 
     #region decoration shop
