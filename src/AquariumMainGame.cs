@@ -830,8 +830,15 @@ public class AquariumMainGame
         }
         ExhibitionData data = DataManagerBase<ExhibitionDataManager, ExhibitionVO>.Instance.GetExhibitionData(id);
         ResExhibitionInfo info = GetExhibitionInfo(id);
-        // Fewer entries than required compose parts means the exhibition is incomplete. After
-        // that, every part's entries together must reach its required count.
+        return IsComposeReached(data, info);
+    }
+
+    /// <summary>
+    /// Fewer entries than required compose parts means the exhibition is incomplete. After that,
+    /// every part's entries together must reach its required count.
+    /// </summary>
+    bool IsComposeReached(ExhibitionData data, ResExhibitionInfo info)
+    {
         if (info.Items.Count < data.compose.Length) return false;
         for (int j = 0; j < data.compose.Length; j++)
         {
@@ -971,22 +978,7 @@ public class AquariumMainGame
                 return true;
 
             ExhibitionData data = DataManagerBase<ExhibitionDataManager, ExhibitionVO>.Instance.GetExhibitionData(CurExhibitionInfo.ExhibitionId);
-            if (CurExhibitionInfo.Items.Count < data.compose.Length) return false;
-            for (int j = 0; j < data.compose.Length; j++)
-            {
-                int num = 0;
-                for (int i = 0; i < CurExhibitionInfo.Items.Count; i++)
-                {
-                    if (CurExhibitionInfo.Items[i].Id == data.compose[j].sn)
-                    {
-                        num += CurExhibitionInfo.Items[i].Num;
-                    }
-                }
-                if (num < data.compose[j].value)
-                {
-                    return false;
-                }
-            }
+            if (!IsComposeReached(data, CurExhibitionInfo)) return false;
             // Caches the result so later calls return early for this exhibition.
             exhibitionId = data.id;
             return true;

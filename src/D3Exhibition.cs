@@ -251,6 +251,15 @@ public class D3Exhibition : ObjectClickHandler, IDepartment
         this.DecorateDatas[index].DestroyItemGo();
     }
 
+    /// <summary>
+    /// The decoration of the first slot that holds a dinosaur bone (item group 9), or of the first
+    /// that holds none: what the dragon fragments and the decoration market open with.
+    /// </summary>
+    public int GetDecorateId(bool bone)
+    {
+        return Array.Find(decorateDatas, d => (ItemDataManager.Instance.GetItemData(d.DecorateId).groupId == 9) == bone).DecorateId;
+    }
+
     #endregion
 
     /// <summary>

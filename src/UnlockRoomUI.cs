@@ -36,19 +36,19 @@ public class UnlockRoomUI : MonoBehaviour
         gotoFish.AddListener(() =>
         {
             Close();
-            (UIWindowManager.Instance.GetUI("DecorateMarketUI") as ZhuangshipinShopUI).Open(System.Array.Find(D3SceneManager.Instance.D3Exhibition.DecorateDatas, d => ItemDataManager.Instance.GetItemData(d.DecorateId).groupId != 9).DecorateId);
+            (UIWindowManager.Instance.GetUI("DecorateMarketUI") as ZhuangshipinShopUI).Open(D3SceneManager.Instance.D3Exhibition.GetDecorateId(false));
             UIWindowManager.Instance.Open();
         });
         gotoZhuangshi.AddListener(() =>
         {
             Close();
-            (UIWindowManager.Instance.GetUI("DecorateMarketUI") as ZhuangshipinShopUI).Open(System.Array.Find(D3SceneManager.Instance.D3Exhibition.DecorateDatas, d => ItemDataManager.Instance.GetItemData(d.DecorateId).groupId != 9).DecorateId);
+            (UIWindowManager.Instance.GetUI("DecorateMarketUI") as ZhuangshipinShopUI).Open(D3SceneManager.Instance.D3Exhibition.GetDecorateId(false));
             UIWindowManager.Instance.Open();
         });
         gotoLonggu.AddListener(() =>
         {
             Close();
-            (UIWindowManager.Instance.GetUI("LongFragmentUI") as LongFragmentUI).Open(System.Array.Find(D3SceneManager.Instance.D3Exhibition.DecorateDatas, d => ItemDataManager.Instance.GetItemData(d.DecorateId).groupId == 9).DecorateId);
+            (UIWindowManager.Instance.GetUI("LongFragmentUI") as LongFragmentUI).Open(D3SceneManager.Instance.D3Exhibition.GetDecorateId(true));
             UIWindowManager.Instance.Open();
         });
     }
