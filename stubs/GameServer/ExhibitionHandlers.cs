@@ -56,19 +56,14 @@ namespace GameServerStub
             int id = req.ExhibitionId != 0 ? req.ExhibitionId : p.NewestExhibitionId;
             if (tables.Exhibition(id) == null)
                 return Fail(Status.Invalid);
-            if (!p.Exhibitions.Any(e => e.ExhibitionId == id && e.Unlock))
+            ResExhibitionInfo info = p.Exhibitions.FirstOrDefault(e => e.ExhibitionId == id && e.Unlock);
+            if (info == null)
                 return Fail(Status.Invalid);
             foreach (ExhibitionExtraUpdate extra in req.Extras.Where(x => x.ItemNum > 0))
             {
                 BagItemData owned = p.BagItem(PlayerState.DecorationBag, extra.Uuid);
                 if (owned == null || owned.ItemId != extra.ItemId || owned.AvailableNum <= 0)
                     return Fail(Status.NotEnough);
-            }
-            ResExhibitionInfo info = p.Exhibitions.FirstOrDefault(e => e.ExhibitionId == id);
-            if (info == null)
-            {
-                info = new ResExhibitionInfo { ExhibitionId = id };
-                p.Exhibitions.Add(info);
             }
             if (req.ItemId != 0 && req.ItemNum != 0)
             {
@@ -94,8 +89,7 @@ namespace GameServerStub
                     p.Count(4, 0, req.ItemNum, NowMs());
                 }
             }
-            ExhibitionRow row = tables.Exhibition(id);
-            int hall = row == null ? 0 : row.room;
+            int hall = tables.Exhibition(id).room;
             foreach (ExhibitionExtraUpdate extra in req.Extras)
             {
                 BagItemData bagItem = p.BagItem(PlayerState.DecorationBag, extra.Uuid);

@@ -28,8 +28,7 @@ public static partial class Scenes
             if (button != null && button.interactable)
                 button.onClick.Invoke();
             else
-                foreach (IPointerClickHandler handler in target.GetComponents<IPointerClickHandler>())
-                    handler.OnPointerClick(new PointerEventData { position = Input.mousePosition });
+                Send<IPointerClickHandler>(target, handler => handler.OnPointerClick(new PointerEventData { position = Input.mousePosition }));
         });
         return true;
     }
@@ -41,11 +40,7 @@ public static partial class Scenes
         if (target == null)
             return NotFound(path);
         Input.Press(PointOf(target, point));
-        Guarded(() =>
-        {
-            foreach (IPointerDownHandler handler in target.GetComponents<IPointerDownHandler>())
-                handler.OnPointerDown(new PointerEventData { position = Input.mousePosition });
-        });
+        Guarded(() => Send<IPointerDownHandler>(target, handler => handler.OnPointerDown(new PointerEventData { position = Input.mousePosition })));
         return true;
     }
 
@@ -56,11 +51,7 @@ public static partial class Scenes
         if (target == null)
             return NotFound(path);
         Input.Release();
-        Guarded(() =>
-        {
-            foreach (IPointerUpHandler handler in target.GetComponents<IPointerUpHandler>())
-                handler.OnPointerUp(new PointerEventData { position = Input.mousePosition });
-        });
+        Guarded(() => Send<IPointerUpHandler>(target, handler => handler.OnPointerUp(new PointerEventData { position = Input.mousePosition })));
         return true;
     }
 
@@ -78,34 +69,19 @@ public static partial class Scenes
         PointerEventData data = new PointerEventData { position = Input.mousePosition, delta = new Vector2(0, 10), pointerDrag = source };
         Guarded(() =>
         {
-            foreach (IPointerDownHandler handler in source.GetComponents<IPointerDownHandler>())
-                handler.OnPointerDown(data);
-            foreach (IBeginDragHandler handler in source.GetComponents<IBeginDragHandler>())
-                handler.OnBeginDrag(data);
+            Send<IPointerDownHandler>(source, handler => handler.OnPointerDown(data));
+            Send<IBeginDragHandler>(source, handler => handler.OnBeginDrag(data));
             data.position += data.delta;
-            foreach (IDragHandler handler in source.GetComponents<IDragHandler>())
-                handler.OnDrag(data);
+            Send<IDragHandler>(source, handler => handler.OnDrag(data));
         });
         GameObject target = Target(to, go => go.GetComponent<IDropHandler>() != null);
         if (target == null)
             NotFound(to);
         else
-            Guarded(() =>
-            {
-                foreach (IDropHandler handler in target.GetComponents<IDropHandler>())
-                    handler.OnDrop(data);
-            });
-        Guarded(() =>
-        {
-            foreach (IEndDragHandler handler in source.GetComponents<IEndDragHandler>())
-                handler.OnEndDrag(data);
-        });
+            Guarded(() => Send<IDropHandler>(target, handler => handler.OnDrop(data)));
+        Guarded(() => Send<IEndDragHandler>(source, handler => handler.OnEndDrag(data)));
         Input.Release();
-        Guarded(() =>
-        {
-            foreach (IPointerUpHandler handler in source.GetComponents<IPointerUpHandler>())
-                handler.OnPointerUp(data);
-        });
+        Guarded(() => Send<IPointerUpHandler>(source, handler => handler.OnPointerUp(data)));
         return target != null;
     }
 
@@ -202,6 +178,13 @@ public static partial class Scenes
         if (go.GetComponentInParent<Canvas>() == null && Camera.main != null)
             return Camera.main.WorldToScreenPoint(go.transform.position);
         return new Vector3(UnityEngine.Screen.width / 2f, UnityEngine.Screen.height / 2f, 0);
+    }
+
+    /// <summary>Each handler of that kind on the object takes the event.</summary>
+    static void Send<T>(GameObject go, Action<T> act)
+    {
+        foreach (T handler in go.GetComponents<T>())
+            act(handler);
     }
 
     static void Guarded(Action act)
