@@ -31,10 +31,11 @@ public class AdZengyiUI : MonoBehaviour
 
     void AdBtnClick()
     {
-        // Lock both buttons while the ad plays, so a second tap cannot start another ad or close
+        // Lock the buttons while the ad plays, so a second tap cannot start another ad or close
         // the popup.
         btn_ad.interactable = false;
         btn_close.interactable = false;
+        btn_BgClose.interactable = false;
 
         var adManager = SingleTonBase<AdManager>.Instance;
 
@@ -51,6 +52,7 @@ public class AdZengyiUI : MonoBehaviour
             {
                 btn_ad.interactable = true;
                 btn_close.interactable = true;
+                btn_BgClose.interactable = true;
             }
 
         });
@@ -84,6 +86,7 @@ public class AdZengyiUI : MonoBehaviour
 
         btn_ad.interactable = true;
         btn_close.interactable = true;
+        btn_BgClose.interactable = true;
 
         gameObject.SetActive(true);
 
