@@ -301,6 +301,7 @@ public class AllBagUI : ObjectBase
         var fishExhibition = d3Exhibition.GetItemByIndex(index);
         if (fishExhibition != null)
         {
+            Utility.DestoryAllChild(bagGangItemUIs[index].grid);
             GameObject tempFishObj = Utility.NewGameUIKeepPrefReal(fishInfoPre, bagGangItemUIs[index].grid);
             tempFishObj.SetActive(true);
             FishItmeUI fishItmeUI = tempFishObj.GetComponent<FishItmeUI>();
@@ -323,6 +324,7 @@ public class AllBagUI : ObjectBase
         var item = d3Exhibition.GetExtraItem(index);
         if (item != null)
         {
+            Utility.DestoryAllChild(bagGangItemUIs[index].grid);
             GameObject tempFishObj = Utility.NewGameUIKeepPrefReal(fishInfoPre, bagGangItemUIs[index].grid);
             tempFishObj.SetActive(true);
             FishItmeUI fishItmeUI = tempFishObj.GetComponent<FishItmeUI>();
