@@ -1058,9 +1058,9 @@ public class AquariumMainGame
     /// <returns></returns>
     public float GetExhibitionProgress()
     {
-        // Returns 1 once the cached completed exhibitionId is behind the current one; otherwise it
+        // Returns 1 once the cached completed exhibitionId has reached the current one; otherwise it
         // behaves like CurExhibitionProgress.
-        if (exhibitionId < CurExhibitionInfo.ExhibitionId)
+        if (exhibitionId >= CurExhibitionInfo.ExhibitionId)
         {
             return 1;
         }
@@ -2240,9 +2240,8 @@ public class AquariumMainGame
                 if (BagInfo.Items[j].Uuid == datas[i].Uuid)
                 {
                     BagInfo.Items[j].Hall = datas[i].Hall;
-                    // Both Hall and Exhibition take the Hall value for existing items, while new
-                    // items take Exhibition from the request.
-                    BagInfo.Items[j].Exhibition = datas[i].Hall;
+                    // Existing items take Hall and Exhibition from the request, as new items do.
+                    BagInfo.Items[j].Exhibition = datas[i].Exhibition;
                     bag = datas[i];
                     break;
                 }

@@ -325,6 +325,7 @@ public class AquariumTests : IDisposable
         GameSession.Settle();
         Assert.Equal(uuid, exhibit.GetExtraItem(slot)?.Uuid);
         Assert.True(exhibit.DecorateDatas[slot].transform.GetChild(0).gameObject.activeSelf, "it does not show on the exhibit");
+        Assert.Contains(Game.BagInfo.Items, b => b.Uuid == uuid && b.Exhibition == exhibit.ExhibitionId);
 
         // A tap takes back the first one of that decoration placed here.
         string back = exhibit.GetExtraItemByItemID(decoration.id).Uuid;
