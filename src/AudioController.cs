@@ -226,6 +226,7 @@ public class AudioController : SingleTonBase<AudioController>
         // instead of being reloaded.
         if (LastBGMAudioSource && LastBGMAudioSource.isPlaying)
         {
+            BGMFade();
             LastBGMAudioSource.DOFade(PlayerBGMVolume * Mathf.Clamp01(volume), 1);
             BGMAudioSource = LastBGMAudioSource;
             LastBGMAudioSource = null;
