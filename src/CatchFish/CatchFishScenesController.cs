@@ -210,9 +210,10 @@ namespace CatchFish
             Time.timeScale = 1;
 
             gameType = GameType.Normal;
-            // The data singleton is destroyed before the running check, so a second Init during a
-            // round still discards the round's data.
-            SingleTonBase<CatchFishDataManager>.Instance.DestroySelf();
+            // The data singleton is destroyed only when no round is running, so a second Init
+            // during a round keeps the round's data.
+            if (!isGameRun)
+                SingleTonBase<CatchFishDataManager>.Instance.DestroySelf();
 
             // The stage id is set before the running check, so a repeat call changes StageID even
             // though it loads nothing.
@@ -266,7 +267,8 @@ namespace CatchFish
             Time.timeScale = 1;
 
             gameType = GameType.Activity;
-            SingleTonBase<CatchFishDataManager>.Instance.DestroySelf();
+            if (!isGameRun)
+                SingleTonBase<CatchFishDataManager>.Instance.DestroySelf();
             if (isGameRun)
                 return;
 
