@@ -24,7 +24,7 @@ public class AdAutoCollect : MonoBehaviour
         unlockLevel = int.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(124).configure);
         btn_collect.AddListener(OnBusBtnClick);
         collectAdCd = int.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(122).configure);
-        collectDuration = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(121).configure);
+        collectDuration = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(121).configure, System.Globalization.CultureInfo.InvariantCulture);
         // Without a saved value, the current time counts as the last use.
         lastUseAutoCollectTime = PlayerPrefs.GetInt(strlastUseAutoCollectTime + AquariumMainGame.Instance.UUId, (int)TimeManager.Instance.CurUnixTime);
 

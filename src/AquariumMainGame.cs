@@ -560,7 +560,7 @@ public class AquariumMainGame
             // config itself holds 0, it is read again on every call.
             if (visitPriceRange == 0f)
             {
-                visitPriceRange = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(25).configure);
+                visitPriceRange = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(25).configure, System.Globalization.CultureInfo.InvariantCulture);
             }
             return visitPriceRange;
         }

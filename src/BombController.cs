@@ -39,8 +39,8 @@ public class BombController : SeaObject
         box.enabled = true;
         // Collider life is twice the current frame time; Update disables it once that runs out.
         fame = Time.deltaTime * 2;
-        catchNum = float.Parse(ConfigueDataManager.Instance.GetConfigueData(60).configure);
-        catchMax = float.Parse(ConfigueDataManager.Instance.GetConfigueData(61).configure);
+        catchNum = float.Parse(ConfigueDataManager.Instance.GetConfigueData(60).configure, System.Globalization.CultureInfo.InvariantCulture);
+        catchMax = float.Parse(ConfigueDataManager.Instance.GetConfigueData(61).configure, System.Globalization.CultureInfo.InvariantCulture);
     }
     
     void OnTriggerEnter(Collider collision)

@@ -65,7 +65,7 @@ public class Catch : ObjectBase
         isPlay = true;
 
         // Config value 3 overrides the default speed; a non-numeric value throws here.
-        speed = float.Parse(ConfigueDataManager.Instance.GetConfigueData(3).configure);
+        speed = float.Parse(ConfigueDataManager.Instance.GetConfigueData(3).configure, System.Globalization.CultureInfo.InvariantCulture);
 
         // Without an upgrade manager the fixed skill 46 sets catch strength.
         if (AquariumMainGame.Instance.UpgradeManager == null)

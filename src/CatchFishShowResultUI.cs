@@ -41,9 +41,9 @@ public class CatchFishShowResultUI : UIBaseView
     {
         // Config entries must parse as floats or Awake throws and the screen never gets its grid
         // or layout references.
-        goldDoubleFactor = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(148).configure);
-        fishGoldDoubleFactor = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(149).configure);
-        zuanDoubleFactor = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(150).configure);
+        goldDoubleFactor = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(148).configure, System.Globalization.CultureInfo.InvariantCulture);
+        fishGoldDoubleFactor = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(149).configure, System.Globalization.CultureInfo.InvariantCulture);
+        zuanDoubleFactor = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(150).configure, System.Globalization.CultureInfo.InvariantCulture);
 
         targetFishGrid = goTargetFishPanel.transform;
         transTargetFishGridLayout = goTargetFishPanel.GetComponent<GridLayoutGroup>();

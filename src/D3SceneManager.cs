@@ -55,8 +55,8 @@ public class D3SceneManager : SingleTonBase<D3SceneManager>
             {
                 //read  config
                 string[] speedString = DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(74).configure.Split(',');
-                fishSpeedMin = float.Parse(speedString[0]);
-                fishSpeedMax = float.Parse(speedString[1]);
+                fishSpeedMin = float.Parse(speedString[0], System.Globalization.CultureInfo.InvariantCulture);
+                fishSpeedMax = float.Parse(speedString[1], System.Globalization.CultureInfo.InvariantCulture);
             }
             return fishSpeedMin;
         }
@@ -71,8 +71,8 @@ public class D3SceneManager : SingleTonBase<D3SceneManager>
             {
                 //read  config
                 string[] speedString = DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(74).configure.Split(',');
-                fishSpeedMin = float.Parse(speedString[0]);
-                fishSpeedMax = float.Parse(speedString[1]);
+                fishSpeedMin = float.Parse(speedString[0], System.Globalization.CultureInfo.InvariantCulture);
+                fishSpeedMax = float.Parse(speedString[1], System.Globalization.CultureInfo.InvariantCulture);
             }
             return fishSpeedMax;
         }

@@ -31,7 +31,7 @@ public class D3ThiefAIController : SimpleStateMachine, D3IAIController
 
         // Time budget in seconds, counted down in Update; it is checked only when a new move
         // starts.
-        duration = float.Parse(ConfigueDataManager.Instance.GetConfigueData(196).configure);
+        duration = float.Parse(ConfigueDataManager.Instance.GetConfigueData(196).configure, System.Globalization.CultureInfo.InvariantCulture);
 
     }
 

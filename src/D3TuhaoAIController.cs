@@ -15,7 +15,7 @@ public class D3TuhaoAIController : SimpleStateMachine
         }
         // The fields declared further down are assigned here, so the constructor overwrites the
         // default of 10 on hurtNum with the configured count.
-        duration = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(200).configure);
+        duration = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(200).configure, System.Globalization.CultureInfo.InvariantCulture);
         hurtNum = int.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(199).configure);
         currencyNum = DataManagerBase<RoomDataManager, RoomVO>.Instance.GetRoomData(AquariumMainGame.Instance.RoomID).tuhao;
     }

@@ -51,13 +51,13 @@ public class D3VisitorManager : SingleTonBase<D3VisitorManager>
     {
         DebugUtil.Log("D3VisitorManager Start ======= ");
         busNum = int.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(91).configure);
-        SankeV = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(97).configure);
-        BusV = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(99).configure);
+        SankeV = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(97).configure, System.Globalization.CultureInfo.InvariantCulture);
+        BusV = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(99).configure, System.Globalization.CultureInfo.InvariantCulture);
         // Setting 100 must hold two comma-separated floats, such as "2,5". Otherwise parsing
         // throws.
         var str = DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(100).configure.Split(',');
-        timeMin = float.Parse(str[0]);
-        timeMax = float.Parse(str[1]);
+        timeMin = float.Parse(str[0], System.Globalization.CultureInfo.InvariantCulture);
+        timeMax = float.Parse(str[1], System.Globalization.CultureInfo.InvariantCulture);
     }
 
     private void Update()

@@ -13,7 +13,7 @@ public class D3VisitorStateStage : ISimpleState
         controller = visitor;
         // Config 39 sets the seconds between reactions, and float.Parse throws if it is not
         // numeric.
-        visitRate = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(39).configure);
+        visitRate = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(39).configure, System.Globalization.CultureInfo.InvariantCulture);
     }
     public void Enter()
     {

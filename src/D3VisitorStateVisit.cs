@@ -19,7 +19,7 @@ public class D3VisitorStateVisit : ISimpleState
         // Bus visitors pay config 233 times the ticket; others pay 1×.
         if (visitor.Visitor.visitorType == D3Visitor.VisitorType.Bus)
         {
-            rate = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(233).configure);
+            rate = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(233).configure, System.Globalization.CultureInfo.InvariantCulture);
         }
         else
         {

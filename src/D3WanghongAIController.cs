@@ -34,7 +34,7 @@ public class D3WanghongAIController : SimpleStateMachine, D3IAIController
         }
         // Config 198 is the lifetime in seconds, and 197 is the hit count. float.Parse and
         // int.Parse throw if the entries are not numeric.
-        duration = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(198).configure);
+        duration = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(198).configure, System.Globalization.CultureInfo.InvariantCulture);
         hurtNum = int.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(197).configure);
         currencyNum = DataManagerBase<RoomDataManager, RoomVO>.Instance.GetRoomData( AquariumMainGame.Instance.RoomID).wanghong;
     }

@@ -162,7 +162,7 @@ public class FishGameUI : UIBaseView
             // firing.
             paoDanNum = bombNum = 10000000;
         }
-        var fenshu = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(70).configure);
+        var fenshu = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(70).configure, System.Globalization.CultureInfo.InvariantCulture);
         var suiji = Random.Range(0.0f, 1.0f);
         // Config 70 is the chance that the reward gives bombs. For example, 0.3 means about 30%
         // bombs and 70% shells.

@@ -52,14 +52,14 @@ public class GunSight : MonoBehaviour
 		case PropType.YuEr:
 			if (yuErRange == -1f)
 			{
-				yuErRange = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(103).configure);
+				yuErRange = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(103).configure, System.Globalization.CultureInfo.InvariantCulture);
 			}
 			num = yuErRange;
 			break;
 		case PropType.DianDan:
 			if (dianDanRange == -1f)
 			{
-				dianDanRange = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(105).configure);
+				dianDanRange = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(105).configure, System.Globalization.CultureInfo.InvariantCulture);
 			}
 			num = dianDanRange;
 			break;

@@ -119,7 +119,7 @@ public class OutlineTipsUI : UIBaseView
             {
                 // The multiplier is read from config 98 when the reward is granted, and
                 // float.Parse throws if the value is not a number.
-                float rate = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(98).configure);
+                float rate = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(98).configure, System.Globalization.CultureInfo.InvariantCulture);
                 AquariumMainGame.Instance.ProductGold += (int)(addGold * rate);
             });
         }));

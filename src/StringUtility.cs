@@ -78,7 +78,7 @@ public static class StringUtility
     public static float ToFloat(this string str)
     {
         float r = 0;
-        float.TryParse(str, out r);
+        float.TryParse(str, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out r);
         return r;
     }
 
@@ -167,15 +167,14 @@ public static class StringUtility
         if (nbNum_Line > 0)
         {
             string[] subArray = temp_array[0].Split(',');
-            // Sized from the first group, like GetIntValue. float.Parse follows the current
-            // culture.
+            // Sized from the first group, like GetIntValue.
             float[] info = new float[subArray.Length * nbNum_Line];
             for (int i = 0; i < nbNum_Line; i++)
             {
                 subArray = temp_array[i].Split(',');
                 for (int j = 0; j < subArray.Length; j++)
                 {
-                    info[nbIndex++] = float.Parse(subArray[j]);
+                    info[nbIndex++] = float.Parse(subArray[j], System.Globalization.CultureInfo.InvariantCulture);
                 }
             }
             return info;
@@ -190,7 +189,7 @@ public static class StringUtility
         int nbIndex = 0;
         for (int i = 0; i < subArray.Length; i++)
         {
-            info[nbIndex++] = float.Parse(subArray[i]);
+            info[nbIndex++] = float.Parse(subArray[i], System.Globalization.CultureInfo.InvariantCulture);
         }
         return info;
     }

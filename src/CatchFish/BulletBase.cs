@@ -100,8 +100,8 @@ namespace CatchFish
 
         protected virtual void Awake()
         {
-            speedFactor = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(73).configure);
-            attackFactor = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(72).configure);
+            speedFactor = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(73).configure, System.Globalization.CultureInfo.InvariantCulture);
+            attackFactor = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(72).configure, System.Globalization.CultureInfo.InvariantCulture);
 
             jointManager = GetComponentInChildren<JointManager>();
             arrow = jointManager.GetArrowTrans();
@@ -109,8 +109,8 @@ namespace CatchFish
             bulletArrow = arrow.GetComponentInChildren<BulletArrow>();
             originPos = arrow.position;
 
-            _attackStartAttenuationPercent = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(82).configure);
-            _attackStartAttenuationFactor = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(83).configure);
+            _attackStartAttenuationPercent = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(82).configure, System.Globalization.CultureInfo.InvariantCulture);
+            _attackStartAttenuationFactor = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(83).configure, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         void Start()

@@ -26,7 +26,7 @@ namespace CatchFish
             btnBgExist.AddListener(Exist);
             // Config value is a multiplier on the power data energy; a non-numeric value throws
             // here.
-            addEnergy = float.Parse(ConfigueDataManager.Instance.GetConfigueData(86).configure);
+            addEnergy = float.Parse(ConfigueDataManager.Instance.GetConfigueData(86).configure, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public override void Open()

@@ -119,7 +119,7 @@ namespace CatchFish
             mojiPref = Utility.LoadFromResource<GameObject>("Catch_Fish/FishPref/FishMojiUI");
             // Seconds a combo lasts without a new hit; read from config entry 88 and parsed with
             // float.Parse, which throws if the entry is not a number.
-            doubleHitEffectDuration = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(88).configure);
+            doubleHitEffectDuration = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(88).configure, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         protected override void Start()
@@ -435,7 +435,7 @@ namespace CatchFish
             // Reads the config once and caches it; 0 is used to mean "not loaded yet".
             if (addEnergy == 0)
             {
-                addEnergy = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(86).configure);
+                addEnergy = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(86).configure, System.Globalization.CultureInfo.InvariantCulture);
             }
 
             Time.timeScale = 1;

@@ -123,8 +123,8 @@ namespace CatchFish
             // Config 81 holds "min,max" base speeds, scaled by each fish's speedStage in Init.
             string configure = ConfigueDataManager.Instance.GetConfigueData(81).configure;
             string[] configs = configure.Split(',');
-            fishSpeedMin = float.Parse(configs[0]);
-            fishSpeedMax = float.Parse(configs[1]);
+            fishSpeedMin = float.Parse(configs[0], System.Globalization.CultureInfo.InvariantCulture);
+            fishSpeedMax = float.Parse(configs[1], System.Globalization.CultureInfo.InvariantCulture);
 
             orginScale = transform.localScale;
 
@@ -242,7 +242,7 @@ namespace CatchFish
             if (transHud == null)
             {
                 string str = DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(90).configure;
-                defenseFloatingEffect = float.Parse(str);
+                defenseFloatingEffect = float.Parse(str, System.Globalization.CultureInfo.InvariantCulture);
                 transHud = transform.Find("hud");
                 hudGrid = transHud.gameObject.AddComponent<FishHudGrid>();
                 hudGrid.name = gameObject.name + "hud";

@@ -20,7 +20,7 @@ namespace CatchFish
 
         private void Awake()
         {
-            mojiKeepTime = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(87).configure);
+            mojiKeepTime = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(87).configure, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public void Init(BuffData buff, Transform target, float alpha)

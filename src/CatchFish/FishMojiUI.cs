@@ -19,7 +19,7 @@ namespace CatchFish
             // Read once per instance, so every later Init restarts from the same configured keep
             // time. float.Parse throws if the configured text is not a number.
             mojiKeepTime = float.Parse(DataManagerBase<ConfigueDataManager,ConfigureVO>.Instance.GetConfigueData(
-                87).configure);
+                87).configure, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public void Init(BuffData buff, int pointIndex, float alpha, System.Action<int> hadDestroy)

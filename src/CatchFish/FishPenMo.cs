@@ -24,7 +24,7 @@ namespace CatchFish
         protected override void Awake()
         {
             base.Awake();
-            skillCD = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(85).configure);
+            skillCD = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(85).configure, System.Globalization.CultureInfo.InvariantCulture);
             // Config 84 holds the alpha range as two ints on a 0 to 255 scale.
             effectAlphaMinAndMaxValue = StringUtility.GetIntValue1(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(84).configure);
             mojiPref = Utility.LoadFromResource<GameObject>("Catch_Fish/FishPref/FishMoji");

@@ -139,8 +139,8 @@ namespace CatchFish
         protected override void Awake()
         {
             base.Awake();
-            cd = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(101).configure);
-            dianDanRange = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(105).configure);
+            cd = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(101).configure, System.Globalization.CultureInfo.InvariantCulture);
+            dianDanRange = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(105).configure, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         protected override void MoveTo(Vector3 targetPos, Action moveEnd)

@@ -37,11 +37,11 @@ namespace CatchFish
             base.Awake();
             // Config values are parsed once here; a non-numeric entry makes float.Parse throw and
             // the prop never initialises.
-            yuErSize = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(93).configure);
-            fishEatCd = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(102).configure);
+            yuErSize = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(93).configure, System.Globalization.CultureInfo.InvariantCulture);
+            fishEatCd = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(102).configure, System.Globalization.CultureInfo.InvariantCulture);
             // The configured value is doubled before use, so a config of 3 gives a lure distance
             // of 6 world units.
-            effectRange = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(103).configure) * 2;
+            effectRange = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(103).configure, System.Globalization.CultureInfo.InvariantCulture) * 2;
         }
 
         protected override void MoveTo(Vector3 targetPos, Action moveEnd)

@@ -29,7 +29,7 @@ namespace CatchFish
             // The config must give at least two values: the minimum charge percent needed to fire,
             // and the seconds needed for a full charge.
             chargeTimeRange = StringUtility.GetFloatValue(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(75).configure);
-            chargeFactor = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(76).configure);
+            chargeFactor = float.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(76).configure, System.Globalization.CultureInfo.InvariantCulture);
 
             time = 0;
             firstPress = true;
