@@ -531,6 +531,7 @@ namespace CatchFish
                 }
             }
 
+            _lifeBuff = null;
             if (_fishItemData.skillType != 0)
             {
                 _lifeBuff = BuffDataManager.Instance.GetBuffData(_fishItemData.skillType);
@@ -683,7 +684,7 @@ namespace CatchFish
             // Triggering requires a finished cooldown and a priority no higher than the active
             // buff's (equal is allowed here); passing the filter also ends any prop effect and any
             // running attack skill.
-            if (buffCoolTimeDic[buff.id] > 0 || !BuffCanPlay_PriorityFilter(buff, false))
+            if (buffCoolTimeDic[buff.id] > 0)
             {
                 return false;
             }
@@ -691,7 +692,7 @@ namespace CatchFish
             // on 30 of 100 draws and 0 never fires.
             if (UnityEngine.Random.Range(0, 100) < buff.skillProbability)
             {
-                return true;
+                return BuffCanPlay_PriorityFilter(buff, false);
             }
             return false;
         }
