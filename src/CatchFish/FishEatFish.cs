@@ -262,6 +262,7 @@ namespace CatchFish
         {
             ExistEatState();
             targetFish = null;
+            CatchFishScenesController.Instance.FishManager.FishBeEaten -= FishBeEaten;
             preToEatFish = false;
             toEatFish = false;
             onTheWay = false;
