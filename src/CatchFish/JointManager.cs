@@ -98,6 +98,7 @@ namespace CatchFish
                     // stays unbroken.
                     transform.GetChild(transform.childCount - 1).GetComponent<DistanceJoint2D>().connectedBody = cmp.connectedBody;
 
+                    cmp.transform.SetParent(null);
                     Destroy(cmp.gameObject);
                     JointCountControll();
                     count = 0;
@@ -133,6 +134,7 @@ namespace CatchFish
                     cmp = transform.GetChild(transform.childCount - 2).gameObject.GetComponent<DistanceJoint2D>();
                    transform.GetChild(transform.childCount - 1).GetComponent<DistanceJoint2D>().connectedBody = cmp.connectedBody;
 
+                    cmp.transform.SetParent(null);
                     Destroy(cmp.gameObject);
                     JointCountControll();
                     count = 0;
