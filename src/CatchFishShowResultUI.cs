@@ -114,6 +114,11 @@ public class CatchFishShowResultUI : UIBaseView
             btnToBag.gameObject.SetActive(false);
             btnToGang.gameObject.SetActive(false);
         }
+        else
+        {
+            btnToBag.gameObject.SetActive(true);
+            btnToGang.gameObject.SetActive(true);
+        }
 
         #region 更新库信息
         Dictionary<FishGroupData, int> hadCatched = SingleTonBase<CatchFishDataManager>.Instance.GetHadCatchedFishGroupDic();
