@@ -205,9 +205,9 @@ public class CatchFishUI : UIBaseView
         timer.Elapsed = UpdateTime;
 
         int enemyId = 0;
-        fishUID = 0;
+        fishUID = enemyHomes.Length;
         // Enemies are keyed by their home index, starting at 0. Sea things are keyed by UIDs that
-        // also start at 0.
+        // start after the last enemy index.
         for (int i = 0; i < enemyHomes.Length; i++)
         {
             enemyId = enemyHomes[i].GetRandomFishTID();
@@ -226,7 +226,7 @@ public class CatchFishUI : UIBaseView
             // A fish needs a free home that lists its ID, because an empty list makes
             // Random.Range(0, 0) return 0 and the indexer throw. The UID getter advances fishUID
             // and the fishUID++ below advances it again, so the IDs here step by two, for example
-            // 0, 2, 4.
+            // 3, 5, 7 after three enemies.
             for (int j = randomFish - 1; j >= 0; j--)
             {
                 int tempUID = FishUiD;
