@@ -100,8 +100,8 @@ public class Platforms
     {
         get
         {
-            // Android is always returned, on iOS as well.
-            return Android;
+            // iOS devices use the iOS entry; every other platform uses Android.
+            return Application.platform == RuntimePlatform.IPhonePlayer ? iOS : Android;
         }
     }
 
