@@ -209,6 +209,7 @@ public class CoinManager : SingleTonBase<CoinManager>
         int fish = PlayerPrefs.GetInt("totalFishNum" + AquariumMainGame.Instance.UUId, 0);
         PlayerPrefs.SetInt("totalGoldNum" + AquariumMainGame.Instance.UUId, 0);
         PlayerPrefs.SetInt("totalFishNum" + AquariumMainGame.Instance.UUId, 0);
+        coinsRestored = true;
 
         List<Transform> posTrans = new List<Transform>();
         for (int i = 0; i < AquariumMainGame.Instance.ExhibitionInfoList.Exhibitions.Count; i++)
@@ -377,6 +378,8 @@ public class CoinManager : SingleTonBase<CoinManager>
 
     float timeCount = 0;
 
+    bool coinsRestored = false;
+
     bool collectCoin = false;
 
     /// <summary>
@@ -509,17 +512,28 @@ public class CoinManager : SingleTonBase<CoinManager>
     }
 
     /// <summary>
-    /// Persists only the sum of totalNum into the gold key; the fish key stays zeroed, so restored
-    /// coins are all rebuilt from this single number.
+    /// Persists pending gold and fish amounts into their own keys once the stored totals have been
+    /// restored.
     /// </summary>
     void RecordCoinNum()
     {
         int goldNum = 0;
+        int fishNum = 0;
         foreach (var item in coinNumDic)
         {
-            goldNum += item.Value.totalNum;
+            foreach (var c in item.Value.coinList)
+            {
+                if (c.currencyType == Coin.CurrencyType.Gold)
+                    goldNum += c.CurrencyNum;
+                else
+                    fishNum += c.CurrencyNum;
+            }
         }
-        PlayerPrefs.SetInt("totalGoldNum" + AquariumMainGame.Instance.UUId, goldNum);
+        if (coinsRestored)
+        {
+            PlayerPrefs.SetInt("totalGoldNum" + AquariumMainGame.Instance.UUId, goldNum);
+            PlayerPrefs.SetInt("totalFishNum" + AquariumMainGame.Instance.UUId, fishNum);
+        }
 
         if (SyncCurrency)
             AquariumMainGame.Instance.TrySyncProductCurrency();
