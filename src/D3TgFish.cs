@@ -54,7 +54,7 @@ public class D3TgFish : ObjectBase {
             iocn.sprite = Resources.Load<Sprite>(ModelDataManager.Instance.GetModelData(fishData.icon).model);
 
         }
-        if (desc) {
+        if (desc && fishData != null) {
             desc.text = LanguageDataManager.Instance.GetLanguage(fishData.questDesc);
         }
     }
