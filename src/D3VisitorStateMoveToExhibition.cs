@@ -30,12 +30,14 @@ public class D3VisitorStateMoveToExhibition : ISimpleState
                 }
             }
             idleTime = UnityEngine.Random.Range(10f, 15f);
-            this._exhibitionList.Sort(delegate (D3VisitorData s1, D3VisitorData s2)
+            for (int i = this._exhibitionList.Count - 1; i > 0; i--)
             {
-                // Range(-1, 1) on ints returns only -1 or 0. The comparer is inconsistent, so this
-                // gives a rough shuffle only.
-                return UnityEngine.Random.Range(-1, 1);
-            });
+                // Swap each item with a random earlier or same item to shuffle the visit order.
+                int j = UnityEngine.Random.Range(0, i + 1);
+                D3VisitorData tmp = this._exhibitionList[i];
+                this._exhibitionList[i] = this._exhibitionList[j];
+                this._exhibitionList[j] = tmp;
+            }
             this.isVisitor = true;
             if (controller.Visitor.visitorType != D3Visitor.VisitorType.Bus && SingleTonBase<CameraMove>.Instance.IsPointInRect(controller.Visitor.transform.position))
             {
