@@ -34,8 +34,12 @@ public class DailyMissionRedPoint : MonoBehaviour
     {
         if (missionUI.RewardCanCollect())
         {
-            // The dot is only ever switched on here, never hidden.
+            // The dot is switched on here while a reward is collectable.
             gob_redpoint.SetActive(true);
+        }
+        else
+        {
+            gob_redpoint.SetActive(false);
         }
     }
 
