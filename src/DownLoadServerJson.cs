@@ -295,8 +295,8 @@ public class GameStart : MonoBehaviour
     {
         DebugUtil.Log("userName ===== " + userName + "!!" + serverList._lanmerixApiBase);
         LanmerixWebLogin loginRequest = new LanmerixWebLogin(serverList._lanmerixApiBase);
-        // identityToken is not passed on; an empty string is always sent.
-        yield return loginRequest.Login(userName, password, agent, "");
+        // identityToken is passed on as given.
+        yield return loginRequest.Login(userName, password, agent, identityToken);
         CheckLoginStatus(loginRequest);
     }
 
