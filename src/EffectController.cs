@@ -8,6 +8,7 @@ public class EffectController : MonoBehaviour
     //关闭特效children
     public void Close()
     {
+        StopAllCoroutines();
         if (transform.childCount > 0)
         {
             for (int i = 0; i < transform.childCount; i++)
