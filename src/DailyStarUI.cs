@@ -305,7 +305,7 @@ public class DailyStarUI : MonoBehaviour
         // Final size is the table's display scale times the panel factor; the larger view uses
         // 1.4.
         gob_fb.transform.localScale = Vector3.one * data.yupuScale * scale;
-        gob_fb.transform.localPosition = new Vector3(data.yupuX, data.yupuX, 0);
+        gob_fb.transform.localPosition = new Vector3(data.yupuX, data.yupuY, 0);
         Debug.Log(gob_fb.transform.localPosition);
         gob_fb.transform.localEulerAngles = enulerAngles;
         gob_fb.GetComponent<FishMove>().enabled = false;

@@ -37,7 +37,7 @@ public class FishBookItemDetailUI : MonoBehaviour
         Utility.DestoryAllChild(fishRoot);
         GameObject _fishPrefab = Instantiate(Resources.Load<GameObject>(DataManagerBase<ModelDataManager, ModelVO>.Instance.GetModelData(fishInfo.model).model),fishRoot);
         _fishPrefab.transform.localScale = Vector3.one * fishInfo.yupuScale;
-        _fishPrefab.transform.localPosition = new Vector3(fishInfo.yupuX, fishInfo.yupuX, 0);
+        _fishPrefab.transform.localPosition = new Vector3(fishInfo.yupuX, fishInfo.yupuY, 0);
         Debug.Log(_fishPrefab.transform.localPosition);
         _fishPrefab.transform.localEulerAngles = new Vector3(0,-90, 0);
         // Stops FishMove so the model stays at its set pose. A prefab without FishMove throws
