@@ -209,6 +209,7 @@ public class FishGameUI : UIBaseView
                 zhi = string.Format(DataManagerBase<LanguageDataManager, LanguageVO>.Instance.GetLanguage(306), composes[id], "<color=white>" + max + "</color>");
             }
             text.text = zhi;
+            i++;
         }
 
         // Only early exhibitions get the hint and the pulsing progress panel. The previous tween
