@@ -415,7 +415,7 @@ public class FishShopUI : UIBaseView
     /// </summary>
     private void ShowFish(FishItmeUI itemUI)
     {
-        if (selectId != itemUI.fishShopData.id)
+        if (selectId != itemUI.fishShopData.id || buyGrid.childCount == 0)
         {
             if (fishItemSelect != null)
             {
@@ -590,7 +590,7 @@ public class FishShopUI : UIBaseView
             tiaoJianGos[0].SetActive(true);
             tiaoJianGos[2].SetActive(true);
             // Charm requirement: the player's best ranking score against the room's unlockRoom1.
-            sceneMeili.text = AquariumMainGame.Instance.RankInfo.MyBest.Score + "<color=06AFD5>/" + room.unlockRoom1 + "</color>";
+            sceneMeili.text = AquariumMainGame.Instance.RankInfo.MyBest.Score + "<color=#06AFD5>/" + room.unlockRoom1 + "</color>";
             if (room.unlockFIshesNum > 0)
             {
                 int count = 0;
@@ -600,7 +600,7 @@ public class FishShopUI : UIBaseView
                 {
                     count += AquariumMainGame.Instance.GameBaginfo.FishDatas[i].ItemSum;
                 }
-                sceneYu.text = count + "<color=06AFD5>/" + room.unlockFIshesNum + "</color>";
+                sceneYu.text = count + "<color=#06AFD5>/" + room.unlockFIshesNum + "</color>";
                 gob_yu.SetActive(true);
                 gotoFish.gameObject.SetActive(count < room.unlockFIshesNum);
             }
@@ -621,7 +621,7 @@ public class FishShopUI : UIBaseView
                         count += AquariumMainGame.Instance.GameBaginfo.ItemDatas[i].ItemSum;
                     }
                 }
-                sceneZhuangshi.text = count + "<color=06AFD5>/" + room.unlockOrnamentsNum + "</color>";
+                sceneZhuangshi.text = count + "<color=#06AFD5>/" + room.unlockOrnamentsNum + "</color>";
                 gob_zhuangshi.SetActive(true);
                 gotoZhuangshi.gameObject.SetActive(count < room.unlockOrnamentsNum);
             }
@@ -640,7 +640,7 @@ public class FishShopUI : UIBaseView
                         count += AquariumMainGame.Instance.GameBaginfo.ItemDatas[i].ItemSum;
                     }
                 }
-                sceneLonggu.text = count + "<color=06AFD5>/" + room.unlockDinosaursNum + "</color>";
+                sceneLonggu.text = count + "<color=#06AFD5>/" + room.unlockDinosaursNum + "</color>";
                 gob_long.SetActive(true);
                 gotoLonggu.gameObject.SetActive(count < room.unlockDinosaursNum);
             }

@@ -68,6 +68,9 @@ public class ShopTests
         Assert.Equal(gold - price, Gold);
         Assert.Equal(bag + 1, GameSession.BagCount(good.value, good.sn));
         Tap("FishShopUI/resultClose");
+        // The same card tapped again offers it again.
+        Tap("page_goods/scroll/content/row0/card_0/btn");
+        Assert.NotNull(shop.transform.Find("page_goods/buyGrid/buyPre(Clone)"));
         Tap("FishShopUI/closeBtn");
 
         // Too little gold: the price button refuses, nothing is sent.
