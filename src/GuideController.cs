@@ -253,6 +253,8 @@ public class GuideController : MonoBehaviour
             }
         }
         // If no child matches targetId, targetFish is still null at this point.
+        if (targetFish == null)
+            return;
         OpenGuide(targetFish.transform);
         var drag = targetFish.GetComponent<UIDrag>();
         // These handlers are removed in OnDrop; a step that never completes a drop leaves them
@@ -543,6 +545,11 @@ public class GuideController : MonoBehaviour
             arrow.StartClick();
             virtualBtn.gameObject.SetActive(true);
         }
+        else if (guideStepData.guideType == GuideType.Drag)
+        {
+            currentTarget.SetParent(gob_mask.transform);
+            currentTarget.SetAsFirstSibling();
+        }
         
     }
 
@@ -553,6 +560,8 @@ public class GuideController : MonoBehaviour
         arrow.gameObject.SetActive(false);
         dialogTrans.gameObject.SetActive(false);
         // Hides all guide visuals before notifying, so the next step starts from a clean state.
+        currentTarget = null;
+        targetParent = null;
         onGuideComplete?.Invoke();
     }
 
