@@ -82,6 +82,7 @@ public class ImageFillAmount : MonoBehaviour
 
     private void ResetEffectFillAmount(float fillAmount=0)
     {
+        if (upEffect == null) return;
         float endWidth = imgWidth * fillAmount;
         if (imgTw != null)
         {
