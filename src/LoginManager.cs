@@ -192,6 +192,8 @@ public class LoginManager : MonoBehaviour
         tipsGo.SetActive(false);
         if (fuwuxiyiShow.IsShowed())
         {
+            btnWeChat.gameObject.SetActive(true);
+            btnAppleSignIn.gameObject.SetActive(true);
             if (JTSDKManager.Instance.GetSDKInitSuccess()) 
                 btnWeChat.interactable = true;
             btnVisitor.gameObject.SetActive(true);
@@ -204,6 +206,8 @@ public class LoginManager : MonoBehaviour
                 if (JTSDKManager.Instance.GetSDKInitSuccess())
                     btnWeChat.interactable = true;
                 btnVisitor.gameObject.SetActive(true);
+                btnWeChat.gameObject.SetActive(true);
+                btnAppleSignIn.gameObject.SetActive(true);
             });
         }
     }
