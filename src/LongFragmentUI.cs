@@ -206,7 +206,7 @@ public class LongFragmentUI : UIBaseView
         progressGob.SetActive(false);
         yield return new WaitForSeconds(0.3f);
         currentLong.gameObject.SetActive(true);
-        longGameBtn.gameObject.SetActive(true);
+        longGameBtn.gameObject.SetActive(currentLong.lockFragments.Count != 0);
         longGameBtn.transform.localScale = Vector3.one;
         longGameBtn.transform.DOPunchScale(Vector2.one * 0.1f, 0.2f);
         progressGob.SetActive(true);
