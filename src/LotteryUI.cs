@@ -111,8 +111,8 @@ public class LotteryUI : MonoBehaviour
     /// </summary>
     public void RequestLotteryTurntable()
     {
-        // Every control is hidden until the wheel data arrives; if the request fails they stay
-        // hidden.
+        // Every control is hidden until the wheel data arrives; if the request fails only the
+        // close button is shown.
         btn_close.gameObject.SetActive(false);
         btn_draw.gameObject.SetActive(false);
         btnExist.gameObject.SetActive(false);
@@ -153,6 +153,10 @@ public class LotteryUI : MonoBehaviour
             btnExist.gameObject.SetActive(true);
             btnExist.interactable = true;
             luckyWheel.gameObject.SetActive(true);
+        }
+        else
+        {
+            btn_close.gameObject.SetActive(true);
         }
     }
     /// <summary>
