@@ -317,9 +317,9 @@ public class MultiCurrency : MonoBehaviour
 		this.unlockLevel = 0;
 		this.duration = (float)int.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(138).configure);
 		this.cd = int.Parse(DataManagerBase<ConfigueDataManager, ConfigureVO>.Instance.GetConfigueData(139).configure);
-		// When nothing has been stored yet, the default is the current time. This means the boost
+		// When nothing has been stored yet, the default is zero. This means the boost
 		// starts out expired, and the button is usable at once.
-		this.CountDownTime = long.Parse(PlayerPrefs.GetString("LastUseTime" + AquariumMainGame.Instance.UUId, Convert.ToString(TimeManager.Instance.CurUnixTime)));
+		this.CountDownTime = long.Parse(PlayerPrefs.GetString("LastUseTime" + AquariumMainGame.Instance.UUId, Convert.ToString(0L)));
 		this.CheckUnlock();
 		AquariumMainGame.Instance.OnSceneUnlocked += new Action(this.CheckUnlock);
 		this.tittleNormal = DataManagerBase<LanguageDataManager, LanguageVO>.Instance.GetLanguage(1432);
