@@ -77,9 +77,9 @@ public class MainUI : MonoBehaviour
     {
         // Next is shown only while the room ID exceeds the shown scene ID, so scenes up to the
         // room ID are reachable.
-        btn_nextScene.gameObject.SetActive(AquariumMainGame.Instance.RoomID > SingleTonBase<D3SceneManager>.Instance.ShowScene.SceneID);
+        btn_nextScene.gameObject.SetActive(!hideSceneBtn && AquariumMainGame.Instance.RoomID > SingleTonBase<D3SceneManager>.Instance.ShowScene.SceneID);
         // Scene IDs start at 1, so Previous is hidden on the first scene.
-        btn_lastScene.gameObject.SetActive(SingleTonBase<D3SceneManager>.Instance.ShowScene.SceneID > 1);
+        btn_lastScene.gameObject.SetActive(!hideSceneBtn && SingleTonBase<D3SceneManager>.Instance.ShowScene.SceneID > 1);
 
         // The arrow points forward only when viewing the latest unlocked scene while a further one
         // is reachable.
