@@ -89,10 +89,11 @@ public class MultiCurrencyController : SimpleStateMachineBehaviour
         }
         else
         {
-            // The cooldown is at least firstTimeLimmit and grows with the time since the bonus
-            // ended. For example, firstTimeLimmit 300 with the bonus ended 1000 s ago gives now +
-            // 1000.
-            CoolDownTime = TimeManager.Instance.CurUnixTime + Math.Max(firstTimeLimmit, TimeManager.Instance.CurUnixTime - LoseEffectTime);//第一次探险cd是min固定值
+            // The first exploration waits firstTimeLimmit; later ones wait what is left of cd since
+            // the bonus ended, at least firstTimeLimmit. For example, firstTimeLimmit 300 and cd 600
+            // with the bonus ended 100 s ago gives now + 500.
+            long passTime = TimeManager.Instance.CurUnixTime - LoseEffectTime;
+            CoolDownTime = TimeManager.Instance.CurUnixTime + (passTime == 0 ? firstTimeLimmit : Math.Max(firstTimeLimmit, cd - passTime));//第一次探险cd是min固定值
             SetState(STATE_CD);
         }
     }
