@@ -68,7 +68,7 @@ public class NetManager : MonoBehaviour
         byte[] data = message.ToByteArray();
         UnityWebRequest request = new UnityWebRequest(Url, "POST") 
         { 
-            timeout = 10000,
+            timeout = 10,
             uploadHandler = new UploadHandlerRaw(data),
             downloadHandler = new DownloadHandlerBuffer()
         };
