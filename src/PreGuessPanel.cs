@@ -118,11 +118,13 @@ public class PreGuessPanel : MonoBehaviour
             }
             yield return null;
         }
+        if (timeCountStop)
+            yield break;
 
         //随机选择猜拳
          SingleTonBase<AudioController>.Instance.SoundPlay(DataManagerBase<SoundDataManager, SoundVO>.Instance.GetSoundData(34).sound);
-        // A choice made during the wait before the next frame still stops the loop here, because
-        // the flag is checked before each tick.
+        // A choice made during the wait before the next frame still stops the countdown here,
+        // because the flag is checked again after the loop.
         yield return StartCoroutine(ShowRandom());
     }
 
