@@ -115,6 +115,7 @@ public class PropItem : MonoBehaviour
         }
         else
         {
+            EventTriggerListener.Get(goBtn).EnableBtn(true);
             imgIcon.material = null;
         }
 
@@ -160,6 +161,9 @@ public class PropItem : MonoBehaviour
             {
                 if (propItemData.CD > 0)
                 {
+                    isEnter = false;
+                    inCoolTime = false;
+                    CatchFishUIController.OnUseProp = false;
                     return;
                 }
                 if (!isEnter)
@@ -175,6 +179,8 @@ public class PropItem : MonoBehaviour
                 if (inCoolTime)
                 {
                     inCoolTime = false;
+                    isEnter = false;
+                    CatchFishUIController.OnUseProp = false;
                     return;
                 }
 
