@@ -54,7 +54,7 @@ public class SceneLoadController : MonoBehaviour
         Instantiate(r.asset as GameObject, transform);
         numCount++;
         //加载完成后调用异步方法卸载此后无用的资源
-        if (numCount == sceneNames.Length-1)
+        if (numCount == sceneNames.Length)
         {
             //异步加载卸载Scene/Start上的内容
             SceneManager.UnloadSceneAsync("Start");
