@@ -12,9 +12,9 @@ public class ScreenMatch : MonoBehaviour
     void Start()
     {
         canvasScaler = GetComponent<CanvasScaler>();
-        // The reference height/width ratio is compared with the screen's width/height ratio; for
-        // example, with a 1080x1920 reference the value is 1.78.
-        float currentRate = canvasScaler.referenceResolution.y / canvasScaler.referenceResolution.x;
+        // The reference width/height ratio is compared with the screen's width/height ratio; for
+        // example, with a 1080x1920 reference the value is 0.5625.
+        float currentRate = canvasScaler.referenceResolution.x / canvasScaler.referenceResolution.y;
         float rate = (float)Screen.width / (float)Screen.height;
         // Screens that are narrower in this comparison use widthRate, the others use heightRate.
         if(rate <= currentRate)
