@@ -93,9 +93,9 @@ namespace ScrollExtend
         }
         public void MoveToAssignPage(int index)
         {
-            // Converts an item index into a page by rounding up. With pageSize 2, index 5 gives
-            // page 3. Results out of range are ignored by SetPage.
-            SetPage(Convert.ToInt32(Math.Ceiling(index * 1.0f / pageSize)));
+            // Converts an item index into a page by rounding down. With pageSize 2, index 5 gives
+            // page 2. Results out of range are ignored by SetPage.
+            SetPage(index / pageSize);
         }
         /// <summary>
         /// Builds one page object per page and, with useNav, one nav item per page. In test mode
@@ -187,7 +187,6 @@ namespace ScrollExtend
             // without cycling does nothing.
             if (pageCount > pageIndex && pageIndex >= 0)
             {
-                OnTagChanged?.Invoke(pageIndex);
                 if (useNav)
                 {
                     // With nav, the position is set through the nav item's callback,
