@@ -96,8 +96,11 @@ public static class TalkingDataGameAnalyticsSDK
     //玩家的性别
     public static void SetGender()
     {
-        // Always reports MALE. SetAccount must have run first, because account is used directly
-        // here.
+        // Always reports MALE. Does nothing until SetAccount has run.
+        if (account == null)
+        {
+            return;
+        }
         account.SetGender(Gender.MALE);
     }
 
