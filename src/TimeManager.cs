@@ -101,9 +101,13 @@ public class TimeManager : MonoBehaviour
     /// </summary>
     void UpdateTimers()
     {
-        for (int i = 0; i < m_TimerList.Count; ++i)
+        Timer[] timers = m_TimerList.ToArray();
+        for (int i = 0; i < timers.Length; ++i)
         {
-            m_TimerList[i].Update(Time.deltaTime);
+            if (m_TimerList.Contains(timers[i]))
+            {
+                timers[i].Update(Time.deltaTime);
+            }
         }
     }
 
