@@ -276,6 +276,7 @@ public class UIDrag : ObjectBase, IBeginDragHandler, IDragHandler, IEndDragHandl
             if (dragState == UIDragState.DragBegin)
             {
                 dragState = UIDragState.Focus;
+                CameraMove.Instance.Locked = false;
                 if (group != null)
                 {
                     Destroy(group);
