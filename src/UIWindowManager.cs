@@ -389,14 +389,14 @@ public class UIWindowManager : MonoBehaviour
 
     Rect GetSafeArea()
     {
-        float x = 0;
-        float y = 0;
-        float w = Screen.width;
-        float h = Screen.height;
+        Rect screenSafe = Screen.safeArea;
+        float x = screenSafe.x;
+        float y = screenSafe.y;
+        float w = screenSafe.width;
+        float h = screenSafe.height;
         DebugUtil.Log("00000===     x = " + x + "  y = "+ y + "  w == " + w + "    h == " + h);
 
-        // x and y start at 0, so these rescales into canvas units are skipped and the rect is the
-        // full screen in pixels.
+        // x and y are rescaled into canvas units when non-zero; width and height stay in pixels.
         if (x != 0) 
         {
             x *= UiCameraRect.sizeDelta.x / Screen.width;

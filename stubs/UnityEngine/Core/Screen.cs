@@ -5,6 +5,7 @@ namespace UnityEngine
     {
         public static int width { get { return 720; } }
         public static int height { get { return 1280; } }
+        public static Rect safeArea { get { return new Rect(0, 0, width, height); } }
         public static int sleepTimeout { get; set; } = SleepTimeout.SystemSetting;
     }
 
