@@ -67,7 +67,7 @@ public static class UnityCompentsExt
 
             if (value.Contains("<size="))
             {
-                value = System.Text.RegularExpressions.Regex.Replace(value,@"<size=(.+)","<size=16");
+                value = System.Text.RegularExpressions.Regex.Replace(value,@"<size=[^>]*","<size=16");
             }
             text.text = value;
         }
@@ -90,7 +90,7 @@ public static class UnityCompentsExt
 
             if (value.Contains("<size="))
             {
-                value = System.Text.RegularExpressions.Regex.Replace(value, @"size=(.+)", "size=16", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                value = System.Text.RegularExpressions.Regex.Replace(value, @"size=[^>]*", "size=16", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
             }
         }
         return value;
