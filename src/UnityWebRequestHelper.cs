@@ -11,10 +11,18 @@ public class UnityWebRequestHelper : MonoBehaviour
     /// </summary>
     private static short theNumOfRetry;
 
+    private static readonly Dictionary<MonoBehaviour, List<Coroutine>> runningRequests = new Dictionary<MonoBehaviour, List<Coroutine>>();
+
     public static void CreateRequest(MonoBehaviour mono, string url, System.Action<UnityWebRequest> callBack, short numOfRetry = 10) 
     {
         theNumOfRetry = numOfRetry;
-        mono.StartCoroutine(DoRequest(url, callBack));
+        List<Coroutine> list;
+        if (!runningRequests.TryGetValue(mono, out list))
+        {
+            list = new List<Coroutine>();
+            runningRequests[mono] = list;
+        }
+        list.Add(mono.StartCoroutine(DoRequest(url, callBack)));
     }
 
     private static IEnumerator DoRequest(string url, System.Action<UnityWebRequest> callBack)
@@ -86,8 +94,16 @@ public class UnityWebRequestHelper : MonoBehaviour
 
     public static void StopRequest(MonoBehaviour mono)
     {
-        // Passes a new iterator, not the running one, so this does not stop a started request.
-        mono.StopCoroutine(DoRequest("",null));
+        // Stops the coroutines started on this behaviour by CreateRequest, including their retries.
+        List<Coroutine> list;
+        if (runningRequests.TryGetValue(mono, out list))
+        {
+            foreach (Coroutine c in list)
+            {
+                if (c != null) mono.StopCoroutine(c);
+            }
+            runningRequests.Remove(mono);
+        }
     }
 
 }
