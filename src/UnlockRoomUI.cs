@@ -80,7 +80,7 @@ public class UnlockRoomUI : MonoBehaviour
         if (room != null)
         {
             sceneNameText.text = DataManagerBase<LanguageDataManager, LanguageVO>.Instance.GetLanguage(room.name);
-            sceneMeili.text = AquariumMainGame.Instance.RankInfo.MyBest.Score + "<color=06AFD5>/" + room.unlockRoom1 + "</color>";
+            sceneMeili.text = AquariumMainGame.Instance.RankInfo.MyBest.Score + "<color=#06AFD5>/" + room.unlockRoom1 + "</color>";
             if (room.unlockFIshesNum > 0)
             {
                 int count = 0;
@@ -88,7 +88,7 @@ public class UnlockRoomUI : MonoBehaviour
                 {
                     count += AquariumMainGame.Instance.GameBaginfo.FishDatas[i].ItemSum;
                 }
-                sceneYu.text = count + "<color=06AFD5>/" + room.unlockFIshesNum + "</color>";
+                sceneYu.text = count + "<color=#06AFD5>/" + room.unlockFIshesNum + "</color>";
                 gob_yu.SetActive(true);
                 gotoFish.gameObject.SetActive(count < room.unlockFIshesNum);
                 gotoFishComplete.SetActive(count >= room.unlockFIshesNum);
@@ -108,7 +108,7 @@ public class UnlockRoomUI : MonoBehaviour
                         count0 += AquariumMainGame.Instance.GameBaginfo.ItemDatas[i].ItemSum;
                     }
                 }
-                sceneZhuangshi.text = count0 + "<color=06AFD5>/" + room.unlockOrnamentsNum + "</color>";
+                sceneZhuangshi.text = count0 + "<color=#06AFD5>/" + room.unlockOrnamentsNum + "</color>";
                 gob_zhuangshi.SetActive(true);
                 gotoZhuangshi.gameObject.SetActive(count0 < room.unlockOrnamentsNum);
                 gotoZhuangshiComplete.SetActive(count0 >= room.unlockOrnamentsNum);
@@ -128,7 +128,7 @@ public class UnlockRoomUI : MonoBehaviour
                         count += AquariumMainGame.Instance.GameBaginfo.ItemDatas[i].ItemSum;
                     }
                 }
-                sceneLonggu.text = count + "<color=06AFD5>/" + room.unlockDinosaursNum + "</color>";
+                sceneLonggu.text = count + "<color=#06AFD5>/" + room.unlockDinosaursNum + "</color>";
                 gob_long.SetActive(true);
                 gotoLonggu.gameObject.SetActive(count < room.unlockDinosaursNum);
                 gotoLongguComplete.SetActive(count >= room.unlockDinosaursNum);
