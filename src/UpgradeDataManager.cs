@@ -188,8 +188,8 @@ public class UpgradeDataManager
             SkillData data = dataList[i];
             if (data.skillType == skillType && data.needExhibition > AquariumMainGame.Instance.GetCurMaxCompleteExhibitionId())
             {
-                // If the very first row is locked, i-1 becomes -1 and throws.
-                curSkillMaxLevel = dataList[i - 1].level;
+                // If this type's first row is locked, the cap stays at that row's level.
+                curSkillMaxLevel = (i == 0 || dataList[i - 1].skillType != skillType) ? data.level : dataList[i - 1].level;
                 break;
             }
         }
