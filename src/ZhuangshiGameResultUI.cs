@@ -18,6 +18,7 @@ public class ZhuangshiGameResultUI : MonoBehaviour
     [SerializeField] Text rewardName;
 
     private Action OnClose;
+    private Vector3[] itemLocalPositions;
     private void Start()
     {
         closeResultBtn.interactable = false;
@@ -56,8 +57,17 @@ public class ZhuangshiGameResultUI : MonoBehaviour
         this.OnClose = OnClose;
         gob_background.SetActive(true);
         gameObject.SetActive(true);
+        if (itemLocalPositions == null)
+        {
+            itemLocalPositions = new Vector3[resultItemUIs.Length];
+            for (int i = 0; i < resultItemUIs.Length; i++)
+            {
+                itemLocalPositions[i] = resultItemUIs[i].transform.localPosition;
+            }
+        }
         for (int i = 0; i < resultItemUIs.Length; i++)
         {
+            resultItemUIs[i].transform.localPosition = itemLocalPositions[i];
             resultItemUIs[i].gameObject.SetActive(false);
         }
         tip.SetActive(false);
