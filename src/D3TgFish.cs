@@ -41,9 +41,9 @@ public class D3TgFish : ObjectBase {
     private void Start() {
         btn.AddListener(OnClick);
     }
-    public void Init(int id,int n1,int n2) {
-        value = n1;
-        max = n2;
+    public void Init(int id,int curNum,int maxNum) {
+        value = curNum;
+        max = maxNum;
         // A max of zero would make this division produce NaN or infinity.
         jinDu.fillAmount = (float)value / (float)max;
         num.text = string.Format(LanguageDataManager.Instance.GetLanguage(730), value, max);
