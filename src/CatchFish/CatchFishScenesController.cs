@@ -210,16 +210,15 @@ namespace CatchFish
             Time.timeScale = 1;
 
             gameType = GameType.Normal;
-            // The data singleton is destroyed only when no round is running, so a second Init
-            // during a round keeps the round's data.
-            if (!isGameRun)
-                SingleTonBase<CatchFishDataManager>.Instance.DestroySelf();
 
             // The stage id is set before the running check, so a repeat call changes StageID even
             // though it loads nothing.
             this.stageID = stageId;
             if (isGameRun)
                 return;
+            // The data singleton is destroyed only when no round is running, so a second Init
+            // during a round keeps the round's data.
+            SingleTonBase<CatchFishDataManager>.Instance.DestroySelf();
 
             fishingData = new FishingData(stageId, false);
 
@@ -267,10 +266,9 @@ namespace CatchFish
             Time.timeScale = 1;
 
             gameType = GameType.Activity;
-            if (!isGameRun)
-                SingleTonBase<CatchFishDataManager>.Instance.DestroySelf();
             if (isGameRun)
                 return;
+            SingleTonBase<CatchFishDataManager>.Instance.DestroySelf();
 
             StageData stageData = DataManagerBase<StageDataManager,StageVO>.Instance.GetStageData(
                 AquariumMainGame.Instance.RoomID,activityData.activityType);
