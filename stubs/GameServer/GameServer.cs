@@ -32,6 +32,10 @@ namespace GameServerStub
         /// process).</summary>
         public static long ClockOffsetMs { get; set; }
 
+        /// <summary>The day whose rotations (the missions, their reward, the daily star's piece) are served; null:
+        /// today.</summary>
+        public static int? RotationDay { get; set; }
+
         /// <summary>Values of the `status` header.</summary>
         public static class Status
         {

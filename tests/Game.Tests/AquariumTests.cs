@@ -107,6 +107,17 @@ public class AquariumTests : IDisposable
         Assert.NotEmpty(exhibit.ExhibitionInfo.Items);
     }
 
+    /// <summary>A decoration of the bag goes to its own slot whenever the exhibit is shown, so other jobs' decorations
+    /// (the daily star's piece among them, which changes by the day) fill the slots: they are taken back to the bag, as
+    /// the exhibition's bag takes one back (619 with -1).</summary>
+    static void EmptyDecorationSlots(D3Exhibition exhibit)
+    {
+        ReqExhibitionUpdate req = new ReqExhibitionUpdate { ExhibitionId = exhibit.ExhibitionId };
+        foreach (ExhibitionExtraItem placed in exhibit.ExhibitionInfo.ExtraItems)
+            req.Extras.Add(new ExhibitionExtraUpdate { ItemId = placed.Id, ItemNum = -1, ItemIndex = placed.Index, Uuid = placed.Uuid });
+        Await(done => Game.RequestExhibitionUpdate(req, done));
+    }
+
     [Fact]
     public void PassersByWalkAlongTheFrontDoorAndLeave()
     {
@@ -175,6 +186,7 @@ public class AquariumTests : IDisposable
     {
         UnlockFirstExhibition();
         D3Exhibition exhibit = D3SceneManager.Instance.D3Exhibition;
+        EmptyDecorationSlots(exhibit);
         GameSession.Tap("btn_yugang");
         SceneManagerUI management = (SceneManagerUI)UIWindowManager.Instance.GetUI("SceneManagerUI");
         // A decoration that the market sells (the dragon's row leads to its fragments instead).
@@ -308,6 +320,7 @@ public class AquariumTests : IDisposable
     {
         UnlockFirstExhibition();
         D3Exhibition exhibit = Exhibit(101);
+        EmptyDecorationSlots(exhibit);
         ItemData decoration = ItemDataManager.Instance.GetItemData(503);
         Await(done => Game.RequestBagItemUpdate(new ReqBagItemUpdate { ItemId = decoration.id, ItemSum = 1, BagType = 0 }, done));
         GameSession.Tap("exhibition_101");

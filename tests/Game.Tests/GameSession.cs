@@ -23,6 +23,8 @@ public sealed class GameSession : IDisposable
         // Seeded dice, so that every run plays the same game.
         UnityEngine.Random.InitState(1);
         Server.Random = new System.Random(1);
+        // And one day's rotations (missions, their reward, the daily star's piece), whatever the date.
+        server::GameServerStub.GameServer.RotationDay = 20805;
         Server.Start(0);
         Environment.SetEnvironmentVariable("UNITY_WEB_SERVER", "http://127.0.0.1:" + Server.Port);
         SceneManager.SceneBuilder = Scenes.Build;
