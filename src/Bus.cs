@@ -44,6 +44,8 @@ public class Bus : MonoBehaviour
         AudioController.Instance.SoundPlay(SoundDataManager.Instance.GetSoundData(35).sound, 1f, false);
         tween =  bus.DOMove(stopPos.position, 5).OnComplete(()=>
         {
+            UIWindowManager.Instance.Open();
+            UIWindowManager.Instance.CloseBgMask();
             StartCoroutine(CreateVisitorCoroutine());
         });
     }

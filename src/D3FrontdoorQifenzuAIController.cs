@@ -12,9 +12,10 @@ public class D3FrontdoorQifenzuAIController : SimpleStateMachine,D3IAIController
     public Vector3 doorPos;
     public Vector3 showPos;
     private FrontDoorUI frontDoorUI;
-    public D3FrontdoorQifenzuAIController(Vector3 doorPos, Vector3 showPos) {
+    public D3FrontdoorQifenzuAIController(Vector3 doorPos, Vector3 showPos, FrontDoorUI frontDoorUI) {
         this.doorPos = doorPos;
         this.showPos = showPos;
+        this.frontDoorUI = frontDoorUI;
     }
 
     public void Init(D3Visitor visitor) {
@@ -102,8 +103,6 @@ public class D3FrontdoorQifenzuAIController : SimpleStateMachine,D3IAIController
             controller.visitor.SetBiaoqing(Random.Range(0, controller.visitor.biaoqings.Length));
             controller.visitor.Visit();
             controller.visitor.onVisitEnd += OnVisitEnd;
-            // frontDoorUI is never assigned in the shown code, so this state depends on it being
-            // set before the visitor reaches showPos.
             controller.frontDoorUI.OpenQifenzuBtn();
         }
         /// <summary>

@@ -277,7 +277,7 @@ public class D3SceneDoor : D3SceneBase
 
     public void CreateQifenzu()
     {
-        qifenzu = new D3FrontdoorQifenzuAIController(doorPos.position, qifenzuPos.position);
+        qifenzu = new D3FrontdoorQifenzuAIController(doorPos.position, qifenzuPos.position, frontDoorUI);
         SingleTonBase<D3VisitorManager>.Instance.Create(Pos[1].position,
         Pos[0].position,
         qifenzu,

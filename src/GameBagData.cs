@@ -402,9 +402,7 @@ public class GameBagData
     {
         if (fishDatas != null)
         {
-            // The fish bag is checked when type equals BACK_ITEM and the item bag when it equals
-            // BACK_SFISH.
-            if (type == -1 || type == (int)BackType.BACK_ITEM)
+            if (type == -1 || type == (int)BackType.BACK_SFISH)
             {
                 for (int i = 0; i < FishDatas.Count; i++)
                 {
@@ -416,7 +414,7 @@ public class GameBagData
 
         if (itemDatas != null)
         {
-            if (type == -1 || type == (int)BackType.BACK_SFISH)
+            if (type == -1 || type == (int)BackType.BACK_ITEM)
             {
                 for (int i = 0; i < ItemDatas.Count; i++)
                 {

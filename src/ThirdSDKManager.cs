@@ -57,15 +57,14 @@ public class ThirdSDKManager : IJTSDKBase
     public bool InitCallBack(string hadInit)
     {
         DebugUtil.Log(GetType() + "/InitCallBack", null);
-        // The mapping is inverted: the string "true" yields false, and any other string yields
-        // true.
+        // Only the string "true" reports success.
         if (hadInit == "true")
         {
-            return false;
+            return true;
         }
         else
         {
-            return true;
+            return false;
         }
     }
 

@@ -272,8 +272,7 @@ public class UpgradeItem : MonoBehaviour
             return;
         }
 
-        // Set before the request and cleared only on success; a failed result leaves the lock set
-        // until this row is disabled.
+        // Set before the request and cleared when the result comes, whether it succeeded or not.
         ClickBeLocked = true;
 
 		AquariumMainGame.Instance.UpgradeSkill(skillData.skillType, (bool result) =>
@@ -297,8 +296,8 @@ public class UpgradeItem : MonoBehaviour
 					Init(curSkillData, CloseUpUI);
 					ShowUpEffect();
 				}
-				ClickBeLocked = false;
 			}
+			ClickBeLocked = false;
 		});
     }
 

@@ -130,9 +130,9 @@ public class ZhuangshipinShopUI : UIBaseView
         OpenWithoutAnim();
         itemsRoot.gameObject.SetActive(false);
         gob_mask.SetActive(false);
+        gameStart = false;
         StartCoroutine(PlayRole());
         stopChecking = false;
-        gameStart = false;
     }
 
     [SerializeField]

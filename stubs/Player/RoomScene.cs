@@ -157,7 +157,8 @@ public static partial class Scenes
     /// <summary>
     /// The front door hall's places (the door, the bus's road and stop, where the flag group and the booked visitors
     /// wait) and its screen (FrontDoorUI) in the main canvas: the bus and flag-group ad buttons on their panels, closed
-    /// until the bus or the flag group comes, the booking prompt's buttons and text on its panel.
+    /// until the bus or the flag group comes, the booking prompt's buttons and text on its panel; the flag group's
+    /// clock (MultiCurrencyController), whose fill-in gives it this hall and its screen.
     /// </summary>
     static void FrontDoor(GameObject windows, D3SceneDoor hall)
     {
@@ -185,6 +186,7 @@ public static partial class Scenes
         }
         ((GameObject)GetField(door, "gob_bus")).SetActive(false);
         ((GameObject)GetField(door, "gob_qifenzu")).SetActive(false);
+        hall.gameObject.AddComponent<MultiCurrencyController>();
     }
 
     /// <summary>The coin prefabs of CoinManager's pool: a Coin with its collider, the sprite child it lays flat and

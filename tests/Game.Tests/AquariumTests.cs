@@ -212,6 +212,13 @@ public class AquariumTests : IDisposable
         int owned = GameSession.BagCount(0, decoration);
         ZhuangshipinShopUI market = (ZhuangshipinShopUI)UIWindowManager.Instance.GetUI("DecorateMarketUI");
         Assert.True(market.gameObject.activeSelf, "the market did not open");
+        // Leaving mid-round asks first; "no" keeps the round.
+        GameSession.TapIn(market, "closeBtn");
+        ConfirmPanel leave = GameSession.Read<ConfirmPanel>(market, "leaveConfirmPanel");
+        Assert.True(leave.gameObject.activeSelf, "leaving did not ask");
+        GameSession.TapIn(leave, "btn_cancel");
+        Assert.True(GameSession.RunUntil(() => !leave.gameObject.activeSelf, 300));
+        Assert.True(market.gameObject.activeSelf);
         // Three cards show the decoration; finding all three wins it.
         foreach (ZhuangshipinShoptItemUI card in market.GetComponentsInChildren<ZhuangshipinShoptItemUI>().Where(c => c.ItemId == decoration).ToList())
             GameSession.TapIn(card, "btn");
@@ -409,9 +416,9 @@ public class AquariumTests : IDisposable
         return SkillDataManager.Instance.GetAllSkillDatas().Where(k => k.skillType == skillType).Select(k => k.level);
     }
 
-    /// <summary>Opens the skills screen from its button and taps the upgrade of that skill type's row, if it shows one;
-    /// returns whether it did.</summary>
-    static bool TapUpgrade(int skillType)
+    /// <summary>Opens the skills screen from its button and taps the upgrade of that skill type's row, if it shows one
+    /// (and, after <paramref name="beforeAnotherTap"/>, once more while the screen stays open); returns whether it did.</summary>
+    static bool TapUpgrade(int skillType, Action beforeAnotherTap = null)
     {
         UpgradeUI screen = UIWindowManager.Instance.GetComponentInChildren<UpgradeUI>(true);
         GameSession.Tap("btn_UpgradeUI");
@@ -421,6 +428,12 @@ public class AquariumTests : IDisposable
         Button up = row.GetComponentsInChildren<Button>().FirstOrDefault(b => b.name == "btnUp");
         up?.onClick.Invoke();
         GameSession.Settle();
+        if (up != null && beforeAnotherTap != null)
+        {
+            beforeAnotherTap();
+            up.onClick.Invoke();
+            GameSession.Settle();
+        }
         GameSession.TapIn(screen, "closeBtn");
         Assert.True(GameSession.RunUntil(() => !screen.gameObject.activeSelf, 600));
         return up != null;
@@ -440,8 +453,23 @@ public class AquariumTests : IDisposable
         Assert.True(TapUpgrade(skillType));
         Assert.Equal(level, SkillLevel(skillType));
 
-        SetGold(next.needMoney);
-        Assert.True(TapUpgrade(skillType));
+        // Gold that visitors paid and the server has not seen yet counts for the row, not for the server: the upgrade is
+        // refused (707), and the row takes the next tap once the server has the gold.
+        CoinManager.Instance.SyncCurrency = false;
+        try
+        {
+            Game.ProductGold = next.needMoney;
+            Assert.True(TapUpgrade(skillType, () =>
+            {
+                Game.ProductGold = 0;
+                Assert.Equal(level, SkillLevel(skillType));
+                SetGold(next.needMoney);
+            }));
+        }
+        finally
+        {
+            CoinManager.Instance.SyncCurrency = true;
+        }
         Assert.Equal(level + 1, SkillLevel(skillType));
         AssertCharged(next.needMoney, next.needMoney);
 
@@ -596,6 +624,8 @@ public class AquariumTests : IDisposable
             // The bus's first wait after the tutorial (config 209) passes on the server's clock, which the game's follows.
             GameServer.ClockOffsetMs = (int.Parse(ConfigueDataManager.Instance.GetConfigueData(209).configure) + 1) * 1000L;
             GameSession.SyncBalances();
+            // The flag group's first wait (config 217) is over too: its visitor walks up and its ad button shows.
+            Assert.True(GameSession.RunUntil(() => Scenes.Target("gob_qifenzu/adQifenzuBtn", Scenes.Clickable) != null, 900), "no flag group came");
             Assert.True(GameSession.RunUntil(() => Scenes.Target("gob_bus/adBusBtn", Scenes.Clickable) != null, 600), "no bus came");
             // No ad fills (once the pause after another job's ad, config 168, is over): nobody gets off, the bus's
             // button is back.
