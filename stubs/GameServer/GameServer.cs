@@ -425,6 +425,9 @@ namespace GameServerStub
         /// <summary>Days since 1970 in UTC+8.</summary>
         static int Today() => (int)((NowMs() + ZoneMs) / DayMs);
 
+        /// <summary>The day whose rotations are served: RotationDay, else today.</summary>
+        static int RotationDayOrToday() => RotationDay ?? Today();
+
         /// <summary>When the next day begins, in milliseconds.</summary>
         static long NextDayMs() => (Today() + 1) * DayMs - ZoneMs;
 

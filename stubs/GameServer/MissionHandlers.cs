@@ -91,7 +91,7 @@ namespace GameServerStub
             List<(int Category, int Sn)> pieces = tables.Pieces();
             if (pieces.Count > 0)
             {
-                (int category, int sn) = pieces[(RotationDay ?? day) % pieces.Count];
+                (int category, int sn) = pieces[RotationDayOrToday() % pieces.Count];
                 star.Rewards.Add(new RoleAsset { Category = category, Sn = sn, Quantity = 1, UniqueId = "" });
             }
             return star;
@@ -108,9 +108,9 @@ namespace GameServerStub
         Reply MissionList(PlayerState p)
         {
             ResMissionList res = new ResMissionList();
-            foreach (MissionRow mission in tables.MissionsOfDay(RotationDay ?? Today()))
+            foreach (MissionRow mission in tables.MissionsOfDay(RotationDayOrToday()))
                 res.MissionIds.Add(mission.id);
-            MissionRewardRow reward = tables.MissionRewardOfDay(RotationDay ?? Today());
+            MissionRewardRow reward = tables.MissionRewardOfDay(RotationDayOrToday());
             if (reward != null)
             {
                 res.Rewards.Add(new RoleAsset { Category = PlayerState.FishReward, Sn = reward.id, Quantity = 1, UniqueId = "" });
@@ -193,12 +193,12 @@ namespace GameServerStub
                 case 3:
                     if (p.MissionRewardCollectedDay == today)
                         return Fail(Status.AlreadyDone);
-                    foreach (MissionRow mission in tables.MissionsOfDay(RotationDay ?? today))
+                    foreach (MissionRow mission in tables.MissionsOfDay(RotationDayOrToday()))
                     {
                         if (p.Condition(mission.missionFunction, mission.functionVariable).Value < mission.functionNum)
                             return Fail(Status.NotEnough);
                     }
-                    MissionRewardRow row = tables.MissionRewardOfDay(RotationDay ?? today);
+                    MissionRewardRow row = tables.MissionRewardOfDay(RotationDayOrToday());
                     if (row == null)
                         return Fail(Status.Invalid);
                     p.MissionRewardCollectedDay = today;
